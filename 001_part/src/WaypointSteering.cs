@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class WaypointSteering : MonoBehaviour
+{
+	public Transform waypoint;
+	public float speed = 20;
+	public int ShouldSteer;
+
+	public void  Update (){
+		var a=waypoint.position;
+		var target=a-transform.position;
+		var newVelocity = rigidbody.velocity;
+		// Only the value 1 steers; any other value writes the current velocity back unchanged.
+		if(ShouldSteer==1){
+			// Within one unit of the waypoint the body is halted.
+			if(target.magnitude<1){
+				newVelocity = Vector3.zero;
+			}else{
+				newVelocity = target.normalized * speed;
+			}
+		}
+		rigidbody.velocity = newVelocity;
+	}
+	
+	public void  Main (){
+	}
+}

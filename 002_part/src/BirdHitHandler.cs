@@ -1,0 +1,37 @@
+using System;
+using Boo.Lang.Runtime;
+using Boo.Lang;
+using Boo.Lang.Builtins;
+[Serializable()]
+public class BirdHitHandler : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.AudioClip crie;
+	public virtual void  Start()
+	{
+	}
+	public virtual void  Update()
+	{
+	}
+	public virtual void  OnTriggerEnter(UnityEngine.Collider objetInfo)
+	{
+		// Both components must be on this object. The swap sets WanderBehavior.ok to 0 and
+		// ChaseBehavior.ok to 1.
+		WanderBehavior ccc = (WanderBehavior) this.GetComponent(typeof(WanderBehavior));
+		ChaseBehavior ccc2 = (ChaseBehavior) this.GetComponent(typeof(ChaseBehavior));
+		if (((UnityEngine.Component) objetInfo).gameObject.tag == "Player")
+		{
+			ccc.ok = 0;
+			ccc2.ok = 1;
+			((UnityEngine.Component) this).audio.PlayOneShot(crie);
+		}
+		else if (((UnityEngine.Component) objetInfo).gameObject.tag == "mort3")
+		{
+			ccc.ok = 0;
+			ccc2.ok = 1;
+			((UnityEngine.Component) this).audio.PlayOneShot(crie);
+		}
+	}
+	public virtual void  Main()
+	{
+	}
+}

@@ -1,0 +1,100 @@
+using UnityEngine;
+
+/// <summary>
+/// Geo and fence level trigger; pressing 2 spends one geo item to spawn SpawnPoint at this
+/// position.
+/// </summary>
+public class GeoLevelTrigger : MonoBehaviour {
+
+private GameObject item1;
+
+public Transform SpawnPoint;
+
+public AudioClip StartSound;
+public AudioClip pier;
+
+public GameObject hero;
+public AudioClip morr;
+
+
+
+void  Start(){
+audio.PlayOneShot(StartSound);
+}
+
+
+
+void Update () {
+
+
+ItemStats a = item1.GetComponent<ItemStats>();
+
+if ( Input.GetKeyDown(KeyCode.Alpha2)){
+
+// Guard keeps geo from going below zero; at 0 the key does nothing.
+if (a.geo>0){
+a.geo=a.geo-1;
+audio.PlayOneShot(pier);
+Instantiate(SpawnPoint,transform.position,transform.rotation);
+}
+}
+
+}
+
+
+void  OnTriggerEnter (Collider objetInfo ){
+
+if ( objetInfo.gameObject.tag=="a")
+{
+Application.LoadLevel ("geoC");
+}
+if ( objetInfo.gameObject.tag=="c")
+{
+Application.LoadLevel ("geod");
+}
+if ( objetInfo.gameObject.tag=="d")
+{
+Application.LoadLevel ("geo_fin");
+}
+if ( objetInfo.gameObject.tag=="mort4")
+{
+// Each axis is written separately, respawning the hero at (14.36378, 4.5, 4.33).
+Vector3 heroPosition = hero.transform.position;
+heroPosition.x=14.36378f;
+hero.transform.position = heroPosition;
+heroPosition = hero.transform.position;
+heroPosition.y=4.5f;
+hero.transform.position = heroPosition;
+heroPosition = hero.transform.position;
+heroPosition.z=4.33f;
+hero.transform.position = heroPosition;
+}
+
+
+// Tags "a" and "c" are also checked above, so both LoadLevel calls run and the later one takes
+// effect.
+if ( objetInfo.gameObject.tag=="a")
+{
+Application.LoadLevel ("fenceF");
+}
+if ( objetInfo.gameObject.tag=="b")
+{
+Application.LoadLevel ("fenceF2");
+}
+if ( objetInfo.gameObject.tag=="c")
+{
+Application.LoadLevel ("fenceF3");
+}
+if ( objetInfo.gameObject.tag=="k")
+{
+Application.LoadLevel ("fenceK");
+}
+
+}
+
+void Main (){
+// As in clic_col, Main is not called by Unity, so item1 must be assigned elsewhere before Update
+// reads it.
+item1=GameObject.Find("item");
+}
+}

@@ -1,0 +1,39 @@
+[System.Serializable]
+public class ciel_train : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.Transform waypoint;
+	public float speed = 20;
+	public void OnTriggerEnter( UnityEngine.Collider objetInfo )
+	{
+		// Only a collider tagged "allob" triggers the jump, which moves this object 87 units back
+		// along x with y and z unchanged.
+		if( objetInfo.gameObject.tag == "allob" )
+		{
+			UnityEngine.MonoBehaviour.print( this.transform.position.x );
+			float x_1;
+			UnityEngine.Vector3 pos = this.transform.position;
+			pos.x = x_1 = this.transform.position.x - 87;
+			UnityEngine.Vector3 pos_1;
+			this.transform.position = pos_1 = pos;
+		}
+	}
+	
+	public void Update()
+	{
+		UnityEngine.Vector3 current_waypoint_pos = this.waypoint.position;
+		UnityEngine.Vector3 pos_there = current_waypoint_pos - this.transform.position;
+		UnityEngine.Vector3 vel = this.rigidbody.velocity;
+		// Within 1 unit of the waypoint the body stops. Farther away it moves at full speed, e.g.
+		// 20 units per second even when 5 units short.
+		if( pos_there.magnitude < 1 )
+		{
+			vel = UnityEngine.Vector3.zero;
+		}
+		else
+		{
+			vel = pos_there.normalized * this.speed;
+		}
+		
+		this.rigidbody.velocity = vel;
+	}
+}

@@ -1,0 +1,126 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Switches control between three heroes, each with its own camera, and pins their heights every
+/// frame.
+/// </summary>
+public class gameplay : MonoBehaviour {
+
+public bool canSwitchHero = true;
+public bool inputEnabled = true;
+public GameObject hero1;
+public GameObject hero2;
+public GameObject hero3;
+public GameObject cam1;
+public GameObject cam2;
+public GameObject cam3;
+
+/// <summary>
+/// Only hero1's input and controller stay enabled and only cam1 is active. The other two select
+/// methods mirror this, so one hero moves and one camera renders.
+/// </summary>
+public void SelectHero1 () {
+   FPSInputController getty = hero1.GetComponent<FPSInputController>();
+   FPSInputController getty2 = hero2.GetComponent<FPSInputController>();
+   FPSInputController getty3 = hero3.GetComponent<FPSInputController>();
+   CharacterController getty4 = hero1.GetComponent<CharacterController>();
+   CharacterController getty5 = hero2.GetComponent<CharacterController>();
+   CharacterController getty6 = hero3.GetComponent<CharacterController>();
+getty.enabled = true;
+getty4.enabled = true;
+getty5.enabled = false;
+getty6.enabled = false;
+getty2.enabled = false;
+getty3.enabled = false;
+cam1.active = true;
+cam2.active = false;
+cam3.active = false;
+}
+
+public void SelectHero2 () {
+   FPSInputController getty = hero1.GetComponent<FPSInputController>();
+   FPSInputController getty2 = hero2.GetComponent<FPSInputController>();
+   FPSInputController getty3 = hero3.GetComponent<FPSInputController>();
+   CharacterController getty4 = hero1.GetComponent<CharacterController>();
+   CharacterController getty5 = hero2.GetComponent<CharacterController>();
+   CharacterController getty6 = hero3.GetComponent<CharacterController>();
+getty2.enabled = true;
+getty5.enabled = true;
+getty4.enabled = false;
+getty6.enabled = false;
+getty.enabled = false;
+getty3.enabled = false;
+cam2.active = true;
+cam1.active = false;
+cam3.active = false;
+}
+
+public void SelectHero3 () {
+   FPSInputController getty = hero1.GetComponent<FPSInputController>();
+   FPSInputController getty2 = hero2.GetComponent<FPSInputController>();
+   FPSInputController getty3 = hero3.GetComponent<FPSInputController>();
+   CharacterController getty4 = hero1.GetComponent<CharacterController>();
+   CharacterController getty5 = hero2.GetComponent<CharacterController>();
+   CharacterController getty6 = hero3.GetComponent<CharacterController>();
+getty3.enabled = true;
+getty6.enabled = true;
+getty4.enabled = false;
+getty5.enabled = false;
+getty.enabled = false;
+getty2.enabled = false;
+cam3.active = true;
+cam2.active = false;
+cam1.active = false;
+}
+
+/// <summary>
+/// Input is re-enabled two seconds after this starts.
+/// </summary>
+public IEnumerator WaitAndUnlockInput () {
+yield return new WaitForSeconds (2);
+inputEnabled = true;
+
+}
+
+public void Update () {
+bool aaa = true;
+float hi = 2.05f;
+// Heights are forced each frame, whatever physics does: hero2 to 2.05 and hero3 to 0.97.
+Vector3 position2 = hero2.transform.position;
+position2.y = hi;
+hero2.transform.position = position2;
+float ga = 0.97f;
+Vector3 position3 = hero3.transform.position;
+position3.y = ga;
+hero3.transform.position = position3;
+// hero1 is pinned to 2.05 only while input is enabled, so it can leave that height during the two
+// seconds after space is released.
+if (inputEnabled == aaa) {
+float hi2 = 2.05f;
+Vector3 position1 = hero1.transform.position;
+position1.y = hi2;
+hero1.transform.position = position1;
+}
+
+// Each release starts its own coroutine, so a second release within two seconds is cut short by
+// the first timer.
+if (Input.GetKeyUp("space")) {
+inputEnabled = false;
+StartCoroutine (WaitAndUnlockInput ());
+}
+
+if (canSwitchHero == aaa) {
+// GetKey reapplies the selection every frame the key is held. If several keys are held, the last
+// check wins: 3 beats 2, and 2 beats 1.
+if (Input.GetKey(KeyCode.Alpha1)) SelectHero1();
+if (Input.GetKey(KeyCode.Alpha2)) SelectHero2();
+if (Input.GetKey(KeyCode.Alpha3)) SelectHero3();
+ 
+}
+
+}
+	
+
+	
+}

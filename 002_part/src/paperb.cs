@@ -1,0 +1,307 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class paperb : MonoBehaviour
+{
+	private GameObject item1;
+	public GameObject GuiText;
+public GameObject dialogBox; 
+public int conv = 0; 
+	public GameObject Friend1;
+	public GameObject Friend2;
+	public int bouche=1; 
+	public GameObject pont; 
+ public Transform pollen;
+ public Transform pollen2;
+ public Transform rockYellowPrefab; 
+
+
+public GameObject miam;
+public GameObject miam2;
+public GameObject star; 
+public AudioClip cute;
+public AudioClip kada;
+public AudioClip introSound;
+public AudioClip deniedSound;
+public AudioClip saut;
+public AudioClip pouf;
+public AudioClip pier; 
+public int vraie=1; 
+public int flowerState=1;
+
+	public void  Start (){
+		audio.PlayOneShot(introSound);
+		
+
+	}
+	
+	public IEnumerator  attendre (){
+		yield return new WaitForSeconds (1);
+		miam.active=false;
+	}
+	public IEnumerator  attendre2 (){
+	yield return new WaitForSeconds (1);
+	miam2.active=false;
+}
+	 public IEnumerator  ouioui (){
+	
+audio.PlayOneShot(cute);
+dialogBox.active=true; 
+GuiText.active=true;
+ // This coroutine reads conv but never checks it, then forces it back to 0 after three seconds,
+ // which ends any conversation in progress.
+ conv=conv+1; 
+GuiText.GetComponent<GUIText>().text = "HËY! Yoo cant exit mee yn të walll! "; 
+
+		yield return new WaitForSeconds (3);
+dialogBox.active=false; 
+GuiText.active=false;
+conv=0; 
+
+
+
+	}
+	
+	public void  Update (){
+// item1 is assigned only in Main, and Unity does not call Main on its own. If nothing else calls
+// it, item1 stays null and this line throws.
+ItemStats ite1 = item1.GetComponent<ItemStats>(); 
+
+if(flowerState==2){
+Friend1.tag="etoile1b";}
+
+if (Input.GetKeyUp("space")) {
+audio.PlayOneShot(saut);
+	}
+
+if(vraie==2){
+// GetKey is true on every frame the key is held, not only the first. With 20 rocks, one frame of
+// the trade spends 10 and resets vraie, so a second deduction needs vraie set to 2 again.
+if(Input.GetKey(KeyCode.Alpha1) && ite1.rocheyellow>9 ){
+ite1.rocheyellow=ite1.rocheyellow-10;
+vraie=1;
+// Friend1 is re-tagged "etoile1b" as soon as the trade succeeds, so the next "v" press near this
+// character runs the farewell conversation instead of the bridge offer.
+Friend1.tag="etoile1b"; 
+pont.active=true;
+flowerState=2;}
+
+// This check runs after the trade branch in the same frame. Starting at 10 rocks, the trade leaves
+// 0, which is below 11, so this branch also runs: the dialog closes and the tag becomes "etoile3"
+// after the earlier "etoile1b". Holding 10 or 11 rocks passes both tests.
+if(Input.GetKey(KeyCode.Alpha1) && ite1.rocheyellow<11 ){
+dialogBox.active=false;
+GuiText.active=false;
+conv=0; 
+Friend1.tag="etoile3";
+}
+}
+ if(Input.GetKey(KeyCode.Alpha2) ){
+dialogBox.active=false;
+GuiText.active=false;
+conv=0; 
+}
+	
+
+
+	
+	}
+	
+/// <summary>
+/// Returning IEnumerator turns this into a coroutine, so the two-second wait for the "herbdit" tag
+/// suspends only this call and does not block the frame.
+/// </summary>
+public IEnumerator OnTriggerEnter (Collider objetInfo)
+	{
+		// LoadLevel unloads this scene after the frame ends. The tag checks below still run on the
+		// same collider.
+		if (objetInfo.gameObject.tag == "mort2") Application.LoadLevel ("papera2");	
+ItemStats ite = item1.GetComponent<ItemStats>(); 
+if(objetInfo.gameObject.tag=="rochejaune")
+{
+ite.rocheyellow=ite.rocheyellow+5;
+audio.PlayOneShot(pier);
+// The spawned rockYellowPrefab is placed at the player's position, not at the position of the rock
+// that was picked up.
+Instantiate(rockYellowPrefab,transform.position,transform.rotation);
+Destroy(objetInfo.gameObject);
+}
+if(objetInfo.gameObject.tag =="fleur_orange")
+{
+ite.pollenred=ite.pollenred+1; 
+audio.PlayOneShot(pouf); 
+Instantiate(pollen,transform.position,transform.rotation);
+Destroy(objetInfo.gameObject);}
+if(objetInfo.gameObject.tag == "fleur_blue")
+{
+ite.pollenblue=ite.pollenblue+1; 
+audio.PlayOneShot(pouf);
+Instantiate(pollen2,transform.position,transform.rotation);
+Destroy(objetInfo.gameObject);
+}
+		if (objetInfo.gameObject.tag == "k1")
+		{
+		// Flipping the sign of localScale.x mirrors the sprite. k1 and k3 make the x scale
+		// negative, while k2 and k4 make it positive.
+		float myX = -0.09200009f;
+				Vector3 v = Friend1.transform.localScale;
+				v.x = myX;
+				Friend1.transform.localScale = v;	
+		}
+		if (objetInfo.gameObject.tag == "k2")
+		{
+		float myX0 = 0.09200009f;
+				Vector3 v0 = Friend1.transform.localScale;
+				v0.x = myX0;
+				Friend1.transform.localScale = v0;	
+		}
+
+		if (objetInfo.gameObject.tag == "k3")
+		{
+		float myX2 = -0.09200009f;
+				Vector3 v2 = Friend2.transform.localScale;
+				v2.x = myX2;
+				Friend2.transform.localScale = v2;	
+		}
+		if (objetInfo.gameObject.tag == "k4")
+		{
+				float myX3 = 0.09200009f;
+				Vector3 v3 = Friend2.transform.localScale;
+				v3.x = myX3;
+				Friend2.transform.localScale = v3;	
+		}
+		if(objetInfo.gameObject.tag == "blue"){
+		miam.active=true; 
+		audio.PlayOneShot(kada);
+		StartCoroutine (attendre ());
+		star.active=true; 
+			}
+		if(objetInfo.gameObject.tag == "herbdit"){
+		dialogBox.active=true;
+	 GuiText.active=true;
+	GuiText.GetComponent<GUIText>().text = "HËY! I kant jump över grazz! Nö gentlmën!";
+	 yield return new WaitForSeconds(2); 
+		dialogBox.active=false;
+	 GuiText.active=false; 
+	}
+		
+		}
+	
+	public void OnTriggerStay (Collider objetInfo)
+	{
+	  if (objetInfo.gameObject.tag == "a") Application.LoadLevel ("paperc");
+	
+	// OnTriggerStay is called during physics steps, so GetKeyUp can be missed or seen more than
+	// once depending on how frames line up with those steps. Each step that sees it advances conv
+	// by one.
+	if(objetInfo.gameObject.tag=="etoile1b" && Input.GetKeyUp("v") )
+{
+audio.PlayOneShot(cute);
+dialogBox.active=true; 
+GuiText.active=true;
+conv=conv+1; 
+if(conv==1)
+GuiText.GetComponent<GUIText>().text = "Gööd Trëvel!"; 
+if(conv==2){
+dialogBox.active=false; 
+GuiText.active=false;
+conv=0; }
+}
+
+if(objetInfo.gameObject.tag=="etoile" && Input.GetKeyUp("v") )
+{
+audio.PlayOneShot(cute);
+dialogBox.active=true; 
+GuiText.active=true;
+ conv=conv+1; 
+if(conv==1)
+GuiText.GetComponent<GUIText>().text = "Hello, Xöpy! Yo searck Tïrstï? Hummm... "; 
+if(conv==2)
+GuiText.GetComponent<GUIText>().text = "Yoo pass? I kan mäkke ä bridge! "; 
+if(conv==3)
+GuiText.GetComponent<GUIText>().text = "Yoo kan gïve mee 10 rockYellow?"; 
+// vraie == 2 is what makes Update listen for keys 1 and 2. The dialog is closed when conv reaches
+// 5, and leaving the trigger area resets conv without resetting vraie.
+if(conv==4){
+GuiText.GetComponent<GUIText>().text = "1-Yes 2-No  " ;
+vraie=2;
+ }
+if(conv==5){
+dialogBox.active=false; 
+GuiText.active=false;
+conv=0; 
+vraie=1;
+}
+
+}
+
+
+if(objetInfo.gameObject.tag=="etoile2" && Input.GetKeyUp("v") )
+{
+audio.PlayOneShot(cute);
+dialogBox.active=true; 
+GuiText.active=true;
+conv=conv+1; 
+if(conv==1)
+GuiText.GetComponent<GUIText>().text = "Yor lyttle gyrl, shë lözt? Agäin??  "; 
+if(conv==2)
+GuiText.GetComponent<GUIText>().text = "Hum... I büy ït të kage!"; 
+
+if(conv==3)
+GuiText.GetComponent<GUIText>().text = "Örr a prizon!"; 
+
+if(conv==4)
+GuiText.GetComponent<GUIText>().text = "Ö! I donth vorgët të plänt TADAM!"; 
+
+if(conv==5)
+GuiText.GetComponent<GUIText>().text = "For të starw! Ok??";  
+if(conv==6){
+dialogBox.active=false; 
+GuiText.active=false;
+conv=0; }
+}
+
+if(objetInfo.gameObject.tag=="etoile3" && Input.GetKeyUp("v") )
+{
+audio.PlayOneShot(deniedSound);
+dialogBox.active=true; 
+GuiText.active=true;
+conv=conv+1; 
+if(conv==1)
+GuiText.GetComponent<GUIText>().text = "Yoo dont hav 10 rockYellow!  "; 
+if(conv==2){
+dialogBox.active=false; 
+GuiText.active=false;
+conv=0; }
+}
+
+	}
+	
+
+
+	public void OnTriggerExit (Collider objetInfo)
+	{
+if(objetInfo.gameObject.tag=="etoile")
+	{dialogBox.active=false; 
+GuiText.active=false;
+conv=0; }	
+if(objetInfo.gameObject.tag=="etoile1b")
+	{dialogBox.active=false; 
+GuiText.active=false;
+conv=0; }
+if(objetInfo.gameObject.tag=="etoile2")
+	{dialogBox.active=false; 
+GuiText.active=false;
+conv=0; }
+if(objetInfo.gameObject.tag=="etoile3")
+	{dialogBox.active=false; 
+GuiText.active=false;
+conv=0; }
+	
+}
+
+	public void Main (){
+		item1 = GameObject.Find("item");
+	}
+}

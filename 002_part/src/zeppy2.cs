@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class zeppy2 : MonoBehaviour {
+	public Transform waypoint ;
+	public float speed;
+	public zeppy2() {
+		speed = 20;
+	}
+	public virtual  void  OnTriggerEnter ( Collider objetInfo  ){
+		if (objetInfo.gameObject.tag == "allob") {
+			print(transform.position.x);
+			// Jumps 1000 units back along z; each allob contact repeats the shift.
+			transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - 1000);
+		}
+	}
+
+	/// <summary>
+	/// Moves toward the waypoint at speed and stops within 1 unit of it.
+	/// </summary>
+	public virtual  void  Update (){
+		Vector3 dir = waypoint.position - transform.position;
+		rigidbody.velocity = (( dir.magnitude >= 1 ) ? dir.normalized * speed : Vector3.zero);
+	}
+
+}
