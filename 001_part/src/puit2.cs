@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityScript.Lang;
 
 [Serializable]
-public class puit2 : MonoBehaviour
+public partial class puit2 : MonoBehaviour
 {
 	public GameObject DialogText;
 	public GameObject menu;

@@ -1,7 +1,6 @@
 using UnityEngine;
 
-[System.Serializable]
-public class puit2 : MonoBehaviour {
+public partial class puit2 : MonoBehaviour {
 	public GameObject aviron;
 	public Texture2D fadeOutTexture;
 	public float fadeSpeed = 0.3f;

@@ -1,0 +1,177 @@
+// Stand-in for the Unity engine (the host), written for this game's build: GameObject, its
+// components, tags, activation (with the Unity-4 forms), finding by name or tag and SendMessage.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+
+    public sealed class GameObject : Object
+    {
+        internal readonly List<Component> components = new List<Component>();
+        internal bool activeSelfValue = true;
+        internal bool keptOnLoad;
+        public string tag = "Untagged";
+        public int layer;
+
+        public GameObject() : this("New Game Object") { }
+
+        public GameObject(string name)
+        {
+            this.name = name;
+            var t = new Transform();
+            t.gameObjectRef = this;
+            components.Add(t);
+            Engine.objects.Add(this);
+        }
+
+        public GameObject gameObject { get { return this; } }
+        public Transform transform { get { return (Transform)components[0]; } }
+
+        public bool activeSelf { get { return activeSelfValue; } }
+
+        public bool activeInHierarchy
+        {
+            get { return activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+        }
+
+        public bool active
+        {
+            get { return activeInHierarchy; }
+            set { SetActive(value); }
+        }
+
+        public void SetActive(bool value)
+        {
+            activeSelfValue = value;
+        }
+
+        public void SetActiveRecursively(bool state)
+        {
+            SetActive(state);
+            foreach (Transform child in transform.children) child.gameObject.SetActiveRecursively(state);
+        }
+
+        public bool CompareTag(string t) { return tag == t; }
+
+        public T AddComponent<T>() where T : Component
+        {
+            return (T)AddComponent(typeof(T));
+        }
+
+        public Component AddComponent(Type type)
+        {
+            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+                if (GetComponent(r.requiredType) == null) AddComponent(r.requiredType);
+            var c = (Component)Activator.CreateInstance(type);
+            c.gameObjectRef = this;
+            components.Add(c);
+            Engine.Awaken(c);
+            return c;
+        }
+
+        public Component AddComponent(string className)
+        {
+            return AddComponent(Engine.FindType(className));
+        }
+
+        public T GetComponent<T>() where T : Component
+        {
+            return (T)GetComponent(typeof(T));
+        }
+
+        public Component GetComponent(Type type)
+        {
+            foreach (Component c in components)
+                if (type.IsInstanceOfType(c) && !c.destroyed) return c;
+            return null;
+        }
+
+        public Component GetComponent(string type)
+        {
+            foreach (Component c in components)
+                if (c.GetType().Name == type && !c.destroyed) return c;
+            return null;
+        }
+
+        public Component[] GetComponents(Type type)
+        {
+            return components.FindAll(c => type.IsInstanceOfType(c) && !c.destroyed).ToArray();
+        }
+
+        public T GetComponentInChildren<T>() where T : Component
+        {
+            return (T)GetComponentInChildren(typeof(T));
+        }
+
+        public Component GetComponentInChildren(Type type)
+        {
+            Component[] all = GetComponentsInChildren(type);
+            return all.Length > 0 ? all[0] : null;
+        }
+
+        public Component[] GetComponentsInChildren(Type type)
+        {
+            var found = new List<Component>(GetComponents(type));
+            foreach (Transform child in transform.children)
+                found.AddRange(child.gameObject.GetComponentsInChildren(type));
+            return found.ToArray();
+        }
+
+        public T[] GetComponentsInChildren<T>() where T : Component
+        {
+            return Array.ConvertAll(GetComponentsInChildren(typeof(T)), c => (T)c);
+        }
+
+        public void SendMessage(string methodName)
+        {
+            SendMessage(methodName, null);
+        }
+
+        public void SendMessage(string methodName, object value)
+        {
+            foreach (Component c in components.ToArray())
+                if (c is MonoBehaviour mb && !c.destroyed) Engine.Call(mb, methodName, value);
+        }
+
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            SendMessage(methodName, value);
+        }
+
+        public static GameObject Find(string name)
+        {
+            foreach (GameObject go in Engine.Live())
+                if (go.name == name && go.activeInHierarchy) return go;
+            return null;
+        }
+
+        public static GameObject FindWithTag(string tag)
+        {
+            return FindGameObjectWithTag(tag);
+        }
+
+        public static GameObject FindGameObjectWithTag(string tag)
+        {
+            GameObject[] all = FindGameObjectsWithTag(tag);
+            return all.Length > 0 ? all[0] : null;
+        }
+
+        public static GameObject[] FindGameObjectsWithTag(string tag)
+        {
+            return Engine.Live().FindAll(go => go.tag == tag && go.activeInHierarchy).ToArray();
+        }
+
+        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
+        public Renderer renderer { get { return GetComponent<Renderer>(); } }
+        public Collider collider { get { return GetComponent<Collider>(); } }
+        public Camera camera { get { return GetComponent<Camera>(); } }
+        public Light light { get { return GetComponent<Light>(); } }
+        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+        public Animation animation { get { return GetComponent<Animation>(); } }
+        public GUIText guiText { get { return GetComponent<GUIText>(); } }
+        public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
+        public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
+    }
+}
