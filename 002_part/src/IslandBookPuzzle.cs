@@ -78,7 +78,7 @@ public class IslandBookPuzzle : UnityEngine.MonoBehaviour
 			magic.active = true;
 			// Sets toad to the fixed value 5 rather than adding to it.
 			KongAPI.toad = 5;
-			KongAPI.ddd = true;
+			KongAPI.scoreSubmitPending = true;
 		}
 	}
 
@@ -94,7 +94,7 @@ public class IslandBookPuzzle : UnityEngine.MonoBehaviour
 			parle.active = false;
 			// Reports the fixed progress value 2.
 			KongAPI.toad = 2;
-			KongAPI.ddd = true;
+			KongAPI.scoreSubmitPending = true;
 		}
 	}
 

@@ -60,7 +60,7 @@ public class IslandInteriorController : MonoBehaviour {
 	}
 	
 	void sssort (){
-	WheelRotator a = roue.GetComponent<WheelRotator>();
+	Rotator a = roue.GetComponent<Rotator>();
 	if ( sort==3)
 	{
 	a.rotationSpeed=-1;
@@ -98,7 +98,7 @@ finn.active=true;
 // Assigned, not added: the score sent is always 5 here.
 toad=5;
 KongAPI.toad=toad;
-KongAPI.ddd=true;
+KongAPI.scoreSubmitPending=true;
 }
 
 
@@ -116,7 +116,7 @@ rouee.tag="b";
 
 	
 	void  OnTriggerStay ( Collider objetInfo  ){
-	WheelRotator a = roue.GetComponent<WheelRotator>();
+	Rotator a = roue.GetComponent<Rotator>();
 	if ( objetInfo.gameObject.tag=="cil3")
 {
 // ok is 1 only while inside a cil3 or b zone and reset to 0 on exit.
@@ -138,7 +138,7 @@ audio.PlayOneShot(chainn);
 	}
 	
 	void  OnTriggerExit ( Collider objetInfo  ){
-	WheelRotator a = roue.GetComponent<WheelRotator>();
+	Rotator a = roue.GetComponent<Rotator>();
 	if ( objetInfo.gameObject.tag=="cil3")
 {
 a.ok=0;

@@ -75,7 +75,7 @@ public class IslandInteriorController2 : MonoBehaviour
 			toad = 5;
 			// Pushes the value into the static KongAPI fields as well as this instance.
 			KongAPI.toad = toad;
-			KongAPI.ddd = true;
+			KongAPI.scoreSubmitPending = true;
 		}
 
         if (objetInfo.gameObject.tag == ("nono"))
@@ -99,9 +99,9 @@ public class IslandInteriorController2 : MonoBehaviour
 	/// </summary>
 	void OnTriggerStay(Collider objetInfo)
 	{
-        WheelRotator rr = roue.GetComponent<WheelRotator>();
-        WheelRotator rr2 = roue2b.GetComponent<WheelRotator>();
-        WheelRotator rr3 = roue3.GetComponent<WheelRotator>();
+        Rotator rr = roue.GetComponent<Rotator>();
+        Rotator rr2 = roue2b.GetComponent<Rotator>();
+        Rotator rr3 = roue3.GetComponent<Rotator>();
 		
 		// GetKeyUp is read inside OnTriggerStay, which runs on the physics step, so a key release
 		// can fall between steps and be missed.
@@ -127,9 +127,9 @@ public class IslandInteriorController2 : MonoBehaviour
 	
 	void OnTriggerExit(Collider objetInfo)
 	{
-        WheelRotator rr = roue.GetComponent<WheelRotator>();
-        WheelRotator rr2 = roue2b.GetComponent<WheelRotator>();
-        WheelRotator rr3 = roue3.GetComponent<WheelRotator>();
+        Rotator rr = roue.GetComponent<Rotator>();
+        Rotator rr2 = roue2b.GetComponent<Rotator>();
+        Rotator rr3 = roue3.GetComponent<Rotator>();
 
         if (objetInfo.gameObject.tag == ("cil3"))
             rr.ok = 0;

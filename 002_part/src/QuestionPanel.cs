@@ -55,9 +55,9 @@ if ( Input.GetKey(KeyCode.Alpha4)){
 
 AnswerObjectOne.active=false;
 toad+=1;
-// Score is pushed through static fields; ddd flags KongAPI that toad holds a new value.
+// Score is pushed through static fields; scoreSubmitPending has KongAPI send toad once.
 KongAPI.toad=toad;
-KongAPI.ddd=true; 
+KongAPI.scoreSubmitPending=true; 
 yield return new WaitForSeconds (1);
 ww.rrr=true;
 
@@ -90,7 +90,7 @@ AnswerObjectTwo.active=false;
 blue1.active=false;
 toad+=1;
 KongAPI.toad=toad;
-KongAPI.ddd=true;
+KongAPI.scoreSubmitPending=true;
 yield return new WaitForSeconds (1);
 ww.rrr=true;
 
@@ -103,7 +103,7 @@ if ( objetInfo.gameObject.tag=="c")
 {
 toad+=1;
 KongAPI.toad=toad;
-KongAPI.ddd=true;
+KongAPI.scoreSubmitPending=true;
 yield return new WaitForSeconds (1);
 Application.LoadLevel("lo_end");
 }
@@ -134,7 +134,7 @@ blue22.active=false;
 // This answer is worth two points instead of one.
 toad+=2;
 KongAPI.toad=toad;
-KongAPI.ddd=true;
+KongAPI.scoreSubmitPending=true;
 yield return new WaitForSeconds (1);
 ww.rrr=true;
 

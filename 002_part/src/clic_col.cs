@@ -20,7 +20,7 @@ public class clic_col : MonoBehaviour {
 	private GameObject colo;
 
 	void  OnMouseUp (){
-colo a= colo.GetComponent<colo>();
+ColorPuzzle a= colo.GetComponent<ColorPuzzle>();
 
 	// col runs 1 to 4 with a material each; the fifth click resets to 0 without recoloring or
 	// counting, so a full cycle takes five clicks.
@@ -112,7 +112,6 @@ colo a= colo.GetComponent<colo>();
 	}
 
 	void Main (){
-	// Main is not a Unity message, so colo is only set if something else calls it.
 	colo=GameObject.Find("colo");
 	}
 }

@@ -58,7 +58,7 @@ public class crazy : MonoBehaviour
 	{
 		audio.PlayOneShot(com); 
 		KongAPI.toad = toad;
-     	KongAPI.ddd = true;
+     	KongAPI.scoreSubmitPending = true;
 		StartCoroutine(LevelIntro());
 	}
 	
@@ -493,7 +493,7 @@ public class crazy : MonoBehaviour
 		if (objetInfo.gameObject.tag == "k4")
 		{
 			// hero_blue is assigned only in Main.
-			var herob = (Behaviour) hero_blue.GetComponent("FPSInputController");
+			var herob = (Behaviour) hero_blue.GetComponent("FpsInputController");
 			var herobb = (CharacterController) hero_blue.GetComponent("CharacterController");
 			hero.tag = "cil";
 			hero2.tag = "cil";
@@ -607,7 +607,7 @@ public class crazy : MonoBehaviour
 					// Adds this level's percentage to the portal total and sets the flag; Start
 					// resets KongAPI.toad to this component's toad.
 					KongAPI.toad += toad;
-     				KongAPI.ddd = true;
+     				KongAPI.scoreSubmitPending = true;
 					Application.LoadLevel("crazyB");
 					// This code runs after LoadLevel is called; the scene is not replaced until
 					// the end of the frame.
@@ -623,7 +623,7 @@ public class crazy : MonoBehaviour
 				{
 					current++;
 					KongAPI.toad += toad;
-     				KongAPI.ddd = true;
+     				KongAPI.scoreSubmitPending = true;
 					Application.LoadLevel("crazyC");
 					MessageState = 2;
 					StartCoroutine(LevelIntro());
@@ -637,7 +637,7 @@ public class crazy : MonoBehaviour
 				{
 					current++;
 					KongAPI.toad += toad;
-					KongAPI.ddd = true;
+					KongAPI.scoreSubmitPending = true;
 					Application.LoadLevel("crazyD");
 					MessageState = 2;
 					StartCoroutine(LevelIntro());
@@ -651,7 +651,7 @@ public class crazy : MonoBehaviour
 				{
 					current++;
 					KongAPI.toad += toad;
-     				KongAPI.ddd = true;
+     				KongAPI.scoreSubmitPending = true;
 					Application.LoadLevel("crazyE");
 					MessageState = 2;
 					StartCoroutine(LevelIntro());

@@ -59,7 +59,7 @@ public class femm_robot : MonoBehaviour {
 										bool aaa =true;
 										Behaviour  	script_ia 	= (Behaviour)mee.GetComponent("ChaseBehavior");
 										Behaviour  	script_ia2 	= (Behaviour)mee.GetComponent("WanderBehavior");
-										Behaviour  	script_voiture 	= (Behaviour)mee.GetComponent("AICar_Script");
+										Behaviour  	script_voiture 	= (Behaviour)mee.GetComponent("AI_test");
 										// unef makes this fire once: Alpha1 plays troissson now,
 										// and jetesuis plays it again 2 s later and sets enfinsuis
 										// to 1.

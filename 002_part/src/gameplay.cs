@@ -7,7 +7,7 @@ using System.Collections;
 /// </summary>
 public class gameplay : MonoBehaviour {
 
-public bool canSwitchHero = true;
+public bool rrr = true;
 public bool inputEnabled = true;
 public GameObject hero1;
 public GameObject hero2;
@@ -21,9 +21,9 @@ public GameObject cam3;
 /// methods mirror this, so one hero moves and one camera renders.
 /// </summary>
 public void SelectHero1 () {
-   FPSInputController getty = hero1.GetComponent<FPSInputController>();
-   FPSInputController getty2 = hero2.GetComponent<FPSInputController>();
-   FPSInputController getty3 = hero3.GetComponent<FPSInputController>();
+   FpsInputController getty = hero1.GetComponent<FpsInputController>();
+   FpsInputController getty2 = hero2.GetComponent<FpsInputController>();
+   FpsInputController getty3 = hero3.GetComponent<FpsInputController>();
    CharacterController getty4 = hero1.GetComponent<CharacterController>();
    CharacterController getty5 = hero2.GetComponent<CharacterController>();
    CharacterController getty6 = hero3.GetComponent<CharacterController>();
@@ -39,9 +39,9 @@ cam3.active = false;
 }
 
 public void SelectHero2 () {
-   FPSInputController getty = hero1.GetComponent<FPSInputController>();
-   FPSInputController getty2 = hero2.GetComponent<FPSInputController>();
-   FPSInputController getty3 = hero3.GetComponent<FPSInputController>();
+   FpsInputController getty = hero1.GetComponent<FpsInputController>();
+   FpsInputController getty2 = hero2.GetComponent<FpsInputController>();
+   FpsInputController getty3 = hero3.GetComponent<FpsInputController>();
    CharacterController getty4 = hero1.GetComponent<CharacterController>();
    CharacterController getty5 = hero2.GetComponent<CharacterController>();
    CharacterController getty6 = hero3.GetComponent<CharacterController>();
@@ -57,9 +57,9 @@ cam3.active = false;
 }
 
 public void SelectHero3 () {
-   FPSInputController getty = hero1.GetComponent<FPSInputController>();
-   FPSInputController getty2 = hero2.GetComponent<FPSInputController>();
-   FPSInputController getty3 = hero3.GetComponent<FPSInputController>();
+   FpsInputController getty = hero1.GetComponent<FpsInputController>();
+   FpsInputController getty2 = hero2.GetComponent<FpsInputController>();
+   FpsInputController getty3 = hero3.GetComponent<FpsInputController>();
    CharacterController getty4 = hero1.GetComponent<CharacterController>();
    CharacterController getty5 = hero2.GetComponent<CharacterController>();
    CharacterController getty6 = hero3.GetComponent<CharacterController>();
@@ -110,7 +110,7 @@ inputEnabled = false;
 StartCoroutine (WaitAndUnlockInput ());
 }
 
-if (canSwitchHero == aaa) {
+if (rrr == aaa) {
 // GetKey reapplies the selection every frame the key is held. If several keys are held, the last
 // check wins: 3 beats 2, and 2 beats 1.
 if (Input.GetKey(KeyCode.Alpha1)) SelectHero1();

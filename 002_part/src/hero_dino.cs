@@ -88,9 +88,9 @@ public class hero_dino : UnityEngine.MonoBehaviour
 			UnityEngine.Object.Instantiate(reste, this.transform.position, this.transform.rotation);
 			this.audio.PlayOneShot(FireSound);
 			toad++;
-			// Score is pushed by setting toad and raising ddd.
+			// Score is pushed by setting toad and raising scoreSubmitPending.
 			KongAPI.toad = toad;
-			KongAPI.ddd = true;
+			KongAPI.scoreSubmitPending = true;
 			bois = 1;
 			yield return new UnityEngine.WaitForSeconds((float)6);
 			CameraWalk.active = true;
@@ -103,7 +103,7 @@ public class hero_dino : UnityEngine.MonoBehaviour
 			// The bonus is added before the level loads, so the score is sent first.
 			toad += 50;
 			KongAPI.toad = toad;
-			KongAPI.ddd = true;
+			KongAPI.scoreSubmitPending = true;
 			UnityEngine.Application.LoadLevel("dinoB");
 		}
 	}

@@ -7,11 +7,11 @@ public class vache_c : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.GameObject moncode;
 	/// <summary>
-	/// Sets crazy.codd in Awake so the value is in place before any Start method runs.
+	/// Sets crazy.CodeValue in Awake so the value is in place before any Start method runs.
 	/// </summary>
 	public virtual void  Awake()
 	{
-		((crazy) moncode.GetComponent(typeof(crazy))).codd = 2;
+		((crazy) moncode.GetComponent(typeof(crazy))).CodeValue = 2;
 	}
 	public virtual void  Update()
 	{

@@ -47,10 +47,10 @@ public class venise : UnityEngine.MonoBehaviour
 		if (((UnityEngine.Component) objetInfo).gameObject.tag == "c")
 		{
 			toad = 1;
-			// Each story step writes its progress number to KongAPI.toad and sets ddd to true,
+			// Each story step writes its progress number to KongAPI.toad and raises scoreSubmitPending,
 			// which reports it.
 			KongAPI.toad = toad;
-			KongAPI.ddd = true;
+			KongAPI.scoreSubmitPending = true;
 			Diamond1.active = true;
 			Female.tag = "d";
 		}
@@ -58,7 +58,7 @@ public class venise : UnityEngine.MonoBehaviour
 		{
 			toad = 2;
 			KongAPI.toad = toad;
-			KongAPI.ddd = true;
+			KongAPI.scoreSubmitPending = true;
 			Diamond1.active = false;
 			Diamond2.active = true;
 			Marker.active = false;
@@ -67,7 +67,7 @@ public class venise : UnityEngine.MonoBehaviour
 		{
 			toad = 3;
 			KongAPI.toad = toad;
-			KongAPI.ddd = true;
+			KongAPI.scoreSubmitPending = true;
 			// debar = 2 unlocks the "f" and "g" triggers. Until then they do nothing.
 			debar = 2;
 			key.active = true;
@@ -101,7 +101,7 @@ public class venise : UnityEngine.MonoBehaviour
 			// Progress jumps from 3 to 5 here, and 4 is never set in this class.
 			toad = 5;
 			KongAPI.toad = toad;
-			KongAPI.ddd = true;
+			KongAPI.scoreSubmitPending = true;
 		}
 		if (((UnityEngine.Component) objetInfo).gameObject.tag == "k4")
 		{
