@@ -3,7 +3,7 @@ using System;
 using Boo.Lang.Runtime;
 
 [Serializable]
-public class EnergyHud : MonoBehaviour
+public class ItemStats : MonoBehaviour
 {
 	/// <summary>
 	/// Must be assigned by Main before Update, otherwise the text lookup fails.
@@ -12,6 +12,7 @@ public class EnergyHud : MonoBehaviour
 	public int CubeCount = 1;
 	public int energyy = 1000;
 	public int stonefire = 0;
+	public int rocheyellow, pollenred, pollenblue, rochered, rocheblue, geo, noirr, scor;
 	
 	public virtual void Update()
 	{

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Player-side script: collects pickups into the EnergyHud counters, flips friend sprites, runs
+/// Player-side script: collects pickups into the ItemStats counters, flips friend sprites, runs
 /// star dialogues and the pocket (bouche) state.
 /// </summary>
 public class paper : MonoBehaviour
@@ -48,7 +48,7 @@ public class paper : MonoBehaviour
 
     void Main()
     {
-        // item1 must hold an EnergyHud, because OnTriggerEnter reads it on every contact before
+        // item1 must hold an ItemStats, because OnTriggerEnter reads it on every contact before
         // checking any tag.
         item1 = GameObject.Find("item");
     }
@@ -137,9 +137,9 @@ public class paper : MonoBehaviour
         if (objetInfo.gameObject.tag == "nono")
             nono = 2;//non = FALSE
 
-        // Runs for every trigger, so a missing "item" object or EnergyHud breaks every pickup, not
+        // Runs for every trigger, so a missing "item" object or ItemStats breaks every pickup, not
         // just the counters.
-        EnergyHud item2 = item1.GetComponent<EnergyHud>();
+        ItemStats item2 = item1.GetComponent<ItemStats>();
 
         if (objetInfo.gameObject.tag == "rochejaune")
         {

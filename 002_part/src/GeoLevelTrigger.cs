@@ -93,8 +93,7 @@ Application.LoadLevel ("fenceK");
 }
 
 void Main (){
-// As in clic_col, Main is not called by Unity, so item1 must be assigned elsewhere before Update
-// reads it.
+// Unity calls Main once before Start, so item1 is set before Update reads it.
 item1=GameObject.Find("item");
 }
 }

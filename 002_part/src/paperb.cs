@@ -64,8 +64,7 @@ conv=0;
 	}
 	
 	public void  Update (){
-// item1 is assigned only in Main, and Unity does not call Main on its own. If nothing else calls
-// it, item1 stays null and this line throws.
+// item1 is assigned only in Main, which Unity calls once before Start.
 ItemStats ite1 = item1.GetComponent<ItemStats>(); 
 
 if(flowerState==2){

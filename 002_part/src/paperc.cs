@@ -163,9 +163,9 @@ public class paperc : MonoBehaviour
 			Instantiate(pollen, transform.position, transform.rotation);
 			Instantiate(OrangePrefab, transform.position, transform.rotation);
 		}
-		if (Input.GetKeyDown(KeyCode.Alpha3) && (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityRuntimeServices.GetProperty(items, "rocheb"), 2))))
+		if (Input.GetKeyDown(KeyCode.Alpha3) && (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityRuntimeServices.GetProperty(items, "rocheblue"), 2))))
 		{
-			RuntimeServices.SetProperty(items, "rocheb", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(items, "rocheb"), 3));
+			RuntimeServices.SetProperty(items, "rocheblue", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(items, "rocheblue"), 3));
 			audio.PlayOneShot(pier);
 			Instantiate(pollen, transform.position, transform.rotation);
 			Instantiate(BlueOrange, transform.position, transform.rotation);
