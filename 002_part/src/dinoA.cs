@@ -49,9 +49,9 @@ public class dinoA : UnityEngine.MonoBehaviour
 	public virtual void OnTriggerEnter(UnityEngine.Collider objetInfo)
 	{
 		// Both lookups run on every trigger. hero must have a hero_dino component and this object
-		// an AI component, or the casts fail.
+		// a ChaseBehavior component, or the casts fail.
 		hero_dino heroScript = (hero_dino)hero.GetComponent(typeof(hero_dino));
-		AI ai = (AI)this.GetComponent(typeof(AI));
+		ChaseBehavior ai = (ChaseBehavior)this.GetComponent(typeof(ChaseBehavior));
 		if(State == 1)
 		{
 			if(objetInfo.gameObject.tag == "mort3")
@@ -87,7 +87,7 @@ public class dinoA : UnityEngine.MonoBehaviour
 
 	public virtual void OnTriggerStay(UnityEngine.Collider objetInfo)
 	{
-		AI ai = (AI)this.GetComponent(typeof(AI));
+		ChaseBehavior ai = (ChaseBehavior)this.GetComponent(typeof(ChaseBehavior));
 		if(State == 1)
 		{
 			if(objetInfo.gameObject.tag == "mort3")
@@ -100,7 +100,7 @@ public class dinoA : UnityEngine.MonoBehaviour
 
 	public virtual void OnTriggerExit(UnityEngine.Collider objetInfo)
 	{
-		AI ai = (AI)this.GetComponent(typeof(AI));
+		ChaseBehavior ai = (ChaseBehavior)this.GetComponent(typeof(ChaseBehavior));
 		if(State == 1)
 		{
 			if(objetInfo.gameObject.tag == "mort3")

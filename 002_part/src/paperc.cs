@@ -192,7 +192,7 @@ public class paperc : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator  OnTriggerEnter( Collider objetInfo)
 	{
-		Component fn = GetComponent("fade_n");
+		Component fn = GetComponent("fade3");
 		Component items = item1.GetComponent("ItemStats");
 		if (objetInfo.gameObject.tag == "a")
 		{
@@ -237,7 +237,7 @@ public class paperc : MonoBehaviour
 			yield return new WaitForSeconds(1);
 			Application.LoadLevel("paperg");
 		}
-		// Deadly trap: starts fade_n with ff = 2, moves the hero to the respawn point (15, 4.5,
+		// Deadly trap: starts fade3 with ff = 2, moves the hero to the respawn point (15, 4.5,
 		// 1.7), and takes 1 from each of four counts. Nothing stops a count at zero, so 0 becomes
 		// -1. The fade is switched off after 3 s.
 		if (objetInfo.gameObject.tag == "mort2")
@@ -344,7 +344,7 @@ public class paperc : MonoBehaviour
 	/// </summary>
 	public virtual void  OnTriggerStay( Collider objetInfo)
 	{
-		Component fade = GetComponent("fade_n");
+		Component fade = GetComponent("fade3");
 		Component music = mus.GetComponent("dont2");
 		Component items = item1.GetComponent("ItemStats");
 		// "mort3" kills only when noir is 1, so power 5 lets the hero pass these traps.

@@ -13,6 +13,7 @@ namespace UnityEngine
     {
         public Color color = Color.white;
         public Texture mainTexture;
+        public Vector2 mainTextureOffset, mainTextureScale = new Vector2(1, 1);
     }
 
     public class AudioClip : Object { }
