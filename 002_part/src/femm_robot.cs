@@ -48,7 +48,7 @@ public class femm_robot : MonoBehaviour {
 
 						
 						/// <summary>
-						/// mee is assigned only in Main, which Unity does not call by itself;
+						/// mee is assigned in Main, which Unity calls once before Start;
 						/// Update dereferences it every frame.
 						/// </summary>
 						private GameObject mee;
@@ -98,9 +98,9 @@ public class femm_robot : MonoBehaviour {
 														script_voiture.enabled=false;
 														script_ia.enabled=false;
 														script_ia2.enabled=false;
-														// Started on every frame while foll is 2, so pauses
-														// overlap and the body stays kinematic for 3 s after
-														// the mode changes.
+														// Started on every frame while foll is 2; from 3 s on,
+														// the pause begun 3 s earlier clears isKinematic after
+														// each Update, so only the first 3 s hold the body.
 														StartCoroutine(KinematicPause());
 										}
 										if(foll==3){

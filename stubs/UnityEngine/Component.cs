@@ -91,7 +91,7 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        internal bool started;
+        internal bool started, awoken;
         public bool useGUILayout = true;
 
         public Coroutine StartCoroutine(IEnumerator routine)

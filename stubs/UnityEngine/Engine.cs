@@ -96,7 +96,9 @@ namespace UnityEngine
 
         internal static void Awaken(Component c)
         {
-            if (c is MonoBehaviour mb) Call(mb, "Awake", null);
+            if (!(c is MonoBehaviour mb) || mb.awoken) return;
+            mb.awoken = true;
+            Call(mb, "Awake", null);
         }
 
         internal static Type FindType(string name)

@@ -42,9 +42,18 @@ namespace UnityEngine
             set { SetActive(value); }
         }
 
+        // As in the engine, a script added to an inactive object wakes when the object is activated.
         public void SetActive(bool value)
         {
             activeSelfValue = value;
+            if (value && activeInHierarchy) Wake();
+        }
+
+        void Wake()
+        {
+            foreach (Component c in components.ToArray()) Engine.Awaken(c);
+            foreach (Transform child in transform.children.ToArray())
+                if (child.gameObject.activeSelf) child.gameObject.Wake();
         }
 
         public void SetActiveRecursively(bool state)
@@ -67,7 +76,7 @@ namespace UnityEngine
             var c = (Component)Activator.CreateInstance(type);
             c.gameObjectRef = this;
             components.Add(c);
-            Engine.Awaken(c);
+            if (activeInHierarchy) Engine.Awaken(c);
             return c;
         }
 

@@ -133,7 +133,7 @@ namespace UnityEngine
                 Component made = (Component)c.MemberwiseClone();
                 made.gameObjectRef = copy;
                 copy.components.Add(made);
-                if (made is MonoBehaviour mb) mb.started = false;
+                if (made is MonoBehaviour mb) mb.started = mb.awoken = false;
                 map[c] = made;
             }
             foreach (Transform child in new List<Transform>(source.transform.children))
