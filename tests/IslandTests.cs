@@ -82,4 +82,86 @@ public class IslandTests : GameTest
 		Engine.Frames(40);
 		Assert.Equal(2, sky.audio.played.Count);
 	}
+
+	[Fact]
+	public void J17_FlagSetter_the_three_lever_zones_held_together_open_the_door_of_IslandInteriorController2()
+	{
+		IslandInteriorController2 hero = Make<IslandInteriorController2>("hero", "Player");
+		hero.gameObject.AddComponent<AudioSource>();
+		GameObject door = hero.door1 = new GameObject("door");
+		FlagSetter[] levers = new FlagSetter[3];
+		for (int i = 0; i < 3; i++)
+		{
+			levers[i] = Make<FlagSetter>("lever");
+			levers[i].iden = i + 1;
+			levers[i].hero = hero.gameObject;
+		}
+		Collider weight = Body("weight", "k1");
+		levers[0].SendMessage("OnTriggerEnter", weight);
+		levers[1].SendMessage("OnTriggerEnter", weight);
+		levers[0].SendMessage("OnTriggerExit", weight);
+		levers[2].SendMessage("OnTriggerEnter", weight);
+		Engine.Frames(2);
+		Assert.True(door != null);
+		levers[0].SendMessage("OnTriggerEnter", weight);
+		Engine.Frames(2);
+		Assert.True(door == null);
+		Assert.Single(hero.audio.played);
+	}
+
+	static IslandInteriorController Interior()
+	{
+		IslandInteriorController hero = Make<IslandInteriorController>("hero", "Player");
+		hero.gameObject.AddComponent<AudioSource>();
+		hero.roue = Make<Rotator>("wheel").gameObject;
+		hero.door1 = new GameObject("door");
+		hero.door1.AddComponent<Rigidbody>().isKinematic = true;
+		foreach (string name in new[] { "chaineb", "chainea", "col", "finn" })
+		{
+			GameObject part = new GameObject(name);
+			part.SetActive(false);
+			typeof(IslandInteriorController).GetField(name).SetValue(hero, part);
+		}
+		return hero;
+	}
+
+	[Fact]
+	public void J17_IslandInteriorController_the_chain_zone_turns_the_wheel_shows_the_chain_at_4_s_and_drops_the_door_at_12_s()
+	{
+		IslandInteriorController hero = Interior();
+		Collider chain = Body("chain", "cil3");
+		hero.SendMessage("OnTriggerEnter", chain);
+		hero.SendMessage("OnTriggerStay", chain);
+		Engine.Frames(190);
+		Assert.Equal(1, hero.roue.GetComponent<Rotator>().ok);
+		Assert.False(hero.chaineb.activeSelf);
+		Engine.Frames(20);
+		Assert.True(hero.chaineb.activeSelf);
+		Engine.Frames(400);
+		Assert.True(hero.chainea.activeSelf && hero.col.activeSelf);
+		Assert.False(hero.door1.rigidbody.isKinematic);
+		Assert.True(hero.door1.rigidbody.useGravity);
+	}
+
+	[Fact]
+	public void J17_IslandInteriorController_leaving_early_cancels_the_steps_c_arms_the_wheel_and_e_sends_5()
+	{
+		KongAPI.toad = 0;
+		IslandInteriorController hero = Interior();
+		Collider chain = Body("chain", "cil3");
+		hero.SendMessage("OnTriggerEnter", chain);
+		hero.SendMessage("OnTriggerExit", chain);
+		Engine.Frames(700);
+		Assert.True(hero.door1.rigidbody.isKinematic);
+		Collider wheel = Body("wheel zone", "Untagged");
+		hero.rouee = wheel.gameObject;
+		hero.SendMessage("OnTriggerEnter", Body("lever", "c"));
+		hero.SendMessage("OnTriggerEnter", wheel);
+		Engine.Frames(110);
+		Assert.Equal(-1f, hero.roue.GetComponent<Rotator>().rotationSpeed);
+		Assert.True(hero.door1 == null);
+		hero.SendMessage("OnTriggerEnter", Body("end", "e"));
+		Assert.True(hero.finn.activeSelf);
+		Assert.Equal(5, KongAPI.toad);
+	}
 }

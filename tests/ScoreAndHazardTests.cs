@@ -121,4 +121,38 @@ public class ScoreAndHazardTests : GameTest
 		Engine.Frame();
 		Assert.Equal("norda3", Application.loadedLevelName);
 	}
+
+	[Fact]
+	public void J32_venise_its_story_steps_retag_the_people_send_progress_and_load_the_next_parts()
+	{
+		venise hero = Make<venise>("hero", "Player");
+		hero.gameObject.AddComponent<AudioSource>();
+		foreach (string name in new[] { "Diamond1", "Diamond2", "Marker", "key", "Female", "femnoir2", "catnoir", "sortie", "mercinoir" })
+			typeof(venise).GetField(name).SetValue(hero, new GameObject(name));
+		Collider female = hero.Female.AddComponent<Collider>();
+		hero.SendMessage("OnTriggerEnter", Body("gondola", "c"));
+		Assert.Equal(1, KongAPI.toad);
+		hero.SendMessage("OnTriggerEnter", female);
+		Assert.Equal(2, KongAPI.toad);
+		Assert.True(hero.Diamond2.activeSelf);
+		hero.SendMessage("OnTriggerEnter", Body("gate", "g"));
+		Engine.Frame();
+		Assert.Equal("", Application.loadedLevelName);
+		hero.SendMessage("OnTriggerEnter", Body("cat", "k2"));
+		hero.SendMessage("OnTriggerEnter", hero.femnoir2.AddComponent<Collider>());
+		Assert.Equal(5, KongAPI.toad);
+		Assert.True(hero.sortie.activeSelf);
+		hero.SendMessage("OnTriggerEnter", Body("door", "e"));
+		Assert.Equal(3, KongAPI.toad);
+		hero.SendMessage("OnTriggerEnter", Body("gate", "g"));
+		Engine.Frame();
+		Assert.Equal("veniseB", Application.loadedLevelName);
+		foreach (string[] exit in new[] { new[] { "a", "veniseA2" }, new[] { "k4", "veniseD" } })
+		{
+			hero = Make<venise>("hero", "Player");
+			hero.SendMessage("OnTriggerEnter", Body("exit", exit[0]));
+			Engine.Frame();
+			Assert.Equal(exit[1], Application.loadedLevelName);
+		}
+	}
 }
