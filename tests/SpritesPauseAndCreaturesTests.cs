@@ -44,21 +44,49 @@ public class SpritesPauseAndCreaturesTests : GameTest
 	}
 
 	[Fact]
-	public void fade3_enabled_with_ff_2_starts_dark_and_clears_and_draws_nothing_once_disabled()
+	public void J18_crazy_a_fall_moves_the_hero_back_and_shows_fade3_for_3_s()
 	{
-		fade3 fade = Make<fade3>("hero");
-		fade.fadeOutTexture = new Texture2D { name = "noir" };
-		Engine.Frames(100);
-		fade.enabled = true;
-		fade.ff = 2;
-		Engine.Frame();
-		Assert.Contains("texture noir alpha 0.99", GUI.shown);
-		Assert.Equal(1, fade.ff);
-		Engine.Frames(50);
-		Assert.Contains("texture noir alpha 0.69", GUI.shown);
+		GameObject hero = new GameObject("hero");
+		hero.AddComponent<AudioSource>();
+		fade3 fade = hero.AddComponent<fade3>();
 		fade.enabled = false;
+		crazy farm = hero.AddComponent<crazy>();
+		farm.hero = hero;
+		farm.rep = new GameObject("rep");
+		farm.rep.AddComponent<GUIText>();
+		farm.LevelBanner = new GameObject("banner");
+		farm.toad = 10;
 		Engine.Frame();
-		Assert.Empty(GUI.shown);
+		hero.SendMessage("OnTriggerEnter", Body("ravine", "mort2"));
+		Assert.True(fade.enabled);
+		Assert.Equal(2, fade.ff);
+		Assert.Equal(new Vector3(15, 4.5f, 1.7f), hero.transform.position);
+		Assert.Equal("6 % ", farm.rep.guiText.text);
+		Engine.Frames(148);
+		Assert.True(fade.enabled);
+		Engine.Frames(4);
+		Assert.False(fade.enabled);
+	}
+
+	[Fact]
+	public void J16_dinoA_goes_after_the_player_who_comes_near_and_stops_when_they_leave()
+	{
+		GameObject dino = new GameObject("dino");
+		dino.AddComponent<Animation>();
+		dinoA hunt = dino.AddComponent<dinoA>();
+		dino.AddComponent<ChaseBehavior>();
+		hunt.hero = new GameObject("hero");
+		hunt.hero.AddComponent<hero_dino>().enabled = false;
+		Collider player = Body("player", "Player");
+		player.transform.position = new Vector3(0, 0, 20);
+		Engine.Frames(10);
+		Assert.Equal(Vector3.zero, dino.transform.position);
+		dino.SendMessage("OnTriggerEnter", player);
+		Engine.Frames(50);
+		Assert.Equal(3f, dino.transform.position.z, 2);
+		dino.SendMessage("OnTriggerExit", player);
+		Engine.Frames(50);
+		Assert.Equal(3f, dino.transform.position.z, 2);
 	}
 
 	[Fact]
