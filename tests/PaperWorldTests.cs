@@ -105,4 +105,91 @@ public class PaperWorldTests : GameTest
 		Assert.Null(ReleaseV(null, null));
 		Assert.Equal("Yoo yz önn th hëad, pöp! ", ReleaseV(null, null));
 	}
+
+	[Fact]
+	public void J14_paperb_with_too_few_yellow_rocks_key_1_is_refused_and_a_loads_paperc()
+	{
+		new GameObject("item_poljaune").AddComponent<GUIText>();
+		ItemStats item = Make<ItemStats>("item");
+		item.rocheyellow = 9;
+		paperb hero = Level<paperb>();
+		hero.dialogBox = box;
+		hero.Friend1 = friendOne;
+		hero.pont = new GameObject("bridge") { active = false };
+		Collider friend = friendOne.AddComponent<Collider>();
+		friendOne.tag = "etoile";
+		for (int i = 0; i < 3; i++) ReleaseV(hero, friend);
+		Assert.Equal("1-Yes 2-No  ", ReleaseV(hero, friend));
+		Tap("1");
+		Assert.Equal(9, item.rocheyellow);
+		Assert.False(hero.pont.active || box.activeSelf);
+		Assert.Equal("Yoo dont hav 10 rockYellow!  ", ReleaseV(hero, friend));
+		hero.SendMessage("OnTriggerStay", Body("exit", "a"));
+		Engine.Frame();
+		Assert.Equal("paperc", Application.loadedLevelName);
+	}
+
+	static paperc Paperc(ItemStats item)
+	{
+		paperc hero = Level<paperc>();
+		hero.hero = hero.gameObject;
+		foreach (string field in new[] { "pollen", "pollen2", "OrangePrefab", "nuage2" })
+			Set(hero, field, new GameObject(field).transform);
+		hero.gameObject.AddComponent<fade3>().enabled = false;
+		return hero;
+	}
+
+	[Fact]
+	public void J14_paperc_each_power_spends_3_of_its_counter_while_it_has_more_than_2()
+	{
+		new GameObject("item_poljaune").AddComponent<GUIText>();
+		ItemStats item = Make<ItemStats>("item");
+		item.rocheyellow = 7;
+		item.pollenblue = 3;
+		item.noirr = 3;
+		paperc hero = Paperc(item);
+		hero.HeroBody = new GameObject("body");
+		hero.HeroBody.AddComponent<Renderer>();
+		hero.blackm = new Material();
+		hero.herom = new Material();
+		hero.miam2 = new GameObject("countdown");
+		hero.miam2.AddComponent<Renderer>();
+		hero.miam2.AddComponent<sprite_compo>();
+		for (int i = 0; i < 3; i++) Tap("4");
+		Assert.Equal(1, item.rocheyellow);
+		Tap("1");
+		Assert.Equal(0, item.pollenblue);
+		Assert.NotNull(GameObject.Find("nuage2(Clone)"));
+		Tap("5");
+		Assert.Equal(0, item.noirr);
+		Assert.Same(hero.blackm, hero.HeroBody.renderer.sharedMaterial);
+		Collider trap = Body("trap", "mort3");
+		hero.SendMessage("OnTriggerStay", trap);
+		Assert.Equal(Vector3.zero, hero.transform.position);
+		Engine.Frames(560);
+		Assert.Same(hero.herom, hero.HeroBody.renderer.sharedMaterial);
+		hero.SendMessage("OnTriggerStay", trap);
+		Assert.Equal(new Vector3(15, 4.5f, 1.7f), hero.transform.position);
+	}
+
+	[Fact]
+	public void J14_paperc_a_deadly_trap_flashes_the_fade_moves_the_hero_back_and_costs_the_counts()
+	{
+		new GameObject("item_poljaune").AddComponent<GUIText>();
+		ItemStats item = Make<ItemStats>("item");
+		item.rocheyellow = 4;
+		paperc hero = Paperc(item);
+		fade3 fade = hero.GetComponent<fade3>();
+		hero.SendMessage("OnTriggerEnter", Body("pit", "mort2"));
+		Assert.True(fade.enabled);
+		Assert.Equal(2, fade.ff);
+		Assert.Equal(new Vector3(15, 4.5f, 1.7f), hero.transform.position);
+		Assert.Equal(3, item.rocheyellow);
+		Assert.Equal(-1, item.pollenblue);
+		Assert.Equal(0, item.noirr);
+		Engine.Frames(148);
+		Assert.True(fade.enabled);
+		Engine.Frames(4);
+		Assert.False(fade.enabled);
+	}
 }

@@ -95,7 +95,7 @@ public class StarsAndBombsTests : GameTest
 	}
 
 	[Fact]
-	public void J15_catch_five_etoile2_load_mush28_and_every_touched_object_goes()
+	public void J15_catch_five_etoile2_load_mush28_every_touched_object_goes_and_an_etoile3_loads_mush27()
 	{
 		@catch hero = Make<@catch>("hero");
 		Collider rock = Body("rock", "Untagged");
@@ -107,13 +107,7 @@ public class StarsAndBombsTests : GameTest
 		hero.SendMessage("OnTriggerEnter", Body("star", "etoile2"));
 		Engine.Frame();
 		Assert.Equal("mush28", Application.loadedLevelName);
-	}
-
-	[Fact]
-	public void J15_catch_an_etoile3_loads_mush27()
-	{
-		@catch hero = Make<@catch>("hero");
-		hero.SendMessage("OnTriggerEnter", Body("star", "etoile3"));
+		Make<@catch>("hero").SendMessage("OnTriggerEnter", Body("star", "etoile3"));
 		Engine.Frame();
 		Assert.Equal("mush27", Application.loadedLevelName);
 	}
