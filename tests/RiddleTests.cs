@@ -93,4 +93,71 @@ public class RiddleTests : GameTest
 		Engine.Frame();
 		Assert.Equal("lieu3", Application.loadedLevelName);
 	}
+
+	[Fact]
+	public void J12_IslandBookPuzzle_the_page_the_quill_then_queen_opens_the_book()
+	{
+		KongAPI.scoreSubmitPending = false;
+		IslandBookPuzzle puzzle = Book(out Collider book, out Collider quill);
+		puzzle.SendMessage("OnTriggerEnter", book);
+		Assert.True(puzzle.page.active);
+		TakeQuill(puzzle, quill);
+		Assert.True(puzzle.plume == null);
+		Assert.Equal("c", book.tag);
+		Assert.Equal(2, KongAPI.toad);
+		Assert.True(KongAPI.scoreSubmitPending);
+		puzzle.SendMessage("OnTriggerEnter", book);
+		Tap("space");
+		Type("queen");
+		Engine.Frame();
+		Assert.Equal("d", book.tag);
+		Assert.False(puzzle.TextDisplay.active);
+		puzzle.SendMessage("OnTriggerEnter", book);
+		Assert.True(puzzle.magic.active);
+		Assert.Equal(5, KongAPI.toad);
+	}
+
+	[Fact]
+	public void J12_IslandBookPuzzle_keeps_the_quill_until_the_page_is_read_and_leaving_the_book_stops_typing()
+	{
+		IslandBookPuzzle puzzle = Book(out Collider book, out Collider quill);
+		TakeQuill(puzzle, quill);
+		Assert.True(puzzle.plume != null);
+		Assert.Equal("b", book.tag);
+		Collider riddle = Body("riddle", "c");
+		puzzle.SendMessage("OnTriggerEnter", riddle);
+		Tap("space");
+		Type("qu");
+		puzzle.SendMessage("OnTriggerExit", riddle);
+		Type("een");
+		Assert.Equal("?? = qu", puzzle.TextDisplay.GetComponent<GUIText>().text);
+		Assert.False(puzzle.ecrire);
+	}
+
+	static void TakeQuill(IslandBookPuzzle puzzle, Collider quill)
+	{
+		Input.SetKey("e", true);
+		Engine.Frame();
+		Input.SetKey("e", false);
+		Engine.Frame();
+		puzzle.SendMessage("OnTriggerStay", quill);
+		Engine.Frame();
+	}
+
+	static IslandBookPuzzle Book(out Collider book, out Collider quill)
+	{
+		IslandBookPuzzle puzzle = Make<IslandBookPuzzle>("player");
+		book = Body("book", "b");
+		quill = Body("quill", "a");
+		puzzle.livre = book.gameObject;
+		puzzle.plume = quill.gameObject;
+		puzzle.page = new GameObject("page");
+		puzzle.parle = new GameObject("parle");
+		puzzle.parle2 = new GameObject("parle2");
+		puzzle.page3 = new GameObject("page3");
+		puzzle.magic = new GameObject("magic");
+		puzzle.TextDisplay = new GameObject("riddle");
+		puzzle.TextDisplay.AddComponent<GUIText>();
+		return puzzle;
+	}
 }
