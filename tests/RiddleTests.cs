@@ -160,4 +160,57 @@ public class RiddleTests : GameTest
 		puzzle.TextDisplay.AddComponent<GUIText>();
 		return puzzle;
 	}
+
+	static hero_rob Keypad()
+	{
+		hero_rob hero = Make<hero_rob>("hero");
+		hero.gameObject.AddComponent<AudioSource>();
+		hero.door = new GameObject("door");
+		hero.calll = new GameObject("call");
+		hero.porte = new AudioClip { name = "porte" };
+		var keys = new GameObject[10];
+		for (int i = 0; i < 10; i++)
+		{
+			keys[i] = new GameObject("key" + i);
+			keys[i].AddComponent<Renderer>();
+			keys[i].AddComponent<sprite_compo>();
+		}
+		hero.keyButton0 = keys[0]; hero.keyButton1 = keys[1]; hero.keyButton2 = keys[2]; hero.keyButton3 = keys[3];
+		hero.keyButton4 = keys[4]; hero.keyButton5 = keys[5]; hero.keyButton6 = keys[6]; hero.keyButton7 = keys[7];
+		hero.keyButton8 = keys[8]; hero.keyButton9 = keys[9];
+		Engine.Frame();
+		return hero;
+	}
+
+	static void Walk(hero_rob hero, params string[] stars)
+	{
+		foreach (string star in stars) hero.SendMessage("OnTriggerEnter", Body("star", star));
+		Engine.Frame();
+	}
+
+	[Fact]
+	public void J12_hero_rob_walking_on_7_6_6_5_opens_the_door_once()
+	{
+		hero_rob hero = Keypad();
+		Walk(hero, "etoile7", "etoile6", "etoile6", "etoile5");
+		Assert.Equal(1, hero.keyButton7.GetComponent<sprite_compo>().rowNumber);
+		Assert.False(hero.door.active);
+		Assert.False(hero.calll.active);
+		Engine.Frame();
+		Assert.Equal("porte", Assert.Single(hero.audio.played).name);
+	}
+
+	[Fact]
+	public void J12_hero_rob_stays_shut_on_a_wrong_order_ignores_a_fifth_star_and_cil_resets_the_keypad()
+	{
+		hero_rob hero = Keypad();
+		Walk(hero, "etoile6", "etoile7", "etoile6", "etoile5", "etoile10");
+		Assert.True(hero.door.active);
+		Assert.Equal(5, hero.code4);
+		Walk(hero, "cil");
+		Assert.Equal(0, hero.keyButton7.GetComponent<sprite_compo>().rowNumber);
+		Assert.Equal(9, hero.code1);
+		Walk(hero, "etoile7", "etoile6", "etoile6", "etoile5");
+		Assert.False(hero.door.active);
+	}
 }
