@@ -7,7 +7,7 @@ public class PlayerMovementTests : GameTest
 	[Fact]
 	public void J20_FpsInputController_moves_the_hero_while_the_forward_axis_is_held_and_stops_on_release()
 	{
-		FpsInputController hero = Make<FpsInputController>("hero");
+		FPSInputController hero = Make<FPSInputController>("hero");
 		Assert.NotNull(hero.GetComponent<CharacterMotor>());
 		Input.SetAxis("Vertical", 1f);
 		Engine.Frames(10);
@@ -24,7 +24,7 @@ public class PlayerMovementTests : GameTest
 	[Fact]
 	public void J20_FpsInputController_turns_the_input_by_the_hero_rotation_and_mode_1_squares_it()
 	{
-		FpsInputController hero = Make<FpsInputController>("hero");
+		FPSInputController hero = Make<FPSInputController>("hero");
 		hero.NormalizeMode = 1;
 		hero.transform.rotation = Quaternion.Euler(0f, 0f, 90f);
 		Input.SetAxis("Vertical", 0.5f);

@@ -17,14 +17,14 @@ public class QuizHeroesTilesWheelsTests : GameTest
 
 	static GameObject Hero(string name)
 	{
-		GameObject hero = Make<FpsInputController>(name).gameObject;
+		GameObject hero = Make<FPSInputController>(name).gameObject;
 		hero.AddComponent<CharacterController>();
 		return hero;
 	}
 
 	static bool Controls(GameObject hero)
 	{
-		return hero.GetComponent<FpsInputController>().enabled && hero.GetComponent<CharacterController>().enabled;
+		return hero.GetComponent<FPSInputController>().enabled && hero.GetComponent<CharacterController>().enabled;
 	}
 
 	[Fact]
@@ -34,8 +34,8 @@ public class QuizHeroesTilesWheelsTests : GameTest
 		Input.SetKey(KeyCode.Alpha2, true);
 		Engine.Frame();
 		Assert.True(Controls(play.hero2));
-		Assert.False(play.hero1.GetComponent<FpsInputController>().enabled || play.hero1.GetComponent<CharacterController>().enabled);
-		Assert.False(play.hero3.GetComponent<FpsInputController>().enabled || play.hero3.GetComponent<CharacterController>().enabled);
+		Assert.False(play.hero1.GetComponent<FPSInputController>().enabled || play.hero1.GetComponent<CharacterController>().enabled);
+		Assert.False(play.hero3.GetComponent<FPSInputController>().enabled || play.hero3.GetComponent<CharacterController>().enabled);
 		Assert.True(play.cam2.active);
 		Assert.False(play.cam1.active || play.cam3.active);
 	}

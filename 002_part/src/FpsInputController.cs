@@ -7,7 +7,7 @@ using UnityEngine;
 [System.Serializable]
 [UnityEngine.RequireComponent(typeof(CharacterMotor))]
 [UnityEngine.AddComponentMenu("Character/FPS Input Controller")]
-public class FpsInputController : UnityEngine.MonoBehaviour
+public class FPSInputController : UnityEngine.MonoBehaviour
 {
 	private CharacterMotor motor;
 	public int NormalizeMode;

@@ -493,7 +493,7 @@ public class crazy : MonoBehaviour
 		if (objetInfo.gameObject.tag == "k4")
 		{
 			// hero_blue is assigned only in Main.
-			var herob = (Behaviour) hero_blue.GetComponent("FpsInputController");
+			var herob = (Behaviour) hero_blue.GetComponent("FPSInputController");
 			var herobb = (CharacterController) hero_blue.GetComponent("CharacterController");
 			hero.tag = "cil";
 			hero2.tag = "cil";

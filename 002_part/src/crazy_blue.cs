@@ -354,7 +354,7 @@ public class crazy_blue : MonoBehaviour
 		if (objetInfo.gameObject.tag == "k1")
 		{
 			// Both components are looked up by name on hero_red, which is filled in by Main.
-			var heror = this.hero_red.GetComponent("FpsInputController");
+			var heror = this.hero_red.GetComponent("FPSInputController");
 			var herorr = this.hero_red.GetComponent("CharacterController");
 			this.hero.tag = "cil";
 			this.hero2.tag = "cil";

@@ -21,9 +21,9 @@ public GameObject cam3;
 /// methods mirror this, so one hero moves and one camera renders.
 /// </summary>
 public void SelectHero1 () {
-   FpsInputController getty = hero1.GetComponent<FpsInputController>();
-   FpsInputController getty2 = hero2.GetComponent<FpsInputController>();
-   FpsInputController getty3 = hero3.GetComponent<FpsInputController>();
+   FPSInputController getty = hero1.GetComponent<FPSInputController>();
+   FPSInputController getty2 = hero2.GetComponent<FPSInputController>();
+   FPSInputController getty3 = hero3.GetComponent<FPSInputController>();
    CharacterController getty4 = hero1.GetComponent<CharacterController>();
    CharacterController getty5 = hero2.GetComponent<CharacterController>();
    CharacterController getty6 = hero3.GetComponent<CharacterController>();
@@ -39,9 +39,9 @@ cam3.active = false;
 }
 
 public void SelectHero2 () {
-   FpsInputController getty = hero1.GetComponent<FpsInputController>();
-   FpsInputController getty2 = hero2.GetComponent<FpsInputController>();
-   FpsInputController getty3 = hero3.GetComponent<FpsInputController>();
+   FPSInputController getty = hero1.GetComponent<FPSInputController>();
+   FPSInputController getty2 = hero2.GetComponent<FPSInputController>();
+   FPSInputController getty3 = hero3.GetComponent<FPSInputController>();
    CharacterController getty4 = hero1.GetComponent<CharacterController>();
    CharacterController getty5 = hero2.GetComponent<CharacterController>();
    CharacterController getty6 = hero3.GetComponent<CharacterController>();
@@ -57,9 +57,9 @@ cam3.active = false;
 }
 
 public void SelectHero3 () {
-   FpsInputController getty = hero1.GetComponent<FpsInputController>();
-   FpsInputController getty2 = hero2.GetComponent<FpsInputController>();
-   FpsInputController getty3 = hero3.GetComponent<FpsInputController>();
+   FPSInputController getty = hero1.GetComponent<FPSInputController>();
+   FPSInputController getty2 = hero2.GetComponent<FPSInputController>();
+   FPSInputController getty3 = hero3.GetComponent<FPSInputController>();
    CharacterController getty4 = hero1.GetComponent<CharacterController>();
    CharacterController getty5 = hero2.GetComponent<CharacterController>();
    CharacterController getty6 = hero3.GetComponent<CharacterController>();
