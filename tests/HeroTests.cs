@@ -21,7 +21,7 @@ public class HeroTests : GameTest
 	static GameObject Hero(string name, string tag)
 	{
 		var go = new GameObject(name) { tag = tag };
-		go.AddComponent<FpsInputController>();
+		go.AddComponent<FPSInputController>();
 		go.AddComponent<AudioSource>();
 		go.AddComponent<fade3>().enabled = false;
 		return go;
@@ -40,7 +40,7 @@ public class HeroTests : GameTest
 		KongAPI.toad = 100;
 		KongAPI.scoreSubmitPending = false;
 		GameObject red = Hero("hero_red", "Player"), blueHero = Hero("hero_blue", "k4");
-		blueHero.GetComponent<FpsInputController>().enabled = false;
+		blueHero.GetComponent<FPSInputController>().enabled = false;
 		blueHero.GetComponent<CharacterController>().enabled = false;
 		crazy farm = red.AddComponent<crazy>();
 		blue = blueHero.AddComponent<crazy_blue>();
@@ -56,9 +56,9 @@ public class HeroTests : GameTest
 		farm.hero = blue.hero2 = red;
 		farm.hero2 = blue.hero = blueHero;
 		farm.contro = red.GetComponent<CharacterController>();
-		farm.fps = red.GetComponent<FpsInputController>();
+		farm.fps = red.GetComponent<FPSInputController>();
 		blue.contro = blueHero.GetComponent<CharacterController>();
-		blue.fps = blueHero.GetComponent<FpsInputController>();
+		blue.fps = blueHero.GetComponent<FPSInputController>();
 		farm.SecondFirstPersonScript = blue.SecondFpsScript = Make<CharacterMotor>("rope");
 		Fill(farm);
 		Fill(blue);
@@ -116,8 +116,8 @@ public class HeroTests : GameTest
 		GameObject red = farm.gameObject, blueHero = blue.gameObject;
 		Engine.Frame();
 		red.SendMessage("OnTriggerEnter", blueHero.GetComponent<CharacterController>());
-		Assert.False(red.GetComponent<FpsInputController>().enabled || red.GetComponent<CharacterController>().enabled);
-		Assert.True(blueHero.GetComponent<FpsInputController>().enabled && blueHero.GetComponent<CharacterController>().enabled);
+		Assert.False(red.GetComponent<FPSInputController>().enabled || red.GetComponent<CharacterController>().enabled);
+		Assert.True(blueHero.GetComponent<FPSInputController>().enabled && blueHero.GetComponent<CharacterController>().enabled);
 		Assert.True(farm.FinalCamera.active && !farm.IntroCamera.active);
 		Assert.Equal("cil", blueHero.tag);
 		Engine.Frames(151);
@@ -129,8 +129,8 @@ public class HeroTests : GameTest
 		Assert.Equal(3, Row(blue.PlayerObject));
 
 		blueHero.SendMessage("OnTriggerEnter", red.GetComponent<CharacterController>());
-		Assert.True(red.GetComponent<FpsInputController>().enabled && red.GetComponent<CharacterController>().enabled);
-		Assert.False(blueHero.GetComponent<FpsInputController>().enabled || blueHero.GetComponent<CharacterController>().enabled);
+		Assert.True(red.GetComponent<FPSInputController>().enabled && red.GetComponent<CharacterController>().enabled);
+		Assert.False(blueHero.GetComponent<FPSInputController>().enabled || blueHero.GetComponent<CharacterController>().enabled);
 		Assert.True(blue.FirstPersonCamera.active && !blue.OverviewCamera.active);
 		Engine.Frames(151);
 		Assert.Equal("k4", blueHero.tag);
