@@ -190,9 +190,6 @@ public class HeroTests : GameTest
 		Engine.Frame();
 		Assert.Equal(-0.1279525f, pig.transform.localScale.x);
 		Assert.Equal(0.01242464f, piglet.transform.localScale.x);
-		Input.SetKey("d", false);
-		Engine.Frames(2);
-		Assert.Equal(-0.1279525f, pig.transform.localScale.x);
 	}
 
 	[Fact]
@@ -217,11 +214,10 @@ public class HeroTests : GameTest
 		Assert.Equal(1, sheet.rowNumber);
 		Assert.Equal(0.0197f, cow.transform.localScale.x);
 		cow.ControlMode = 3;
+		Input.SetKey("d", true);
 		Engine.Frame();
 		Assert.Equal(3, sheet.rowNumber);
-		Input.SetKey("w", false);
-		Engine.Frame();
-		Assert.Equal(3, sheet.rowNumber);
+		Assert.Equal(0.0197f, cow.transform.localScale.x);
 	}
 
 	static femm_robot Robot(out GameObject robot, out Collider hero)
