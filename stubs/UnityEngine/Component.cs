@@ -30,20 +30,13 @@ namespace UnityEngine
             set { gameObjectRef.active = value; }
         }
 
-        public bool CompareTag(string t) { return gameObjectRef.tag == t; }
-
         public T GetComponent<T>() where T : Component { return gameObjectRef.GetComponent<T>(); }
         public Component GetComponent(Type type) { return gameObjectRef.GetComponent(type); }
         public Component GetComponent(string type) { return gameObjectRef.GetComponent(type); }
-        public Component[] GetComponents(Type type) { return gameObjectRef.GetComponents(type); }
-        public T GetComponentInChildren<T>() where T : Component { return gameObjectRef.GetComponentInChildren<T>(); }
-        public Component GetComponentInChildren(Type type) { return gameObjectRef.GetComponentInChildren(type); }
         public Component[] GetComponentsInChildren(Type type) { return gameObjectRef.GetComponentsInChildren(type); }
-        public T[] GetComponentsInChildren<T>() where T : Component { return gameObjectRef.GetComponentsInChildren<T>(); }
 
         public void SendMessage(string methodName) { gameObjectRef.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { gameObjectRef.SendMessage(methodName, value); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { gameObjectRef.SendMessage(methodName, value); }
 
         public Rigidbody rigidbody { get { return gameObjectRef.rigidbody; } }
         public Renderer renderer { get { return gameObjectRef.renderer; } }
@@ -53,7 +46,6 @@ namespace UnityEngine
         public AudioSource audio { get { return gameObjectRef.audio; } }
         public Animation animation { get { return gameObjectRef.animation; } }
         public GUIText guiText { get { return gameObjectRef.guiText; } }
-        public GUITexture guiTexture { get { return gameObjectRef.guiTexture; } }
         public ParticleEmitter particleEmitter { get { return gameObjectRef.particleEmitter; } }
     }
 
@@ -77,9 +69,7 @@ namespace UnityEngine
         }
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
 
@@ -92,7 +82,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool started, awoken;
-        public bool useGUILayout = true;
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -104,29 +93,9 @@ namespace UnityEngine
             return Engine.StartCoroutine(this, routine);
         }
 
-        public Coroutine StartCoroutine(string methodName)
-        {
-            return (Coroutine)Engine.Call(this, methodName, null);
-        }
-
-        public void StopAllCoroutines()
-        {
-            Engine.coroutines.ForEach(c => { if (c.owner == this) c.done = true; });
-        }
-
         public void Invoke(string methodName, float time)
         {
             Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, at = Time.time + time });
-        }
-
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, at = Time.time + time, repeat = repeatRate });
-        }
-
-        public void CancelInvoke()
-        {
-            Engine.invokes.RemoveAll(i => i.owner == this);
         }
 
         public static void print(object message)

@@ -12,7 +12,6 @@ namespace UnityEngine
     public class Material : Object
     {
         public Color color = Color.white;
-        public Texture mainTexture;
         public Vector2 mainTextureOffset, mainTextureScale = new Vector2(1, 1);
     }
 
@@ -47,7 +46,6 @@ namespace UnityEngine
         public bool enabled = true;
 
         public Bounds bounds { get { return new Bounds(transform.position, transform.localScale); } }
-        public bool isTrigger;
     }
 
     public class WheelCollider : Collider
@@ -55,25 +53,11 @@ namespace UnityEngine
         public float motorTorque, steerAngle, rpm;
     }
 
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
-
     public class Rigidbody : Component
     {
-        public Vector3 velocity, angularVelocity, centerOfMass;
-        public float mass = 1f, drag;
+        public Vector3 velocity, centerOfMass;
+        public float drag;
         public bool isKinematic, useGravity = true, freezeRotation;
-
-        public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
-
-        public void AddForce(Vector3 force, ForceMode mode)
-        {
-            if (mode == ForceMode.Force) velocity += force / mass * Time.deltaTime;
-            else if (mode == ForceMode.Acceleration) velocity += force * Time.deltaTime;
-            else if (mode == ForceMode.Impulse) velocity += force / mass;
-            else velocity += force;
-        }
-
-        public void AddRelativeForce(Vector3 force) { AddForce(transform.TransformDirection(force)); }
 
         // Each frame a body that is not kinematic moves by its velocity; nothing collides.
         internal void Step()
@@ -88,35 +72,16 @@ namespace UnityEngine
 
     public class CharacterController : Collider
     {
-        public Vector3 velocity { get; private set; }
-        public bool isGrounded { get; private set; }
-
         public CollisionFlags Move(Vector3 motion)
         {
             transform.position += motion;
-            velocity = Time.deltaTime > 0f ? motion / Time.deltaTime : Vector3.zero;
             return CollisionFlags.None;
-        }
-
-        public bool SimpleMove(Vector3 speed)
-        {
-            Move(speed * Time.deltaTime);
-            return isGrounded;
         }
     }
 
     public class Camera : Behaviour
     {
         public float fieldOfView = 60f, depth, far = 1000f;
-
-        public static Camera main
-        {
-            get
-            {
-                GameObject go = GameObject.FindWithTag("MainCamera");
-                return go == null ? null : go.GetComponent<Camera>();
-            }
-        }
     }
 
     public class Light : Behaviour
@@ -130,31 +95,17 @@ namespace UnityEngine
         /// <summary>Host: the animations asked for, in order.</summary>
         public readonly List<string> played = new List<string>();
 
-        public bool Play() { played.Add(""); return true; }
         public bool Play(string animation) { played.Add(animation); return true; }
-        public void CrossFade(string animation) { played.Add(animation); }
     }
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
-        public float pitch = 1f, volume = 1f;
-        public bool loop;
-        public bool isPlaying { get; private set; }
+        public float pitch = 1f;
 
         /// <summary>Host: the clips this source played, in order.</summary>
         public readonly List<AudioClip> played = new List<AudioClip>();
 
-        public void Play()
-        {
-            isPlaying = true;
-            played.Add(clip);
-        }
-
-        public void Stop() { isPlaying = false; }
-
         public void PlayOneShot(AudioClip clip) { played.Add(clip); }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { played.Add(clip); }
     }
 
     public class GUIElement : Behaviour { }
@@ -182,7 +133,6 @@ namespace UnityEngine
     {
         public Particle[] particles = new Particle[0];
         public int particleCount { get { return particles.Length; } }
-        public bool emit = true;
         public bool enabled = true;
     }
 }

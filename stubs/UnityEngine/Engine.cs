@@ -20,7 +20,6 @@ namespace UnityEngine
             public MonoBehaviour owner;
             public string method;
             public float at;
-            public float repeat;
         }
 
         /// <summary>Runs one frame, as the engine does: pending Main and Start, FixedUpdate,
@@ -101,16 +100,6 @@ namespace UnityEngine
             Call(mb, "Awake", null);
         }
 
-        internal static Type FindType(string name)
-        {
-            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                Type t = a.GetType(name, false);
-                if (t != null && typeof(Component).IsAssignableFrom(t)) return t;
-            }
-            return null;
-        }
-
         static MethodInfo Find(Type type, string name)
         {
             string key = type.FullName + ":" + name;
@@ -179,8 +168,7 @@ namespace UnityEngine
                 if (i.owner.destroyed) invokes.Remove(i);
                 else if (Time.time + 1e-4f >= i.at)
                 {
-                    if (i.repeat > 0f) i.at += i.repeat;
-                    else invokes.Remove(i);
+                    invokes.Remove(i);
                     Call(i.owner, i.method, null);
                 }
             }

@@ -5,15 +5,12 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-
     public sealed class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelfValue = true;
         internal bool keptOnLoad;
         public string tag = "Untagged";
-        public int layer;
 
         public GameObject() : this("New Game Object") { }
 
@@ -29,12 +26,12 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
         public Transform transform { get { return (Transform)components[0]; } }
 
-        public bool activeSelf { get { return activeSelfValue; } }
-
         public bool activeInHierarchy
         {
             get { return activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
         }
+
+        public bool activeSelf { get { return activeSelfValue; } }
 
         public bool active
         {
@@ -53,7 +50,7 @@ namespace UnityEngine
         {
             foreach (Component c in components.ToArray()) Engine.Awaken(c);
             foreach (Transform child in transform.children.ToArray())
-                if (child.gameObject.activeSelf) child.gameObject.Wake();
+                if (child.gameObject.activeSelfValue) child.gameObject.Wake();
         }
 
         public void SetActiveRecursively(bool state)
@@ -61,8 +58,6 @@ namespace UnityEngine
             SetActive(state);
             foreach (Transform child in transform.children) child.gameObject.SetActiveRecursively(state);
         }
-
-        public bool CompareTag(string t) { return tag == t; }
 
         public T AddComponent<T>() where T : Component
         {
@@ -78,11 +73,6 @@ namespace UnityEngine
             components.Add(c);
             if (activeInHierarchy) Engine.Awaken(c);
             return c;
-        }
-
-        public Component AddComponent(string className)
-        {
-            return AddComponent(Engine.FindType(className));
         }
 
         public T GetComponent<T>() where T : Component
@@ -104,20 +94,9 @@ namespace UnityEngine
             return null;
         }
 
-        public Component[] GetComponents(Type type)
+        Component[] GetComponents(Type type)
         {
             return components.FindAll(c => type.IsInstanceOfType(c) && !c.destroyed).ToArray();
-        }
-
-        public T GetComponentInChildren<T>() where T : Component
-        {
-            return (T)GetComponentInChildren(typeof(T));
-        }
-
-        public Component GetComponentInChildren(Type type)
-        {
-            Component[] all = GetComponentsInChildren(type);
-            return all.Length > 0 ? all[0] : null;
         }
 
         public Component[] GetComponentsInChildren(Type type)
@@ -126,11 +105,6 @@ namespace UnityEngine
             foreach (Transform child in transform.children)
                 found.AddRange(child.gameObject.GetComponentsInChildren(type));
             return found.ToArray();
-        }
-
-        public T[] GetComponentsInChildren<T>() where T : Component
-        {
-            return Array.ConvertAll(GetComponentsInChildren(typeof(T)), c => (T)c);
         }
 
         public void SendMessage(string methodName)
@@ -144,11 +118,6 @@ namespace UnityEngine
                 if (c is MonoBehaviour mb && !c.destroyed) Engine.Call(mb, methodName, value);
         }
 
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
-        {
-            SendMessage(methodName, value);
-        }
-
         public static GameObject Find(string name)
         {
             foreach (GameObject go in Engine.Live())
@@ -157,11 +126,6 @@ namespace UnityEngine
         }
 
         public static GameObject FindWithTag(string tag)
-        {
-            return FindGameObjectWithTag(tag);
-        }
-
-        public static GameObject FindGameObjectWithTag(string tag)
         {
             GameObject[] all = FindGameObjectsWithTag(tag);
             return all.Length > 0 ? all[0] : null;
@@ -180,7 +144,6 @@ namespace UnityEngine
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
         public Animation animation { get { return GetComponent<Animation>(); } }
         public GUIText guiText { get { return GetComponent<GUIText>(); } }
-        public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
         public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
     }
 }

@@ -15,10 +15,8 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public Vector3(float x, float y) : this(x, y, 0f) { }
-
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
-        public static Vector3 one { get { return new Vector3(1, 1, 1); } }
+        internal static Vector3 one { get { return new Vector3(1, 1, 1); } }
         public static Vector3 up { get { return new Vector3(0, 1, 0); } }
         public static Vector3 right { get { return new Vector3(1, 0, 0); } }
         public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
@@ -34,8 +32,6 @@ namespace UnityEngine
                 return m > 1e-5f ? this / m : zero;
             }
         }
-
-        public void Normalize() { this = normalized; }
 
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
@@ -107,13 +103,13 @@ namespace UnityEngine
             return v + q.w * t + Vector3.Cross(u, t);
         }
 
-        public static Quaternion Inverse(Quaternion q)
+        internal static Quaternion Inverse(Quaternion q)
         {
             float n = q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w;
             return new Quaternion(-q.x / n, -q.y / n, -q.z / n, q.w / n);
         }
 
-        public static Quaternion AngleAxis(float angle, Vector3 axis)
+        internal static Quaternion AngleAxis(float angle, Vector3 axis)
         {
             Vector3 n = axis.normalized;
             float h = angle * Mathf.Deg2Rad * 0.5f;
@@ -218,7 +214,7 @@ namespace UnityEngine
         public static int Clamp(int value, int min, int max) { return value < min ? min : value > max ? max : value; }
         public static float Clamp01(float value) { return Clamp(value, 0f, 1f); }
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
-        public static float Repeat(float t, float length) { return t - (float)Math.Floor(t / length) * length; }
+        internal static float Repeat(float t, float length) { return t - (float)Math.Floor(t / length) * length; }
 
         public static float LerpAngle(float a, float b, float t)
         {
@@ -251,7 +247,7 @@ namespace UnityEngine
 
         public static Color red { get { return new Color(1, 0, 0, 1); } }
         public static Color yellow { get { return new Color(1, 0.92f, 0.016f, 1); } }
-        public static Color white { get { return new Color(1, 1, 1, 1); } }
+        internal static Color white { get { return new Color(1, 1, 1, 1); } }
     }
 
     public struct Rect
@@ -273,10 +269,9 @@ namespace UnityEngine
 
         internal static void Reset() { source = new System.Random(1); }
 
-        public static float value { get { return (float)source.NextDouble(); } }
+        static float value { get { return (float)source.NextDouble(); } }
 
-        public static float Range(float min, float max) { return min + (max - min) * value; }
-        public static int Range(int min, int max) { return max <= min ? min : source.Next(min, max); }
+        static float Range(float min, float max) { return min + (max - min) * value; }
 
         public static Vector3 insideUnitSphere
         {

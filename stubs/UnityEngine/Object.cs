@@ -74,11 +74,6 @@ namespace UnityEngine
             Destroy(obj, 0f);
         }
 
-        public static void DestroyObject(Object obj, float t)
-        {
-            Destroy(obj, t);
-        }
-
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target as GameObject ?? (target as Component)?.gameObject;
@@ -114,7 +109,6 @@ namespace UnityEngine
         {
             var copy = new GameObject(parent == null ? source.name + "(Clone)" : source.name);
             copy.tag = source.tag;
-            copy.layer = source.layer;
             copy.activeSelfValue = source.activeSelfValue;
             map[source] = copy;
             map[source.transform] = copy.transform;
@@ -153,14 +147,6 @@ namespace UnityEngine
                     if (v != null && map.TryGetValue(v, out object to)) f.SetValue(made, to);
                 }
             }
-        }
-
-        public static Object FindObjectOfType(Type type)
-        {
-            foreach (GameObject go in Engine.Live())
-                foreach (Component c in go.components)
-                    if (type.IsInstanceOfType(c) && go.activeInHierarchy) return c;
-            return null;
         }
     }
 }
