@@ -8,7 +8,7 @@ namespace UnityEngine
     public static class Time
     {
         /// <summary>The stand-in's fixed frame step, in seconds of unscaled time.</summary>
-        public const float frameStep = 0.02f;
+        const float frameStep = 0.02f;
         public static float timeScale = 1f;
         public static float deltaTime { get; private set; }
         public static float time { get; private set; }
