@@ -46,7 +46,7 @@ namespace UnityEngine
             if (value && activeInHierarchy) Wake();
         }
 
-        void Wake()
+        internal void Wake()
         {
             foreach (Component c in components.ToArray()) Engine.Awaken(c);
             foreach (Transform child in transform.children.ToArray())

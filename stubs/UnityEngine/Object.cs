@@ -100,8 +100,7 @@ namespace UnityEngine
             var map = new Dictionary<object, object>();
             GameObject copy = CloneTree(source, parent, map);
             foreach (object made in map.Values) Remap(made, map);
-            foreach (object made in map.Values)
-                if (made is Component c) Engine.Awaken(c);
+            if (copy.activeInHierarchy) copy.Wake();
             return original is GameObject ? copy : (Object)map[original];
         }
 
