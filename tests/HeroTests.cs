@@ -157,6 +157,26 @@ public class HeroTests : GameTest
 	}
 
 	[Fact]
+	public void J18_the_blue_hero_takes_the_rope_in_hand_holds_it_and_lets_it_go()
+	{
+		Farm(out crazy_blue blue);
+		var motor = blue.GetComponent<CharacterMotor>();
+		blue.mott = motor;
+		Behaviour walk = (Behaviour)blue.fps, rope = (Behaviour)blue.SecondFpsScript;
+		Engine.Frame();
+		blue.SendMessage("OnTriggerEnter", Body("rope_end", "j"));
+		Assert.True(blue.main.active);
+		blue.SendMessage("OnTriggerEnter", Body("rope", "i"));
+		Assert.True(blue.maincorde.active && !blue.main.active);
+		Assert.True(rope.enabled && !walk.enabled);
+		Assert.Equal(2, motor.grano);
+		blue.SendMessage("OnTriggerExit", Body("rope", "i"));
+		Assert.False(blue.maincorde.active);
+		Assert.True(walk.enabled && !rope.enabled && blue.PlayerObject.active);
+		Assert.Equal(1, motor.grano);
+	}
+
+	[Fact]
 	public void J18_vache_c_starts_the_level_with_the_cow_carried()
 	{
 		crazy farm = Farm(out _);

@@ -10,6 +10,10 @@ public class CharacterMotor : MonoBehaviour
 
 	public Vector3 inputMoveDirection = Vector3.zero;
 
+	// The rope flag that crazy and crazy_blue set on the hero's motor: 1 while walking, 2 on the
+	// rope. This replacement has no gravity, so the flag changes nothing in how it walks.
+	public int grano = 1;
+
 	void Update()
 	{
 		CharacterController controller = GetComponent<CharacterController>();
