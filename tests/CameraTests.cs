@@ -27,21 +27,18 @@ public class CameraTests : GameTest
 	}
 
 	[Fact]
-	public void J26_SmoothFollow_heads_round_only_as_SmoothLookAt_turns_the_camera()
+	public void J26_SmoothFollow_turns_to_face_the_target_and_settles_behind_it()
 	{
 		Transform target = Target(90);
 		SmoothFollow cam = Make<SmoothFollow>("camera");
 		cam.target = target;
+		Engine.Frame();
+		Assert.Equal(1f, Vector3.Dot(cam.transform.forward, (target.position - cam.transform.position).normalized), 3);
 		Engine.Frames(300);
 		Assert.Equal(7f, cam.transform.position.y, 2);
-		Assert.Equal(0f, cam.transform.eulerAngles.y, 1);
-		Assert.InRange(cam.transform.position.x, -1f, -0.9f);
-		SmoothLookAt look = cam.gameObject.AddComponent<SmoothLookAt>();
-		look.target = target;
-		Engine.Frames(800);
 		Assert.Equal(-10f, cam.transform.position.x, 1);
 		Assert.Equal(0f, cam.transform.position.z, 1);
-		Assert.Equal(90f, cam.transform.eulerAngles.y, 0);
+		Assert.Equal(1f, Vector3.Dot(cam.transform.forward, (target.position - cam.transform.position).normalized), 3);
 	}
 
 	[Fact]

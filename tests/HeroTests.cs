@@ -244,8 +244,10 @@ public class HeroTests : GameTest
 	{
 		robot = new GameObject("cube_robot");
 		robot.AddComponent<Rigidbody>();
+		robot.AddComponent<CharacterController>();
 		var route = new GameObject("route");
 		new GameObject("wp").transform.parent = route.transform;
+		route.transform.position = new Vector3(0, 0, 50);
 		robot.AddComponent<AI_test>().waypointContainer = route;
 		robot.AddComponent<ChaseBehavior>();
 		robot.AddComponent<WanderBehavior>();

@@ -176,10 +176,12 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J4_AI_test_reads_its_waypoints_from_the_container_slows_on_boum_and_ove_loads_Over()
+	public void J4_AI_test_drives_and_steers_for_the_waypoint_of_its_container_tilts_and_slows_on_boum_and_ove_loads_Over()
 	{
 		var route = new GameObject("route");
-		new GameObject("a").transform.parent = route.transform;
+		Transform waypoint = new GameObject("a").transform;
+		waypoint.parent = route.transform;
+		waypoint.position = new Vector3(100, 0, 100);
 		var car = new GameObject("car");
 		car.AddComponent<CharacterController>();
 		car.AddComponent<AudioSource>();
@@ -187,8 +189,12 @@ public class RaceTests : GameTest
 		ai.waypointContainer = route;
 		Engine.Frames(10);
 		Assert.Equal(9f, ai.speed, 3);
+		Assert.True(car.transform.position.z > 20f);
+		Assert.InRange(car.transform.eulerAngles.y, 8f, 20f);
+		float x = car.transform.position.x;
 		ai.SendMessage("OnTriggerEnter", Body("rock", "boum"));
-		Assert.Equal(-48f, car.transform.position.x);
+		Assert.Equal(312f, car.transform.eulerAngles.z, 1);
+		Assert.Equal(x - 48f, car.transform.position.x, 3);
 		Assert.Equal(-11f, ai.speed, 3);
 		ai.SendMessage("OnTriggerEnter", Body("hole", "ove"));
 		Engine.Frame();

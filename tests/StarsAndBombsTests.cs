@@ -113,14 +113,18 @@ public class StarsAndBombsTests : GameTest
 	}
 
 	[Fact]
-	public void J15_marche_steps_sound_while_up_is_held_and_a_star_loads_mush26()
+	public void J15_marche_steps_sound_once_per_press_of_up_and_a_star_loads_mush26()
 	{
 		marche hero = Make<marche>("hero");
 		AudioSource source = hero.gameObject.AddComponent<AudioSource>();
 		hero.marh1 = new AudioClip { name = "step" };
 		Input.SetKey("up", true);
 		Engine.Frames(3);
-		Assert.Equal(3, source.played.Count);
+		Assert.Single(source.played);
+		Input.SetKey("up", false);
+		Engine.Frame();
+		Tap("up");
+		Assert.Equal(2, source.played.Count);
 		Assert.All(source.played, c => Assert.Same(hero.marh1, c));
 		hero.SendMessage("OnTriggerEnter", Body("star", "etoile"));
 		Engine.Frame();

@@ -35,6 +35,10 @@ public class AI_test : MonoBehaviour
 	}
 	
 	public void  Update (){
+		// The heading turns toward the waypoint as the craft does with its arrows: inputSteer, worked
+		// out last frame, is added to yRotation.
+		yRotation+=inputSteer;
+		transform.eulerAngles=new Vector3(0,yRotation,obliy);
 		var controller=(CharacterController)GetComponent(typeof(CharacterController));
 		var turnSpeed2y=new Vector3(0,0,ForwardSpeed);
 		turnSpeed2y=transform.TransformDirection(turnSpeed2y);
@@ -48,6 +52,7 @@ public class AI_test : MonoBehaviour
 			turnSpeed2y.x=speed/10;
 		}
 		NavigateTowardsWaypoint();
+		controller.Move(turnSpeed2y*Time.deltaTime);
 	}
 		
 	public void  GetWaypoints (){
@@ -82,13 +87,13 @@ public class AI_test : MonoBehaviour
 		if(objetInfo.gameObject.tag=="ove"){
 			Application.LoadLevel("Over");
 		}
-		// A hit shifts the vehicle 48 units along world x, cuts speed by 20 and plays the contact
-		// clip.
+		// A hit tilts the vehicle 48 degrees on z until the next Update, shifts it 48 units along
+		// world x, cuts speed by 20 and plays the contact clip.
 		if(objetInfo.gameObject.tag=="boum"){
-			var rotation_nouvelle1 = transform.rotation.z-48;
-			var rotation_nouvelle2 = transform.rotation;
+			var rotation_nouvelle1 = transform.eulerAngles.z-48;
+			var rotation_nouvelle2 = transform.eulerAngles;
 			rotation_nouvelle2.z=rotation_nouvelle1;
-			transform.rotation=rotation_nouvelle2;
+			transform.eulerAngles=rotation_nouvelle2;
 			var position_nouvelle1 = transform.position.x-48;
 			var position_nouvelle2 = transform.position;
 			position_nouvelle2.x=position_nouvelle1;

@@ -64,7 +64,7 @@ public class Maseter2 : MonoBehaviour
 		if(useRigidbody)
 			rigidmember.velocity=currentHeading*speed;
 		else
-			xform.position+=currentHeading*speed;
+			xform.position+=currentHeading*speed*Time.deltaTime;
 		if(faceHeading)
 			xform.LookAt(xform.position+currentHeading);
 		// On reaching a waypoint the index advances. After the last one it resets to 0 and the

@@ -29,5 +29,6 @@ transform.position -= currentRotation * Vector3.forward * distance;
 Vector3 position = transform.position;
 position.y = currentHeight;
 transform.position = position;
+transform.LookAt (target);
 }
 }

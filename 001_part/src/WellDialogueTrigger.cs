@@ -23,6 +23,15 @@ public class WellDialogueTrigger : MonoBehaviour {
 	/// </summary>
 	public GameObject HomeObject;
 	/// <summary>
+	/// A space release seen by Update, kept until a physics step in a talk zone reads it.
+	/// </summary>
+	bool spaceUp;
+
+	void Update()
+	{
+		if(Input.GetKeyUp("space")) spaceUp=true;
+	}
+	/// <summary>
 	/// Leaving any known zone hides the panel and menu; a tag that matches nothing leaves them as
 	/// they were.
 	/// </summary>
@@ -221,6 +230,7 @@ public class WellDialogueTrigger : MonoBehaviour {
 		/// </summary>
 		void OnTriggerEnter(Collider objetInfo)
 	{
+		spaceUp=false;
 
 
 
@@ -468,8 +478,8 @@ if(objetInfo.gameObject.tag=="etoile1b")
 	}
 
 	/// <summary>
-	/// Runs on every physics step while inside a zone, so GetKeyUp can miss a release that falls
-	/// between steps, and one release can count twice when several steps run in a single frame.
+	/// Runs on every physics step while inside a zone; each space release kept by Update is read
+	/// by one step only.
 	/// </summary>
 	void OnTriggerStay(Collider objetInfo)
 		{
@@ -483,7 +493,7 @@ if(objetInfo.gameObject.tag=="etoile1b")
 			if(conv==0) DialogueObject.GetComponent<GUIText>().text="The code? Press SPACE";
 			// Space is checked before the steps below, so the text for the new step shows on the
 			// same call.
-			if(Input.GetKeyUp("space")) conv=conv+1;
+			if(spaceUp) { spaceUp=false; conv=conv+1; }
 			
 			
 			if(conv==2) 
@@ -519,7 +529,7 @@ if(objetInfo.gameObject.tag=="etoile1b")
 			DialogueObject.active=true;
 			menu.active=true;
 			if(conv==0) DialogueObject.GetComponent<GUIText>().text="Jess? Ok! Press SPACE.";
-			if(Input.GetKeyUp("space")) conv=conv+1;
+			if(spaceUp) { spaceUp=false; conv=conv+1; }
 			
 			
 			if(conv==1) 
@@ -565,7 +575,7 @@ if(objetInfo.gameObject.tag=="k15")
 			DialogueObject.active=true;
 			menu.active=true;
 			if(conv==0) DialogueObject.GetComponent<GUIText>().text="Code? Hum... I would see Cloud bar! Press SPACE.";
-			if(Input.GetKeyUp("space")) conv=conv+1;
+			if(spaceUp) { spaceUp=false; conv=conv+1; }
 
 
 			if(conv==1) 

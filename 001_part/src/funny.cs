@@ -62,10 +62,9 @@ public class funny : MonoBehaviour {
       moveDirection = transform.TransformDirection(moveDirection);
      moveDirection = moveDirection * speed; 
      
-      // Comparing the key state with the limit test means that while obli is at most 12, obli
-      // grows only when right is not held, and past 12 only when it is.
-      if(Input.GetKey("right") == (obli > 12) ) obli = obli + 0.6f ;
-      if(Input.GetKey("left")== (obli < -12)) obli = obli - 0.6f ;
+      // Each arrow tilts the craft its own way, up to 12 either side.
+      if(Input.GetKey("right") && obli < 12 ) obli = obli + 0.6f ;
+      if(Input.GetKey("left") && obli > -12) obli = obli - 0.6f ;
       
 
 		 if(Input.GetKey(KeyCode.K)){
@@ -106,9 +105,8 @@ else if(speed >= 1 == false ) {
       }
       }
       
-       // The key state is compared with Fuel > 1, so this boost also runs when space is up and
-       // Fuel is at most 1.
-       if(Input.GetKey("space")== (Fuel >1))   {
+       // The boost needs space held and more than 1 fuel.
+       if(Input.GetKey("space") && Fuel > 1)   {
 		 Fuel --;	
        speed+= Time.deltaTime * 78;
 		   
@@ -117,7 +115,7 @@ else if(speed >= 1 == false ) {
         
       }
       
-     if(Input.GetKeyDown("space")== (Fuel >1)) { 
+     if(Input.GetKeyDown("space") && Fuel > 1) { 
          audio.PlayOneShot(jeti);} 
       
        // Out of fuel counts as death; destroying this component ends steering and input for the
@@ -192,15 +190,14 @@ if(objetInfo.gameObject.tag == "ove"){
 		  audio.PlayOneShot(vict); 
       }
      
- // This changes raw quaternion components, not angles, so the result is not a plain 18 degree
- // tilt.
+ // The hit tilts the craft 18 degrees on z and on x, until Update sets the angles again.
  if(objetInfo.gameObject.tag == "boum"){
-        Quaternion rotation = transform.rotation;
-        rotation.z = transform.rotation.z -18;
-        transform.rotation = rotation;
-        rotation = transform.rotation;
-        rotation.x = transform.rotation.x-18;
-        transform.rotation = rotation;
+        Vector3 rotation = transform.eulerAngles;
+        rotation.z = transform.eulerAngles.z -18;
+        transform.eulerAngles = rotation;
+        rotation = transform.eulerAngles;
+        rotation.x = transform.eulerAngles.x-18;
+        transform.eulerAngles = rotation;
         speed -= 1 ;
       audio.PlayOneShot(contacter); 
        seismeScript.Enabled = true;

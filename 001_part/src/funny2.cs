@@ -56,8 +56,8 @@ public class funny2 : MonoBehaviour {
       moveDirection = transform.TransformDirection(moveDirection);
      moveDirection = moveDirection * speed; 
      
-      if(Input.GetKey("right") == (obli > 12) ) obli = obli + 0.6f ;
-      if(Input.GetKey("left")== (obli < -12)) obli = obli - 0.6f ;
+      if(Input.GetKey("right") && obli < 12 ) obli = obli + 0.6f ;
+      if(Input.GetKey("left") && obli > -12) obli = obli - 0.6f ;
       
 
 		 // Holding K here loads niv3 instead of the level the start screen loads.
@@ -97,9 +97,8 @@ else if(speed >= 1 == false ) {
       }
       }
       
-       // The key state is compared with Fuel > 1, so the boost also applies with space released
-       // once Fuel is at most 1.
-       if(Input.GetKey("space")== (Fuel >1))   {
+       // The boost needs space held and more than 1 fuel.
+       if(Input.GetKey("space") && Fuel > 1)   {
 		 Fuel --;	
        speed+= Time.deltaTime * 78;
 		   
@@ -108,7 +107,7 @@ else if(speed >= 1 == false ) {
         
       }
       
-     if(Input.GetKeyDown("space")== (Fuel >1)) { 
+     if(Input.GetKeyDown("space") && Fuel > 1) { 
          audio.PlayOneShot(jeti);} 
       
        // Running dry switches to the death camera and removes this component, so control stops.
@@ -188,12 +187,12 @@ if(objetInfo.gameObject.tag == "ove"){
       }
      
  if(objetInfo.gameObject.tag == "boum"){
-        Quaternion rotation = transform.rotation;
-        rotation.z = transform.rotation.z -18;
-        transform.rotation = rotation;
-        rotation = transform.rotation;
-        rotation.x = transform.rotation.x-18;
-        transform.rotation = rotation;
+        Vector3 rotation = transform.eulerAngles;
+        rotation.z = transform.eulerAngles.z -18;
+        transform.eulerAngles = rotation;
+        rotation = transform.eulerAngles;
+        rotation.x = transform.eulerAngles.x-18;
+        transform.eulerAngles = rotation;
         speed -= 1 ;
       audio.PlayOneShot(contacter); 
        seismeScript.Enabled = true;

@@ -104,11 +104,11 @@ public class funny3 : MonoBehaviour
 		Vector3 moveDirection = new Vector3(0, 0, VerticalInput);
 		moveDirection = transform.TransformDirection(moveDirection);
 		moveDirection *= speed;
-		if ((Input.GetKey("right") == (obli > 12)))
+		if ((Input.GetKey("right") && obli < 12))
 		{
 			obli += 0.6f;
 		}
-		if ((Input.GetKey("left") == (obli < -12)))
+		if ((Input.GetKey("left") && obli > -12))
 		{
 			obli -= 0.6f;
 		}
@@ -146,12 +146,12 @@ public class funny3 : MonoBehaviour
 				speed += 5;
 			}
 		}
-		if ((Input.GetKey("space") == (Fuel > 1)))
+		if ((Input.GetKey("space") && Fuel > 1))
 		{
 			Fuel--;
 			speed += (Time.deltaTime * 78);
 		}
-		if ((Input.GetKeyDown("space") == (Fuel > 1)))
+		if ((Input.GetKeyDown("space") && Fuel > 1))
 		{
 			audio.PlayOneShot(jeti);
 		}
@@ -218,12 +218,12 @@ public class funny3 : MonoBehaviour
 		}
 		if (objetInfo.gameObject.tag == "boum")
 		{
-			Quaternion rotation = transform.rotation;
-			rotation.z = (transform.rotation.z - 18);
-			transform.rotation = rotation;
-			rotation = transform.rotation;
-			rotation.x = (transform.rotation.x - 18);
-			transform.rotation = rotation;
+			Vector3 rotation = transform.eulerAngles;
+			rotation.z = (transform.eulerAngles.z - 18);
+			transform.eulerAngles = rotation;
+			rotation = transform.eulerAngles;
+			rotation.x = (transform.eulerAngles.x - 18);
+			transform.eulerAngles = rotation;
 			speed = speed - 1;
 			audio.PlayOneShot(contacter);
 			seismeScript.Enabled = true;

@@ -73,13 +73,12 @@ public class funny5 : MonoBehaviour
 		
 		dir *= speed;
 		
-		// Comparing a key state to a bool means the tilt changes when the key state equals the
-		// limit test, so this branch also runs with the key released while obli is at most 12.
-		if(Input.GetKey("right") == obli > 12)
+		// Each arrow tilts the vehicle its own way, up to 12 either side.
+		if(Input.GetKey("right") && obli < 12)
 		{
 			obli = obli + 0.6f;
 		}
-		if(Input.GetKey("left") == obli < -12)
+		if(Input.GetKey("left") && obli > -12)
 		{
 			obli = obli - 0.6f;
 		}
@@ -132,15 +131,14 @@ public class funny5 : MonoBehaviour
 			}
 		}
 		
-		// Same bool-equality pattern: with Fuel at 1 or less this branch runs when space is not
-		// held.
-		if(Input.GetKey("space") == Fuel > 1)
+		// The boost needs space held and more than 1 fuel.
+		if(Input.GetKey("space") && Fuel > 1)
 		{
 			Fuel--;
 			speed += Time.deltaTime * 78;
 		}
 		
-		if(Input.GetKeyDown("space") == Fuel > 1)
+		if(Input.GetKeyDown("space") && Fuel > 1)
 		{
 			audio.PlayOneShot(jeti);
 		}
@@ -231,14 +229,13 @@ public class funny5 : MonoBehaviour
 		
 		if(objetInfo.gameObject.tag == "boum")
 		{
-			// Subtracting from raw quaternion components does not rotate by degrees; it writes
-			// non-normalised values that Unity interprets as a jolt.
-			Quaternion rotation = transform.rotation;
+			// The hit tilts the vehicle 18 degrees on z and on x, until Update sets the angles again.
+			Vector3 rotation = transform.eulerAngles;
 			rotation.z = rotation.z - 18;
-			transform.rotation = rotation;
-			rotation = transform.rotation;
+			transform.eulerAngles = rotation;
+			rotation = transform.eulerAngles;
 			rotation.x = rotation.x - 18;
-			transform.rotation = rotation;
+			transform.eulerAngles = rotation;
 			speed = speed - 1;
 			audio.PlayOneShot(contacter);
 			seismeScript.Enabled = true;

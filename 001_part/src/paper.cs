@@ -46,6 +46,11 @@ public class paper : MonoBehaviour
     public AudioClip pouf;
     public AudioClip pier;
 
+    /// <summary>
+    /// V and E releases seen by Update, each kept until a physics step in a star zone reads it.
+    /// </summary>
+    bool vUp, eUp;
+
     void Main()
     {
         // item1 must hold an ItemStats, because OnTriggerEnter reads it on every contact before
@@ -93,7 +98,8 @@ public class paper : MonoBehaviour
 
     void Update()
     {
-
+        if (Input.GetKeyUp("v")) vUp = true;
+        if (Input.GetKeyUp("e")) eUp = true;
 
         if (Input.GetKeyUp("space"))
         {
@@ -131,6 +137,8 @@ public class paper : MonoBehaviour
     /// </summary>
     IEnumerator OnTriggerEnter(Collider objetInfo)
     {
+        vUp = eUp = false;
+
         if (objetInfo.gameObject.tag == "mort2")
             Application.LoadLevel("papera2");
 
@@ -226,8 +234,8 @@ public class paper : MonoBehaviour
 
 
     /// <summary>
-    /// Runs every physics step while overlapping, so each GetKeyUp test sees a key release only on
-    /// a step that happens to follow it.
+    /// Runs every physics step while overlapping; each V or E release kept by Update is read by
+    /// one step only.
     /// </summary>
     IEnumerator OnTriggerStay(Collider objetInfo)
     {
@@ -243,8 +251,9 @@ public class paper : MonoBehaviour
         if (objetInfo.gameObject.tag == "etoile1b")
         {
             // Each V press moves conv one step; the second press closes the box and starts over.
-            if (Input.GetKeyUp("v"))
+            if (vUp)
             {
+                vUp = false;
 
                 DialogueBox.active = true;
                 audio.PlayOneShot(ComClip2);
@@ -268,8 +277,9 @@ public class paper : MonoBehaviour
         if (objetInfo.gameObject.tag == "etoile")
         {
 
-            if (Input.GetKeyUp("e"))
+            if (eUp)
             {
+                eUp = false;
                 miam2.active = true;
                 audio.PlayOneShot(kada);
                 // The star object is destroyed here; only the R release makes a new one from
@@ -288,8 +298,9 @@ public class paper : MonoBehaviour
 
             }
 
-            if (Input.GetKeyUp("v"))
+            if (vUp)
             {
+                vUp = false;
                 audio.PlayOneShot(cute);
                 DialogueBox.active = true;
                 GuiText.active = true;
@@ -341,8 +352,9 @@ public class paper : MonoBehaviour
         //2eme
         if (objetInfo.gameObject.tag == "etoile2")
         {
-            if (Input.GetKeyUp("v"))
+            if (vUp)
             {
+                vUp = false;
                 audio.PlayOneShot(cute);
                 DialogueBox.active = true;
                 GuiText.active = true;

@@ -24,8 +24,7 @@ public class pecheurF : MonoBehaviour {
 		
 		
 		
-		// The "a" branch retags LureObject to "b"; if that retagged object is what fires the check
-		// below in the same call, the scene reloads at once.
+		// The "a" branch retags LureObject to "b", so its next touch, not this one, reloads the scene.
 		if(objetInfo.gameObject.tag=="a")
 		{
 			pier.active=true;
@@ -33,7 +32,7 @@ public class pecheurF : MonoBehaviour {
 			LureObject.tag="b";
 			
 		}
-		if(objetInfo.gameObject.tag=="b")
+		else if(objetInfo.gameObject.tag=="b")
 		{
 
 			// Reloading the scene named "pecheurF" restores every object, pier states and tags

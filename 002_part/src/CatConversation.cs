@@ -11,12 +11,16 @@ public int conv = 1;
     public GameObject box;
     public int chang;
     public GameObject bill;
+    // A V release seen by Update, kept until a physics step in the k1 zone reads it.
+    bool vUp;
 public void Start (){// demarrage du programme (tourne une fois)
 }
 public void Update (){//tourne a chaque image
+    if (Input.GetKeyUp ("v")) vUp = true;
 }
 public void OnTriggerEnter(Collider objetInfo)//on rentre dans un trigger
 {
+ vUp = false;
  if (objetInfo.gameObject.tag =="k1")//on rentre dans le trigger avec le tag k1
 {  dia.active =true;
     GuiText.active =true;//active le guitext
@@ -67,7 +71,7 @@ public void OnTriggerStay(Collider objetInfo)//reste dans le trigger
 {
     // conv starts at 1 so the first line shows without a key press. The value 0, set on exit or at
     // the end, matches no line, so the old text stays until V makes it 1.
-    if (Input.GetKeyUp ("v")) conv +=1 ;//on avance d'un dialogue
+    if (vUp) { vUp = false; conv +=1 ; }//on avance d'un dialogue
  if (conv == 1) GuiText.GetComponent<GUIText>().text = "You bother us. What do you want?  Press V" ;//modifie le dialog
      if (conv == 2) GuiText.GetComponent<GUIText>().text = "You lost your red cat? Press V" ;//modifie le dialog
          if (conv == 3) GuiText.GetComponent<GUIText>().text = "It is not under our table?  Press V" ;//modifie le dialog

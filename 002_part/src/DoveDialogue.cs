@@ -5,6 +5,8 @@ public class DoveDialogue : MonoBehaviour {
 	public int conv=1;
 	public GameObject GuiText;
 	public GameObject DialogueBox;
+	// A V release seen by Update, kept until a physics step in a talk zone reads it.
+	bool vUp;
 
 	// Use this for initialization
 	void Start () {
@@ -13,11 +15,12 @@ public class DoveDialogue : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	
+		if (Input.GetKeyUp("v")) vUp=true;
 	 
 	
 }
 	 void OnTriggerEnter(Collider objetInfo) {
+		 vUp=false;
 		 if (objetInfo.gameObject.tag == "k1")  {
 			 DialogueBox.SetActive(true);
 			 GuiText.SetActive(true);}
@@ -31,7 +34,8 @@ public class DoveDialogue : MonoBehaviour {
 		#pragma warning disable 618
 		GUIText rop= (GUIText)GuiText.GetComponent(typeof(GUIText));
 		if (objetInfo.gameObject.tag == "k1")  {
-			if (Input.GetKeyUp("v")) {
+			if (vUp) {
+			vUp=false;
 			conv++;
 			}
 			if (conv==1) {rop.text=("Looking for a red cat? Here is desert, expensive abroad.");}
@@ -44,7 +48,8 @@ public class DoveDialogue : MonoBehaviour {
 			conv=0;} }
 		
 		 if (objetInfo.gameObject.tag == "k3")  {
-			 if (Input.GetKeyUp("v")) {
+			 if (vUp) {
+			vUp=false;
 			conv++;
 			}
 				// L loads cat5 at any step of the k3 dialogue, even before or after the bird

@@ -47,10 +47,12 @@ void  OnTriggerEnter (Collider objetInfo ){
 if ( objetInfo.gameObject.tag=="a")
 {
 Application.LoadLevel ("geoC");
+return;
 }
 if ( objetInfo.gameObject.tag=="c")
 {
 Application.LoadLevel ("geod");
+return;
 }
 if ( objetInfo.gameObject.tag=="d")
 {
@@ -71,8 +73,7 @@ hero.transform.position = heroPosition;
 }
 
 
-// Tags "a" and "c" are also checked above, so both LoadLevel calls run and the later one takes
-// effect.
+// Tags "a" and "c" have already loaded their geo level above and returned.
 if ( objetInfo.gameObject.tag=="a")
 {
 Application.LoadLevel ("fenceF");

@@ -103,9 +103,8 @@ public class IslandInteriorController2 : MonoBehaviour
         Rotator rr2 = roue2b.GetComponent<Rotator>();
         Rotator rr3 = roue3.GetComponent<Rotator>();
 		
-		// GetKeyUp is read inside OnTriggerStay, which runs on the physics step, so a key release
-		// can fall between steps and be missed.
-		if(Input.GetKeyUp("e") && objetInfo.gameObject.tag == ("h"))
+		// E is read as held, so any physics step during the press sees it.
+		if(Input.GetKey("e") && objetInfo.gameObject.tag == ("h"))
         {
             Destroy(hache);
             AxeReplacement.active = true;

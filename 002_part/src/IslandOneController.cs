@@ -79,9 +79,8 @@ Application.LoadLevel ("escaA");
 
 	void  OnTriggerStay ( Collider objetInfo  ){
 
-// GetKeyUp inside OnTriggerStay only fires if the release lands on a physics step while still
-// inside the zone.
-if ( objetInfo.gameObject.tag=="k1" && Input.GetKeyUp("e"))
+// E is read as held, so any physics step during the press, while inside the zone, sees it.
+if ( objetInfo.gameObject.tag=="k1" && Input.GetKey("e"))
 {
 // Retagging port to "mort2" turns it into a zone that reloads "iles_esca3" on entry.
 port.tag="mort2";

@@ -9,6 +9,8 @@ public class MirrorCatDialogue : MonoBehaviour {
 
 
 	public int chang=0;
+	// A V release seen by Update, kept until a physics step in a talk zone reads it.
+	bool vUp;
 	// Use this for initialization
 	void Start () {
 	
@@ -16,11 +18,12 @@ public class MirrorCatDialogue : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	
+		if (Input.GetKeyUp("v")) vUp=true;
 	 
 	
 }
 	 void OnTriggerEnter(Collider objetInfo) {
+		 vUp=false;
 		 if (objetInfo.gameObject.tag == "k1")  {
 			 DialogueBox.SetActive(true);
 			 GuiText.SetActive(true);}
@@ -47,8 +50,9 @@ public class MirrorCatDialogue : MonoBehaviour {
 		#pragma warning disable 618
 		GUIText rop= (GUIText)GuiText.GetComponent(typeof(GUIText));
 		if (objetInfo.gameObject.tag == "k1")  {
-			// GetKeyUp is true only on the frame of release, so one press advances one step.
-			if (Input.GetKeyUp("v")) {
+			// Each release is read once, so one press advances one step.
+			if (vUp) {
+			vUp=false;
 			conv++;
 }
 			// At conv 0, after a reset, no line matches and the old text stays until V is pressed
@@ -61,7 +65,8 @@ public class MirrorCatDialogue : MonoBehaviour {
 			conv=0;} }
 		
 		 if (objetInfo.gameObject.tag == "k3")  {
-			 if (Input.GetKeyUp("v")) {
+			 if (vUp) {
+			vUp=false;
 			conv++;
 			}
 		 if (conv==1) {rop.text="A LA LA LA! AYOYIYU. TROLOLOLO.  Press V";}

@@ -16,10 +16,11 @@ public class QuestionPanel : MonoBehaviour {
 	public int toad;
 	public GameObject blue1;
 	public GameObject blue22;
+	// Set by the first stay in zone c, so the end of the quiz scores once.
+	bool endReached;
 
 	/// <summary>
-	/// Runs as a coroutine each physics step while inside; several overlapping copies can run, each
-	/// awarding points.
+	/// Runs as a coroutine each physics step while inside, so several copies can run at once.
 	/// </summary>
 	IEnumerator  OnTriggerStay ( Collider objetInfo  ){
 gameplay ww= gamep.GetComponent<gameplay>();
@@ -97,10 +98,10 @@ ww.rrr=true;
 }
 }
 
-// No key needed: the score is added and "lo_end" loads after one second, and each stay step in
-// that second adds again.
-if ( objetInfo.gameObject.tag=="c")
+// No key needed: the score is added once and "lo_end" loads after one second.
+if ( objetInfo.gameObject.tag=="c" && !endReached)
 {
+endReached=true;
 toad+=1;
 KongAPI.toad=toad;
 KongAPI.scoreSubmitPending=true;

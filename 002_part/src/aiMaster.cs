@@ -66,8 +66,7 @@ public class AIMaster : MonoBehaviour
 		}
 		else
 		{
-			// There is no deltaTime here, so the step per frame follows the frame rate.
-			this.xform.position += this.currentHeading * this.speed;
+			this.xform.position += this.currentHeading * this.speed * Time.deltaTime;
 		}
 		if (this.faceHeading)
 		{

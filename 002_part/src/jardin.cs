@@ -17,8 +17,8 @@ public AudioClip amour;
     public GameObject am;
     public GameObject af;
 public void Update (){
-    // conv advances on every V release in any frame, whether or not a trigger is occupied. Exits
-    // from f and from k1 to k4 put it back to 0.
+    // conv advances on every V release in any frame, whether or not a trigger is occupied. Entering
+    // f or k2 starts it at 0, and exits from f and from k1 to k4 put it back to 0.
     if (Input.GetKeyUp ("v")) conv +=1 ;//on avance d'un dialogue
    
 }
@@ -80,6 +80,7 @@ audio.PlayOneShot(amour);
   // No text is set here. OnTriggerStay writes it from conv while the collider stays inside.
   if (objetInfo.gameObject.tag=="k2")//change de perso
 { 
+   conv =0;
    audio.PlayOneShot(boy2);
      dia.active =true;
       GuiText.active =true;
@@ -95,6 +96,7 @@ if (objetInfo.gameObject.tag=="k4")
 }
 if (objetInfo.gameObject.tag=="f")//on pose la question on change l'option de reponse et on lance la question en fonction
 {
+    conv =0;
     audio.PlayOneShot(hum);
      dia.active =true;
       GuiText.active =true;//active le guitext

@@ -10,12 +10,12 @@ public class marche : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// GetKey is true on every held frame, so a clip starts again on each such frame.
-		if (Input.GetKey("up"))
+		// Each press starts its clip once.
+		if (Input.GetKeyDown("up"))
 		{
 			audio.PlayOneShot(marh1);
 		}
-		if (Input.GetKey("space"))
+		if (Input.GetKeyDown("space"))
 		{
 			audio.PlayOneShot(marh2);
 		}

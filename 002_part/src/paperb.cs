@@ -29,6 +29,8 @@ public AudioClip pouf;
 public AudioClip pier; 
 public int vraie=1; 
 public int flowerState=1;
+// A V release seen by Update, kept until a physics step in a star's zone reads it.
+bool vUp;
 
 	public void  Start (){
 		audio.PlayOneShot(introSound);
@@ -73,6 +75,7 @@ Friend1.tag="etoile1b";}
 if (Input.GetKeyUp("space")) {
 audio.PlayOneShot(saut);
 	}
+if (Input.GetKeyUp("v")) vUp=true;
 
 if(vraie==2){
 // GetKey is true on every frame the key is held, not only the first. With 20 rocks, one frame of
@@ -113,6 +116,7 @@ conv=0;
 /// </summary>
 public IEnumerator OnTriggerEnter (Collider objetInfo)
 	{
+		vUp=false;
 		// LoadLevel unloads this scene after the frame ends. The tag checks below still run on the
 		// same collider.
 		if (objetInfo.gameObject.tag == "mort2") Application.LoadLevel ("papera2");	
@@ -191,11 +195,11 @@ Destroy(objetInfo.gameObject);
 	{
 	  if (objetInfo.gameObject.tag == "a") Application.LoadLevel ("paperc");
 	
-	// OnTriggerStay is called during physics steps, so GetKeyUp can be missed or seen more than
-	// once depending on how frames line up with those steps. Each step that sees it advances conv
-	// by one.
-	if(objetInfo.gameObject.tag=="etoile1b" && Input.GetKeyUp("v") )
+	// OnTriggerStay is called during physics steps; the first step after a V release reads it and
+	// advances conv by one.
+	if(objetInfo.gameObject.tag=="etoile1b" && vUp )
 {
+vUp=false;
 audio.PlayOneShot(cute);
 dialogBox.active=true; 
 GuiText.active=true;
@@ -208,8 +212,9 @@ GuiText.active=false;
 conv=0; }
 }
 
-if(objetInfo.gameObject.tag=="etoile" && Input.GetKeyUp("v") )
+if(objetInfo.gameObject.tag=="etoile" && vUp )
 {
+vUp=false;
 audio.PlayOneShot(cute);
 dialogBox.active=true; 
 GuiText.active=true;
@@ -221,7 +226,7 @@ GuiText.GetComponent<GUIText>().text = "Yoo pass? I kan mäkke ä bridge! ";
 if(conv==3)
 GuiText.GetComponent<GUIText>().text = "Yoo kan gïve mee 10 rockYellow?"; 
 // vraie == 2 is what makes Update listen for keys 1 and 2. The dialog is closed when conv reaches
-// 5, and leaving the trigger area resets conv without resetting vraie.
+// 5, and leaving the trigger area resets conv and vraie.
 if(conv==4){
 GuiText.GetComponent<GUIText>().text = "1-Yes 2-No  " ;
 vraie=2;
@@ -236,8 +241,9 @@ vraie=1;
 }
 
 
-if(objetInfo.gameObject.tag=="etoile2" && Input.GetKeyUp("v") )
+if(objetInfo.gameObject.tag=="etoile2" && vUp )
 {
+vUp=false;
 audio.PlayOneShot(cute);
 dialogBox.active=true; 
 GuiText.active=true;
@@ -261,8 +267,9 @@ GuiText.active=false;
 conv=0; }
 }
 
-if(objetInfo.gameObject.tag=="etoile3" && Input.GetKeyUp("v") )
+if(objetInfo.gameObject.tag=="etoile3" && vUp )
 {
+vUp=false;
 audio.PlayOneShot(deniedSound);
 dialogBox.active=true; 
 GuiText.active=true;
@@ -284,7 +291,8 @@ conv=0; }
 if(objetInfo.gameObject.tag=="etoile")
 	{dialogBox.active=false; 
 GuiText.active=false;
-conv=0; }	
+conv=0; 
+vraie=1; }	
 if(objetInfo.gameObject.tag=="etoile1b")
 	{dialogBox.active=false; 
 GuiText.active=false;

@@ -54,6 +54,11 @@ public class paperd : MonoBehaviour
     /// </summary>
     private GameObject mus;
 
+    /// <summary>
+    /// A V release seen by Update, kept until a physics step in a talker zone reads it.
+    /// </summary>
+    private bool vUp;
+
     public paperd()
     {
         bouche = 1;
@@ -66,6 +71,14 @@ public class paperd : MonoBehaviour
         audio.PlayOneShot(startSound);
     }
 
+    public virtual void Update()
+    {
+        if (Input.GetKeyUp("v"))
+        {
+            vUp = true;
+        }
+    }
+
     public virtual System.Collections.IEnumerator attendre()
     {
         yield return new WaitForSeconds(1);
@@ -74,6 +87,8 @@ public class paperd : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider objetInfo)
     {
+        vUp = false;
+
         if (objetInfo.gameObject.tag == "blue")
         {
             miam.active = true;
@@ -171,8 +186,9 @@ public class paperd : MonoBehaviour
             Application.LoadLevel("paperd");
         }
 
-        if (objetInfo.gameObject.tag == "etoile" && Input.GetKeyUp("v"))
+        if (objetInfo.gameObject.tag == "etoile" && vUp)
         {
+            vUp = false;
             audio.PlayOneShot(cute);
             dialogueBox.active = true;
             GuiText.active = true;
@@ -206,8 +222,9 @@ public class paperd : MonoBehaviour
             }
         }
 
-        if (objetInfo.gameObject.tag == "etoile1b" && Input.GetKeyUp("v"))
+        if (objetInfo.gameObject.tag == "etoile1b" && vUp)
         {
+            vUp = false;
             dialogueBox.active = true;
             audio.PlayOneShot(bellySound);
             GuiText.active = true;
@@ -229,12 +246,9 @@ public class paperd : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "etoile2")
         {
-            // Retagged on every stay call here, whether V is pressed or not. From then on, contact
-            // with friendOne uses the etoile3 lines.
-            friendOne.tag = "etoile3";
-
-            if (Input.GetKeyUp("v"))
+            if (vUp)
             {
+                vUp = false;
                 audio.PlayOneShot(cute);
                 dialogueBox.active = true;
                 GuiText.active = true;
@@ -263,12 +277,15 @@ public class paperd : MonoBehaviour
                     dialogueBox.active = false;
                     GuiText.active = false;
                     conv = 0;
+                    // Once these lines are through, contact with friendOne uses the etoile3 lines.
+                    friendOne.tag = "etoile3";
                 }
             }
         }
 
-        if (objetInfo.gameObject.tag == "etoile3" && Input.GetKeyUp("v"))
+        if (objetInfo.gameObject.tag == "etoile3" && vUp)
         {
+            vUp = false;
             audio.PlayOneShot(cute);
             dialogueBox.active = true;
             GuiText.active = true;

@@ -162,7 +162,7 @@ public class pecheur : MonoBehaviour {
 				
 				// Key 1 swaps drill2 for drill and sets dryll, which lets the next "a" trigger
 				// load the next scene.
-				if (Input.GetKeyUp (KeyCode.Alpha1))
+				if (Input.GetKey (KeyCode.Alpha1))
 				{
 
 				drill.active = (true);
@@ -172,7 +172,7 @@ public class pecheur : MonoBehaviour {
 				}
 				
 				// Key 2 closes the dialogue; it opens again only on a new entry into a trigger.
-				if (Input.GetKeyUp (KeyCode.Alpha2))
+				if (Input.GetKey (KeyCode.Alpha2))
 				{
 
 				DialogPanel.active = (false);
@@ -293,10 +293,10 @@ public class pecheur : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Leaving any trigger clears the dialogue, even if a waiting copy later sets conv again.
+	/// Leaving any trigger clears the dialogue and stops the waiting copies, so none sets conv later.
 	/// </summary>
 	public void OnTriggerExit (Collider objetInfo) {
-	 
+		StopAllCoroutines();
 		DialogPanel.active = (false);
 		GuiText.active = (false);
 		conv =0;

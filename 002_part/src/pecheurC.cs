@@ -162,8 +162,9 @@ public class pecheurC : MonoBehaviour {
 		
 	}
 	
+	// Leaving stops the waiting copies, so none sets conv in the next villager's talk.
 	public void OnTriggerExit (Collider objetInfo) {
-	 
+		StopAllCoroutines();
 		DialogPanel.active = (false);
 		GuiText.active = (false);
 		conv =0;

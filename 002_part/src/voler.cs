@@ -37,11 +37,10 @@ public class voler : UnityEngine.MonoBehaviour
 		UnityEngine.CharacterController controller = (UnityEngine.CharacterController) this.GetComponent(typeof(UnityEngine.CharacterController));
 		voleanim.active = true;
 		WalkingObject.active = false;
+		// StartPhase goes back to 1 at once, so Update starts this coroutine once per flight.
+		StartPhase = 1;
 		yield return new UnityEngine.WaitForSeconds(5);
 		UnityEngine.Component ScriptDeMouv2 = (UnityEngine.Component) hero.GetComponent("voler");
-		// StartPhase goes back to 1 only after the wait. Until then Update starts a new copy of
-		// this coroutine every frame while it is 2.
-		StartPhase = 1;
 		RuntimeServices.SetProperty(ScriptDeMouv2, "enabled", false);
 		RuntimeServices.SetProperty(mott, "enabled", true);
 		voleanim.active = false;

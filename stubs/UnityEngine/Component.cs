@@ -93,6 +93,11 @@ namespace UnityEngine
             return Engine.StartCoroutine(this, routine);
         }
 
+        public void StopAllCoroutines()
+        {
+            foreach (Coroutine c in Engine.coroutines) if (c.owner == this) c.done = true;
+        }
+
         public void Invoke(string methodName, float time)
         {
             Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, at = Time.time + time });
