@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -105,6 +106,67 @@ public class RaceTests : GameTest
 		Engine.Frame();
 		Assert.True(death.active);
 		Assert.True(play == null && finish == null && jet == null && jet.gameObject == null);
+	}
+
+	/// <summary>A craft of the given kind with its controller, its sound and a fresh object in every
+	/// GameObject slot (player, cameras).</summary>
+	static MonoBehaviour Craft(System.Type kind)
+	{
+		var body = new GameObject(kind.Name);
+		body.AddComponent<CharacterController>();
+		body.AddComponent<AudioSource>();
+		var craft = (MonoBehaviour)body.AddComponent(kind);
+		foreach (FieldInfo f in kind.GetFields())
+			if (f.FieldType == typeof(GameObject)) f.SetValue(craft, new GameObject(f.Name));
+		return craft;
+	}
+
+	static object Field(object o, string name)
+	{
+		return o.GetType().GetField(name).GetValue(o);
+	}
+
+	[Fact]
+	public void J3_every_craft_banks_the_way_of_its_arrow_boosts_only_on_space_and_a_hit_tilts_it_18_degrees()
+	{
+		foreach (System.Type kind in new[] { typeof(funny), typeof(funny2), typeof(funny3), typeof(funny4), typeof(funny5) })
+		{
+			Engine.Reset();
+			MonoBehaviour craft = Craft(kind);
+			Engine.Frame();
+			Input.SetKey("right", true);
+			Engine.Frames(30);
+			Input.SetKey("right", false);
+			Engine.Frames(5);
+			float obli = (float)Field(craft, "obli");
+			Assert.InRange(obli, 11.9f, 12.7f);
+
+			craft.GetType().GetField("Fuel").SetValue(craft, 1);
+			Engine.Frames(3);
+			Assert.Equal(1, Field(craft, "Fuel"));
+			Assert.False(((GameObject)Field(craft, "DeathCamera")).active);
+
+			craft.SendMessage("OnTriggerEnter", Body("rock", "boum"));
+			Vector3 tilted = Quaternion.Euler(-18, (float)Field(craft, "yRotation"), obli - 18) * Vector3.up;
+			Assert.True(Vector3.Distance(tilted, craft.transform.up) < 0.001f, kind.Name);
+		}
+	}
+
+	[Fact]
+	public void J4_Maseter2_and_AIMaster_without_a_body_move_by_their_speed_per_second()
+	{
+		foreach (System.Type kind in new[] { typeof(Maseter2), typeof(AIMaster) })
+		{
+			Engine.Reset();
+			var waypoint = new GameObject("wp").transform;
+			waypoint.position = new Vector3(0, 0, 10);
+			var rival = new GameObject("rival");
+			rival.AddComponent(kind).GetType().GetField("waypoints").SetValue(rival.GetComponent(kind), new[] { waypoint });
+			Engine.Frame();
+			Assert.InRange(rival.transform.position.z, 0.04f, 0.06f);
+			Engine.Frames(49);
+			Assert.InRange(rival.transform.position.z, 5f, 9f);
+		}
 	}
 
 	[Fact]
