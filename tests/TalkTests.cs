@@ -26,6 +26,18 @@ public class TalkTests : GameTest
 		Stay(player, zone);
 	}
 
+	/// <summary>Presses a key in the zone and lets it go in a frame with that many physics steps in
+	/// it; with none, the next step comes a frame later.</summary>
+	static void ReleaseWithSteps(Component player, Collider zone, string key, int steps)
+	{
+		Input.SetKey(key, true);
+		Stay(player, zone);
+		Input.SetKey(key, false);
+		Engine.Frame();
+		for (int i = 0; i < steps; i++) player.SendMessage("OnTriggerStay", zone);
+		if (steps == 0) Stay(player, zone);
+	}
+
 	static WellDialogueTrigger Well()
 	{
 		WellDialogueTrigger talk = Make<WellDialogueTrigger>("player");
@@ -84,6 +96,18 @@ public class TalkTests : GameTest
 		Assert.Equal("campagne20", Application.loadedLevelName);
 	}
 
+	[Fact]
+	public void J10_WellDialogueTrigger_reads_a_space_release_once_with_two_physics_steps_or_none_in_its_frame()
+	{
+		WellDialogueTrigger talk = Well();
+		Collider home = Body("home", "cil5");
+		ReleaseWithSteps(talk, home, "space", 2);
+		Assert.Equal(1, talk.conv);
+		ReleaseWithSteps(talk, home, "space", 0);
+		Assert.Equal(2, talk.conv);
+		Assert.Equal("1-652390 2-662390 3-659390 4-952390 ", talk.DialogueObject.GetComponent<GUIText>().text);
+	}
+
 	static MirrorCatDialogue Cat(out Collider cat)
 	{
 		MirrorCatDialogue talk = Make<MirrorCatDialogue>("player");
@@ -125,6 +149,119 @@ public class TalkTests : GameTest
 		Stay(talk, cat);
 		Engine.Frame();
 		Assert.Equal("cat_in", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void J10_the_mirror_cat_the_dove_and_the_cats_read_a_V_release_once_with_two_physics_steps_or_none_in_its_frame()
+	{
+		MirrorCatDialogue mirror = Cat(out Collider cat);
+		ReleaseWithSteps(mirror, cat, "v", 2);
+		Assert.Equal(2, mirror.conv);
+		ReleaseWithSteps(mirror, cat, "v", 0);
+		Assert.Equal("This is sad! Where is it?", mirror.GuiText.GetComponent<GUIText>().text);
+
+		Engine.Reset();
+		DoveDialogue dove = Make<DoveDialogue>("player");
+		dove.GuiText = Panel("text");
+		dove.DialogueBox = new GameObject("box");
+		Collider bird = Body("dove", "k1");
+		dove.SendMessage("OnTriggerEnter", bird);
+		ReleaseWithSteps(dove, bird, "v", 2);
+		Assert.Equal(2, dove.conv);
+		ReleaseWithSteps(dove, bird, "v", 0);
+		Assert.Equal("Press L to catch the dove.", dove.GuiText.GetComponent<GUIText>().text);
+
+		Engine.Reset();
+		CatConversation cats = Make<CatConversation>("player");
+		cats.GuiText = Panel("text");
+		cats.dia = new GameObject("dia");
+		cats.box = new GameObject("box");
+		Collider table = Body("table", "k1");
+		cats.SendMessage("OnTriggerEnter", table);
+		ReleaseWithSteps(cats, table, "v", 2);
+		Assert.Equal(2, cats.conv);
+		ReleaseWithSteps(cats, table, "v", 0);
+		Assert.Equal("It is not under our table?  Press V", cats.GuiText.GetComponent<GUIText>().text);
+	}
+
+	[Fact]
+	public void J10_jardin_V_pressed_before_the_f_zone_does_not_skip_its_question()
+	{
+		jardin fairy = Make<jardin>("fairy");
+		fairy.gameObject.AddComponent<AudioSource>();
+		fairy.GuiText = Panel("text");
+		fairy.dia = new GameObject("dia");
+		for (int i = 0; i < 3; i++) Tap("v");
+		Collider well = Body("well", "f");
+		fairy.SendMessage("OnTriggerEnter", well);
+		Stay(fairy, well);
+		Assert.Equal("Hum... What's your desire? Press V", fairy.GuiText.GetComponent<GUIText>().text);
+		TapIn(fairy, well, "v");
+		Assert.Equal("1-Milk 2-H2O 3-Cervoise", fairy.GuiText.GetComponent<GUIText>().text);
+	}
+
+	[Fact]
+	public void J10_pecheurF_the_lure_first_swaps_the_piers_and_reloads_the_scene_on_its_next_touch()
+	{
+		pecheurF fisher = Make<pecheurF>("fisher");
+		fisher.pier = new GameObject("pier");
+		fisher.pier2 = new GameObject("pier2");
+		fisher.pier.active = false;
+		Collider lure = Body("lure", "a");
+		fisher.LureObject = lure.gameObject;
+		Engine.Frame();
+		fisher.SendMessage("OnTriggerEnter", lure);
+		Engine.Frame();
+		Assert.True(fisher.pier.active);
+		Assert.False(fisher.pier2.active);
+		Assert.Equal("b", lure.tag);
+		Assert.Equal("", Application.loadedLevelName);
+		fisher.SendMessage("OnTriggerEnter", lure);
+		Engine.Frame();
+		Assert.Equal("pecheurF", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void J10_pecheur_takes_the_offer_on_key_1_though_its_release_falls_between_physics_steps()
+	{
+		pecheur talk = Make<pecheur>("player");
+		talk.gameObject.AddComponent<AudioSource>();
+		talk.GuiText = Panel("text");
+		talk.DialogPanel = new GameObject("panel");
+		talk.drill = new GameObject("drill");
+		talk.drill2 = new GameObject("drill2");
+		talk.drill.active = false;
+		Collider sailor = Body("sailor", "b");
+		Engine.Frame();
+		talk.SendMessage("OnTriggerEnter", sailor);
+		for (int i = 0; i < 420; i++) Stay(talk, sailor);
+		Assert.Equal("Dont Panic! Relax, men! Do you want catch fish? 1-Yes 2-No", talk.GuiText.GetComponent<GUIText>().text);
+		Input.SetKey("1", true);
+		Stay(talk, sailor);
+		Input.SetKey("1", false);
+		Engine.Frame();
+		Stay(talk, sailor);
+		Assert.Equal(1, talk.dryll);
+		Assert.True(talk.drill.active && !talk.drill2.active);
+	}
+
+	[Fact]
+	public void J10_pecheurC_leaving_a_villager_stops_its_waiting_lines_from_breaking_into_the_next_talk()
+	{
+		pecheurC talk = Make<pecheurC>("player");
+		talk.GuiText = Panel("text");
+		talk.DialogPanel = new GameObject("panel");
+		Collider first = Body("sailor", "f"), second = Body("fisher", "etoile4");
+		Engine.Frame();
+		talk.SendMessage("OnTriggerEnter", first);
+		for (int i = 0; i < 50; i++) Stay(talk, first);
+		talk.SendMessage("OnTriggerExit", first);
+		talk.SendMessage("OnTriggerEnter", second);
+		for (int i = 0; i < 175; i++) Stay(talk, second);
+		Assert.Equal(1, talk.conv);
+		Assert.Equal("You is english? Ya?? ", talk.GuiText.GetComponent<GUIText>().text);
+		for (int i = 0; i < 30; i++) Stay(talk, second);
+		Assert.Equal("Hum... Sorry! Vät go¢£hj!", talk.GuiText.GetComponent<GUIText>().text);
 	}
 
 	[Fact]
