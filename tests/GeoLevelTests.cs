@@ -18,4 +18,19 @@ public class GeoLevelTests : GameTest
 		Engine.Frame();
 		Assert.Equal("geo_fin", Application.loadedLevelName);
 	}
+
+	[Fact]
+	public void J22_GeoLevelTrigger_a_loads_geoC_and_c_loads_geod()
+	{
+		foreach (string[] gate in new[] { new[] { "a", "geoC" }, new[] { "c", "geod" } })
+		{
+			new GameObject("item_poljaune").AddComponent<GUIText>();
+			Make<ItemStats>("item");
+			GeoLevelTrigger spot = Make<GeoLevelTrigger>("spot");
+			spot.gameObject.AddComponent<AudioSource>();
+			spot.SendMessage("OnTriggerEnter", Body("gate", gate[0]));
+			Engine.Frame();
+			Assert.Equal(gate[1], Application.loadedLevelName);
+		}
+	}
 }

@@ -34,7 +34,7 @@ public class IslandTests : GameTest
 	}
 
 	[Fact]
-	public void J17_IslandOneController_releasing_E_at_k1_drops_the_rope_and_the_port_turns_deadly()
+	public void J17_IslandOneController_E_at_k1_drops_the_rope_though_its_release_falls_between_physics_steps_and_the_port_turns_deadly()
 	{
 		IslandOneController hero = Island();
 		hero.port = new GameObject("port");
@@ -44,11 +44,15 @@ public class IslandTests : GameTest
 		hero.cor.active = false;
 		hero.cur.active = false;
 		Collider lever = Body("lever", "k1");
+		Engine.Frame();
+		hero.SendMessage("OnTriggerStay", lever);
+		Engine.Frame();
+		Assert.True(hero.corde != null);
 		Input.SetKey("e", true);
 		Engine.Frame();
 		hero.SendMessage("OnTriggerStay", lever);
-		Assert.True(hero.corde != null);
 		Input.SetKey("e", false);
+		Engine.Frame();
 		Engine.Frame();
 		hero.SendMessage("OnTriggerStay", lever);
 		Engine.Frame();

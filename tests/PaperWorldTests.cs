@@ -42,6 +42,50 @@ public class PaperWorldTests : GameTest
 	}
 
 	[Fact]
+	public void J14_paperd_the_etoile2_friend_says_its_lines_before_it_turns_etoile3_reading_each_V_release_once()
+	{
+		paperd hero = Level<paperd>();
+		friendOne.tag = "etoile2";
+		Collider friend = friendOne.AddComponent<Collider>();
+		hero.SendMessage("OnTriggerEnter", friend);
+		hero.SendMessage("OnTriggerStay", friend);
+		Assert.Equal("Tïrtstï? Hum...", ReleaseV(hero, friend));
+		ReleaseV(hero, null);
+		hero.SendMessage("OnTriggerStay", friend);
+		hero.SendMessage("OnTriggerStay", friend);
+		Assert.Equal("Shëë nëver viuw wynt'r!", line.GetComponent<GUIText>().text);
+		ReleaseV(hero, null);
+		Engine.Frame();
+		hero.SendMessage("OnTriggerStay", friend);
+		Assert.Equal("Shëë iz cûryouz!", line.GetComponent<GUIText>().text);
+		Assert.Equal("etoile2", friendOne.tag);
+		Assert.Null(ReleaseV(hero, friend));
+		Assert.Equal("etoile3", friendOne.tag);
+		Assert.Equal("Yo ZTOP imitäth MEEE!!!", ReleaseV(hero, friend));
+	}
+
+	[Fact]
+	public void J14_paper_reads_each_V_or_E_release_once_with_two_physics_steps_or_none_in_its_frame()
+	{
+		paper hero = Level<paper>();
+		Set(hero, "miam2", new GameObject("miam2"));
+		Collider friend = Body("friend", "etoile2");
+		ReleaseV(hero, null);
+		hero.SendMessage("OnTriggerStay", friend);
+		hero.SendMessage("OnTriggerStay", friend);
+		Assert.Equal(1, hero.conv);
+		ReleaseV(hero, null);
+		Engine.Frame();
+		hero.SendMessage("OnTriggerStay", friend);
+		Assert.Equal("Butt, thë starw yz veri heïg. Yow kan't touch!", line.GetComponent<GUIText>().text);
+		Collider star = Body("star", "etoile");
+		Tap("e");
+		Engine.Frame();
+		hero.SendMessage("OnTriggerStay", star);
+		Assert.Equal(2, hero.bouche);
+	}
+
+	[Fact]
 	public void J14_paperd_V_steps_a_friends_lines_and_a_drops_the_music_and_loads_papere()
 	{
 		paperd hero = Level<paperd>();

@@ -69,4 +69,25 @@ public class PlayerMovementTests : GameTest
 		Assert.Equal(x, bird.transform.position.x, 4);
 		Assert.True(bird.transform.position.y > y);
 	}
+
+	[Fact]
+	public void J20_voler_a_flight_runs_its_sequence_once_and_hands_back_to_the_walk_after_5_s()
+	{
+		GameObject hero = Make<CharacterController>("hero").gameObject;
+		voler flight = hero.AddComponent<voler>();
+		flight.hero = hero;
+		flight.mott = hero.AddComponent<CharacterMotor>();
+		flight.voleanim = new GameObject("flying");
+		flight.WalkingObject = new GameObject("walking");
+		flight.coller = new GameObject("stuck");
+		flight.StartPhase = 2;
+		Engine.Frames(2);
+		Assert.True(flight.voleanim.active && !flight.WalkingObject.active);
+		Engine.Frames(250);
+		Assert.False(flight.enabled || flight.voleanim.active || flight.coller.active);
+		Assert.True(flight.WalkingObject.active);
+		flight.coller.active = true;
+		Engine.Frames(5);
+		Assert.True(flight.coller.active);
+	}
 }

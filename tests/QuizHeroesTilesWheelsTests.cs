@@ -93,6 +93,22 @@ public class QuizHeroesTilesWheelsTests : GameTest
 	}
 
 	[Fact]
+	public void J13_QuestionPanel_the_end_zone_scores_once_however_long_the_player_stays_then_loads_lo_end()
+	{
+		QuestionPanel panel = Quiz(Heroes());
+		Collider end = Body("end", "c");
+		for (int i = 0; i < 40; i++)
+		{
+			Engine.Frame();
+			panel.SendMessage("OnTriggerStay", end);
+		}
+		Assert.Equal(1, panel.toad);
+		Assert.Equal(1, KongAPI.toad);
+		Engine.Frames(20);
+		Assert.Equal("lo_end", Application.loadedLevelName);
+	}
+
+	[Fact]
 	public void J13_QuestionPanel_a_wrong_key_loads_gameo_zone_d_is_worth_2_and_leaving_gives_the_switch_back()
 	{
 		gameplay play = Heroes();
