@@ -170,6 +170,11 @@ public class TalkTests : GameTest
 		Assert.Equal(2, dove.conv);
 		ReleaseWithSteps(dove, bird, "v", 0);
 		Assert.Equal("Press L to catch the dove.", dove.GuiText.GetComponent<GUIText>().text);
+		Input.SetKey("l", true);
+		Engine.Frame();
+		Stay(dove, Body("dove", "k3"));
+		Engine.Frame();
+		Assert.Equal("cat5", Application.loadedLevelName);
 
 		Engine.Reset();
 		CatConversation cats = Make<CatConversation>("player");

@@ -53,8 +53,8 @@ public class DoveDialogue : MonoBehaviour {
 			conv++;
 			}
 				// L loads cat5 at any step of the k3 dialogue, even before or after the bird
-				// lines.
-				if(Input.GetKeyDown(KeyCode.L)) {
+				// lines; it is read as held, so any physics step during the press sees it.
+				if(Input.GetKey(KeyCode.L)) {
 			 Application.LoadLevel("cat5");}
 		 if (conv==1) {rop.text=("Viewing! A bird! Loose with your balls!");}
 			if (conv==2) {rop.text=("There is a bird there!");}
