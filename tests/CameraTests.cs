@@ -11,6 +11,20 @@ public class CameraTests : GameTest
 		return target.transform;
 	}
 
+	static void Faces(Component cam, Transform target)
+	{
+		Assert.Equal(1f, Vector3.Dot(cam.transform.forward, (target.position - cam.transform.position).normalized), 3);
+	}
+
+	/// <summary>10 behind the target turned to 90, 5 above its height, looking at it.</summary>
+	static void SettledBehind(Component cam, Transform target)
+	{
+		Assert.Equal(7f, cam.transform.position.y, 2);
+		Assert.Equal(-10f, cam.transform.position.x, 1);
+		Assert.Equal(0f, cam.transform.position.z, 1);
+		Faces(cam, target);
+	}
+
 	[Fact]
 	public void J26_SmoothFollow2_closes_on_the_target_height_and_heading_and_looks_at_it()
 	{
@@ -20,10 +34,7 @@ public class CameraTests : GameTest
 		Engine.Frame();
 		Assert.InRange(cam.transform.position.y, 0.1f, 1f);
 		Engine.Frames(300);
-		Assert.Equal(7f, cam.transform.position.y, 2);
-		Assert.Equal(-10f, cam.transform.position.x, 1);
-		Assert.Equal(0f, cam.transform.position.z, 1);
-		Assert.Equal(1f, Vector3.Dot(cam.transform.forward, (target.position - cam.transform.position).normalized), 3);
+		SettledBehind(cam, target);
 	}
 
 	[Fact]
@@ -33,12 +44,9 @@ public class CameraTests : GameTest
 		SmoothFollow cam = Make<SmoothFollow>("camera");
 		cam.target = target;
 		Engine.Frame();
-		Assert.Equal(1f, Vector3.Dot(cam.transform.forward, (target.position - cam.transform.position).normalized), 3);
+		Faces(cam, target);
 		Engine.Frames(300);
-		Assert.Equal(7f, cam.transform.position.y, 2);
-		Assert.Equal(-10f, cam.transform.position.x, 1);
-		Assert.Equal(0f, cam.transform.position.z, 1);
-		Assert.Equal(1f, Vector3.Dot(cam.transform.forward, (target.position - cam.transform.position).normalized), 3);
+		SettledBehind(cam, target);
 	}
 
 	[Fact]

@@ -161,7 +161,7 @@ public class RaceTests : GameTest
 			var waypoint = new GameObject("wp").transform;
 			waypoint.position = new Vector3(0, 0, 10);
 			var rival = new GameObject("rival");
-			rival.AddComponent(kind).GetType().GetField("waypoints").SetValue(rival.GetComponent(kind), new[] { waypoint });
+			kind.GetField("waypoints").SetValue(rival.AddComponent(kind), new[] { waypoint });
 			Engine.Frame();
 			Assert.InRange(rival.transform.position.z, 0.04f, 0.06f);
 			Engine.Frames(49);
