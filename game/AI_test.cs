@@ -90,14 +90,12 @@ public class AI_test : MonoBehaviour
 		// A hit tilts the vehicle 48 degrees on z until the next Update, shifts it 48 units along
 		// world x, cuts speed by 20 and plays the contact clip.
 		if(objetInfo.gameObject.tag=="boum"){
-			var rotation_nouvelle1 = transform.eulerAngles.z-48;
-			var rotation_nouvelle2 = transform.eulerAngles;
-			rotation_nouvelle2.z=rotation_nouvelle1;
-			transform.eulerAngles=rotation_nouvelle2;
-			var position_nouvelle1 = transform.position.x-48;
-			var position_nouvelle2 = transform.position;
-			position_nouvelle2.x=position_nouvelle1;
-			transform.position=position_nouvelle2;
+			var rotation = transform.eulerAngles;
+			rotation.z-=48;
+			transform.eulerAngles=rotation;
+			var position = transform.position;
+			position.x-=48;
+			transform.position=position;
 			speed -= 20;
 			audio.PlayOneShot(contacter);
 		}

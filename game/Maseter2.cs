@@ -101,48 +101,39 @@ public class Maseter2 : MonoBehaviour
 	public void  OnTriggerEnter ( Collider objetInfo  ){
 		if(objetInfo.gameObject.tag=="milieu3"){
 			// Axes are written one at a time; fini3 ends at (760, 0, 549).
-			var position_nouvelle1 = 760;
-			var position_nouvelle2 = fini3.transform.position;
-			position_nouvelle2.x =position_nouvelle1;
-			fini3.transform.position=position_nouvelle2;
-			var position_nouvelle3 = 0;
-			var position_nouvelle4 = fini3.transform.position;
-			position_nouvelle4.y =position_nouvelle3;
-			fini3.transform.position=position_nouvelle4;
-			var position_nouvelle5 = 549;
-			var position_nouvelle6 = fini3.transform.position;
-			position_nouvelle6.z =position_nouvelle5;
-			fini3.transform.position=position_nouvelle6;
+			var position = fini3.transform.position;
+			position.x =760;
+			fini3.transform.position=position;
+			position = fini3.transform.position;
+			position.y =0;
+			fini3.transform.position=position;
+			position = fini3.transform.position;
+			position.z =549;
+			fini3.transform.position=position;
 			Destroy(milieu3);
 		}
 		if(objetInfo.gameObject.tag=="Finish3"){
-			var position_nouvelle7 = 612;
-			var position_nouvelle8 = fini4.transform.position;
-			position_nouvelle8.x =position_nouvelle7;
-			fini4.transform.position=position_nouvelle8;
-			var position_nouvelle9 = 0;
-			var position_nouvelle10 = fini4.transform.position;
-			position_nouvelle10.y =position_nouvelle9;
-			fini4.transform.position=position_nouvelle10;
-			var position_nouvelle11 = 157;
-			var position_nouvelle12 = fini4.transform.position;
-			position_nouvelle12.z =position_nouvelle11;
-			fini4.transform.position=position_nouvelle12;
+			var position = fini4.transform.position;
+			position.x =612;
+			fini4.transform.position=position;
+			position = fini4.transform.position;
+			position.y =0;
+			fini4.transform.position=position;
+			position = fini4.transform.position;
+			position.z =157;
+			fini4.transform.position=position;
 			Destroy(fini3);
 		}
 		if(objetInfo.gameObject.tag=="Finish4"){
-			var position_nouvelle13 = 534.8f;
-			var position_nouvelle14 = fini5.transform.position;
-			position_nouvelle14.x =position_nouvelle13;
-			fini5.transform.position=position_nouvelle14;
-			var position_nouvelle15 = 24.7f;
-			var position_nouvelle16 = fini5.transform.position;
-			position_nouvelle16.y =position_nouvelle15;
-			fini5.transform.position=position_nouvelle16;
-			var position_nouvelle17 = 140.9f;
-			var position_nouvelle18 = fini5.transform.position;
-			position_nouvelle18.z =position_nouvelle17;
-			fini5.transform.position=position_nouvelle18;
+			var position = fini5.transform.position;
+			position.x =534.8f;
+			fini5.transform.position=position;
+			position = fini5.transform.position;
+			position.y =24.7f;
+			fini5.transform.position=position;
+			position = fini5.transform.position;
+			position.z =140.9f;
+			fini5.transform.position=position;
 			Destroy(fini4);
 		}
 		// The last marker removes the score display and the hero, switches to SecondCamera and
