@@ -10,11 +10,9 @@ public class ciel_train : UnityEngine.MonoBehaviour
 		if( objetInfo.gameObject.tag == "allob" )
 		{
 			UnityEngine.MonoBehaviour.print( this.transform.position.x );
-			float x_1;
 			UnityEngine.Vector3 pos = this.transform.position;
-			pos.x = x_1 = this.transform.position.x - 87;
-			UnityEngine.Vector3 pos_1;
-			this.transform.position = pos_1 = pos;
+			pos.x = this.transform.position.x - 87;
+			this.transform.position = pos;
 		}
 	}
 	

@@ -10,11 +10,9 @@ public class ciel_train2 : UnityEngine.MonoBehaviour
 		if( objetInfo.gameObject.tag == "allob" )
 		{
 			UnityEngine.MonoBehaviour.print( this.transform.position.z );
-			float z_1;
 			UnityEngine.Vector3 pos = this.transform.position;
-			pos.z = z_1 = this.transform.position.z + 87;
-			UnityEngine.Vector3 pos_1;
-			this.transform.position = pos_1 = pos;
+			pos.z = this.transform.position.z + 87;
+			this.transform.position = pos;
 		}
 	}
 	
