@@ -11,11 +11,9 @@ public class cine3 : UnityEngine.MonoBehaviour
 		// At fadeSpeed 0.3, alpha goes from 1 to 0 over about 3.3 seconds of summed deltaTime.
 		this.alpha = this.alpha + this.fadeDir * this.fadeSpeed * UnityEngine.Time.deltaTime;
 		this.alpha = UnityEngine.Mathf.Clamp01( this.alpha );
-		float a;
 		UnityEngine.Color color = UnityEngine.GUI.color;
-		color.a = a = this.alpha;
-		UnityEngine.Color color_1;
-		UnityEngine.GUI.color = color_1 = color;
+		color.a = this.alpha;
+		UnityEngine.GUI.color = color;
 		// Lower GUI depth draws on top, so -1000 covers other GUI.
 		UnityEngine.GUI.depth = this.drawDepth;
 		UnityEngine.GUI.DrawTexture( new UnityEngine.Rect( 0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height ), this.fadeOutTexture );
