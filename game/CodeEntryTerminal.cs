@@ -7,8 +7,6 @@ public class CodeEntryTerminal : MonoBehaviour {
 	public GameObject rep;
 
 	void  Update (){
-	// ecrire is compared with this local true, so input is taken only while ecrire is true.
-	bool a = true;
 	GUIText ww =rep.GetComponent<GUIText>();
 	
 	// Every movement key release widens the camera view by one degree, with no upper bound here.
@@ -66,7 +64,7 @@ ww.text="54/ = ? ";
 }
 
 	
-	if ( ecrire==a){
+	if ( ecrire){
 		if ( Input.GetKeyUp("0")){
 ww.text+="0";
 }
