@@ -18,17 +18,17 @@ public class BirdHitHandler : UnityEngine.MonoBehaviour
 		// ChaseBehavior.ok to 1.
 		WanderBehavior ccc = (WanderBehavior) this.GetComponent(typeof(WanderBehavior));
 		ChaseBehavior ccc2 = (ChaseBehavior) this.GetComponent(typeof(ChaseBehavior));
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "Player")
+		if (objetInfo.gameObject.tag == "Player")
 		{
 			ccc.ok = 0;
 			ccc2.ok = 1;
-			((UnityEngine.Component) this).audio.PlayOneShot(crie);
+			this.audio.PlayOneShot(crie);
 		}
-		else if (((UnityEngine.Component) objetInfo).gameObject.tag == "mort3")
+		else if (objetInfo.gameObject.tag == "mort3")
 		{
 			ccc.ok = 0;
 			ccc2.ok = 1;
-			((UnityEngine.Component) this).audio.PlayOneShot(crie);
+			this.audio.PlayOneShot(crie);
 		}
 	}
 	public virtual void  Main()
