@@ -16,18 +16,18 @@ public class BirdHitHandler : UnityEngine.MonoBehaviour
 	{
 		// Both components must be on this object. The swap sets WanderBehavior.ok to 0 and
 		// ChaseBehavior.ok to 1.
-		WanderBehavior ccc = (WanderBehavior) this.GetComponent(typeof(WanderBehavior));
-		ChaseBehavior ccc2 = (ChaseBehavior) this.GetComponent(typeof(ChaseBehavior));
+		WanderBehavior wander = (WanderBehavior) this.GetComponent(typeof(WanderBehavior));
+		ChaseBehavior chase = (ChaseBehavior) this.GetComponent(typeof(ChaseBehavior));
 		if (objetInfo.gameObject.tag == "Player")
 		{
-			ccc.ok = 0;
-			ccc2.ok = 1;
+			wander.ok = 0;
+			chase.ok = 1;
 			this.audio.PlayOneShot(crie);
 		}
 		else if (objetInfo.gameObject.tag == "mort3")
 		{
-			ccc.ok = 0;
-			ccc2.ok = 1;
+			wander.ok = 0;
+			chase.ok = 1;
 			this.audio.PlayOneShot(crie);
 		}
 	}
