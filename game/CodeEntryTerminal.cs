@@ -7,7 +7,7 @@ public class CodeEntryTerminal : MonoBehaviour {
 	public GameObject rep;
 
 	void  Update (){
-	GUIText ww =rep.GetComponent<GUIText>();
+	GUIText answerText =rep.GetComponent<GUIText>();
 	
 	// Every movement key release widens the camera view by one degree, with no upper bound here.
 	if ( Input.GetKeyUp("up"))
@@ -53,76 +53,76 @@ cam.camera.fieldOfView+=1;
 	
 	// The exact text is the prompt plus the answer typed as "13.5"; any extra character prevents
 	// the match, and space resets it.
-	if ( ww.text=="54/ = ? 13.5" )
+	if ( answerText.text=="54/ = ? 13.5" )
 {
 Application.LoadLevel("lieu4");
 }
 	
 	if ( Input.GetKeyUp("space"))
 {
-ww.text="54/ = ? ";
+answerText.text="54/ = ? ";
 }
 
 	
 	if ( ecrire){
 		if ( Input.GetKeyUp("0")){
-ww.text+="0";
+answerText.text+="0";
 }
 
 	if ( Input.GetKeyUp("1")){
-ww.text+="1";
+answerText.text+="1";
 }
 	
 	if ( Input.GetKeyUp("2")){
-ww.text+="2";
+answerText.text+="2";
 }
 	
 	if ( Input.GetKeyUp("3")){
-ww.text+="3";
+answerText.text+="3";
 }
 	
 	if ( Input.GetKeyUp("4")){
-ww.text+="4";
+answerText.text+="4";
 }
 	
 	if ( Input.GetKeyUp("5")){
-ww.text+="5";
+answerText.text+="5";
 }
 	
 	if ( Input.GetKeyUp("6")){
-ww.text+="6";
+answerText.text+="6";
 }
 	
 	if ( Input.GetKeyUp("7")){
-ww.text+="7";
+answerText.text+="7";
 }
 	
 	if ( Input.GetKeyUp("8")){
-ww.text+="8";
+answerText.text+="8";
 }
 	
 	if ( Input.GetKeyUp("9")){
-ww.text+="9";
+answerText.text+="9";
 }
 	
     // Letters k, l, m and b can be typed as well, which never match the answer and only clear with
     // space or exiting.
     if ( Input.GetKeyUp(".")){
-ww.text+=".";
+answerText.text+=".";
 }
 
 if ( Input.GetKeyUp("k")){
-ww.text+="k";
+answerText.text+="k";
 }
 
 if ( Input.GetKeyUp("l")){
-ww.text+="l";
+answerText.text+="l";
 }
 if ( Input.GetKeyUp("m")){
-ww.text+="m";
+answerText.text+="m";
 }
 if ( Input.GetKeyUp("b")){
-ww.text+="b";
+answerText.text+="b";
 }
 
 
@@ -133,23 +133,23 @@ ww.text+="b";
 
 	
 	void  OnTriggerStay ( Collider objetInfo  ){
-GUIText ww =rep.GetComponent<GUIText>();
+GUIText answerText =rep.GetComponent<GUIText>();
 if ( objetInfo.gameObject.tag=="a")
 {
 // Entering zone "a" shows the prompt and enables typing; leaving hides it and restores the empty
 // prompt.
-ww.active=true;
+answerText.active=true;
 ecrire=true;
 }
 	}
 	
 	void  OnTriggerExit ( Collider objetInfo  ){
-GUIText ww =rep.GetComponent<GUIText>();
+GUIText answerText =rep.GetComponent<GUIText>();
 if ( objetInfo.gameObject.tag=="a")
 {
-ww.active=false;
+answerText.active=false;
 ecrire=false;
-ww.text="54/ = ? ";
+answerText.text="54/ = ? ";
 }
 	}
 	
