@@ -20,7 +20,7 @@ public class clic_col : MonoBehaviour {
 	private GameObject colo;
 
 	void  OnMouseUp (){
-ColorPuzzle a= colo.GetComponent<ColorPuzzle>();
+ColorPuzzle puzzle= colo.GetComponent<ColorPuzzle>();
 
 	// col runs 1 to 4 with a material each; the fifth click resets to 0 without recoloring or
 	// counting, so a full cycle takes five clicks.
@@ -30,17 +30,17 @@ ColorPuzzle a= colo.GetComponent<ColorPuzzle>();
 	
 	// Flags act as on when equal to 1; any other value skips that counter.
 	if (EnableFirst==1){
-	a.coul1+=1;
+	puzzle.coul1+=1;
 	}
 	if (deux==1){
-	a.coul2+=1;
+	puzzle.coul2+=1;
 	}
 	
 	if (trois==1){
-	a.coul3+=1;
+	puzzle.coul3+=1;
 	}
 	if (quatre==1){
-	a.coul4+=1;
+	puzzle.coul4+=1;
 	}
 	}
 	
@@ -49,17 +49,17 @@ ColorPuzzle a= colo.GetComponent<ColorPuzzle>();
 	TargetObject.renderer.sharedMaterial = ColorMaterialTwo;
 	
 	if (EnableFirst==1){
-	a.coul1+=1;
+	puzzle.coul1+=1;
 	}
 	if (deux==1){
-	a.coul2+=1;
+	puzzle.coul2+=1;
 	}
 	
 	if (trois==1){
-	a.coul3+=1;
+	puzzle.coul3+=1;
 	}
 	if (quatre==1){
-	a.coul4+=1;
+	puzzle.coul4+=1;
 	}
 	}
 	
@@ -67,17 +67,17 @@ ColorPuzzle a= colo.GetComponent<ColorPuzzle>();
 	TargetObject.renderer.sharedMaterial = ColorMaterialThree;
 	
 	if (EnableFirst==1){
-	a.coul1+=1;
+	puzzle.coul1+=1;
 	}
 	if (deux==1){
-	a.coul2+=1;
+	puzzle.coul2+=1;
 	}
 	
 	if (trois==1){
-	a.coul3+=1;
+	puzzle.coul3+=1;
 	}
 	if (quatre==1){
-	a.coul4+=1;
+	puzzle.coul4+=1;
 	}
 	}
 	
@@ -85,16 +85,16 @@ ColorPuzzle a= colo.GetComponent<ColorPuzzle>();
 	TargetObject.renderer.sharedMaterial = ColorMaterialFour;
 	
 	if (EnableFirst==1){
-	a.coul1+=1;
+	puzzle.coul1+=1;
 	}
 	if (deux==1){
-	a.coul2+=1;
+	puzzle.coul2+=1;
 	}
 	if (trois==1){
-	a.coul3+=1;
+	puzzle.coul3+=1;
 	}
 	if (quatre==1){
-	a.coul4+=1;
+	puzzle.coul4+=1;
 	}
 	}
 	
