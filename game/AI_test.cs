@@ -40,19 +40,19 @@ public class AI_test : MonoBehaviour
 		yRotation+=inputSteer;
 		transform.eulerAngles=new Vector3(0,yRotation,obliy);
 		var controller=(CharacterController)GetComponent(typeof(CharacterController));
-		var turnSpeed2y=new Vector3(0,0,ForwardSpeed);
-		turnSpeed2y=transform.TransformDirection(turnSpeed2y);
-		turnSpeed2y*=speed;
+		var moveDirection=new Vector3(0,0,ForwardSpeed);
+		moveDirection=transform.TransformDirection(moveDirection);
+		moveDirection*=speed;
 		if(speed>0){
 			// Speed drains by 5 per second, so the default 10 drops under 1 after about 1.8 s. The
 			// last step can leave it slightly below 0.
 			speed-=Time.deltaTime*5;
 		}
 		if(speed<1){
-			turnSpeed2y.x=speed/10;
+			moveDirection.x=speed/10;
 		}
 		NavigateTowardsWaypoint();
-		controller.Move(turnSpeed2y*Time.deltaTime);
+		controller.Move(moveDirection*Time.deltaTime);
 	}
 		
 	public void  GetWaypoints (){
