@@ -11,9 +11,9 @@ public class clic_cube : MonoBehaviour
     public virtual void OnMouseUp()
     {
         // Needs a GameObject named "item" with an ItemStats component, found in Main.
-        Component _item1 = item1.GetComponent("ItemStats");
+        Component itemStats = item1.GetComponent("ItemStats");
         // Late-bound call that adds one to ItemStats.geo.
-        RuntimeServices.SetProperty(_item1, "geo", RuntimeServices.InvokeBinaryOperator("op_Addition", UnityRuntimeServices.GetProperty(_item1, "geo"), 1));
+        RuntimeServices.SetProperty(itemStats, "geo", RuntimeServices.InvokeBinaryOperator("op_Addition", UnityRuntimeServices.GetProperty(itemStats, "geo"), 1));
         audio.PlayOneShot(PickupSound);
         Destroy(gameObject);
     }
