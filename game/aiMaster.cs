@@ -99,8 +99,8 @@ public class AIMaster : MonoBehaviour
 			// Only consecutive waypoints are joined. The last one is not joined back to the first.
 			if (i > 0)
 			{
-				Vector3 position2 = this.waypoints[i - 1].position;
-				Gizmos.DrawLine(position2, position);
+				Vector3 previousPosition = this.waypoints[i - 1].position;
+				Gizmos.DrawLine(previousPosition, position);
 			}
 		}
 	}
