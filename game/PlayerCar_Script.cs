@@ -81,20 +81,17 @@ public class PlayerCar_Script : MonoBehaviour
 		}
 		if(objetInfo.gameObject.tag=="milieu"){
 			// Fini ends at (-120.6, -0.56, -129.7).
-			var position_nouvelle1 = -120.6f;
-			var position_nouvelle2 = Fini.transform.position;
-			position_nouvelle2.x =position_nouvelle1;
-			Fini.transform.position=position_nouvelle2;
+			var position = Fini.transform.position;
+			position.x =-120.6f;
+			Fini.transform.position=position;
 
-			var position_nouvelle3 = -0.56f;
-			var position_nouvelle4 = Fini.transform.position;
-			position_nouvelle4.y =position_nouvelle3;
-			Fini.transform.position=position_nouvelle4;
+			position = Fini.transform.position;
+			position.y =-0.56f;
+			Fini.transform.position=position;
 
-			var position_nouvelle5 = -129.7f;
-			var position_nouvelle6 = Fini.transform.position;
-			position_nouvelle6.z =position_nouvelle5;
-			Fini.transform.position=position_nouvelle6;
+			position = Fini.transform.position;
+			position.z =-129.7f;
+			Fini.transform.position=position;
 		}
 		if(objetInfo.gameObject.tag=="Finish"){
 			Application.LoadLevel("win");
