@@ -100,10 +100,8 @@ public class paperd : MonoBehaviour
         {
             // A negative x mirrors friendOne while y and z are kept. k1 and k2 share one magnitude
             // with opposite signs, so only the facing changes, not the size.
-            float _k1_50 = -0.09200009F;
-
             friendOne.transform.localScale = new Vector3(
-                x: _k1_50,
+                x: -0.09200009F,
                 y: friendOne.transform.localScale.y,
                 z: friendOne.transform.localScale.z
             );
@@ -111,10 +109,8 @@ public class paperd : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "k2")
         {
-            float _k2_80 = 0.09200009F;
-
             friendOne.transform.localScale = new Vector3(
-                x: _k2_80,
+                x: 0.09200009F,
                 y: friendOne.transform.localScale.y,
                 z: friendOne.transform.localScale.z
             );
@@ -122,10 +118,8 @@ public class paperd : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "k3")
         {
-            float _k3_111 = -0.09200009F;
-
             friendTwo.transform.localScale = new Vector3(
-                x: _k3_111,
+                x: -0.09200009F,
                 y: friendTwo.transform.localScale.y,
                 z: friendTwo.transform.localScale.z
             );
@@ -133,10 +127,8 @@ public class paperd : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "k4")
         {
-            float _k4_144 = 0.09200009F;
-
             friendTwo.transform.localScale = new Vector3(
-                x: _k4_144,
+                x: 0.09200009F,
                 y: friendTwo.transform.localScale.y,
                 z: friendTwo.transform.localScale.z
             );

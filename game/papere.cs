@@ -84,10 +84,8 @@ public class papere : MonoBehaviour
         {
             // Negative x faces friendOne the other way, with y and z unchanged. k2 uses the same
             // magnitude as a positive value, so the size never changes.
-            float _k1_50 = -0.09200009F;
-
             friendOne.transform.localScale = new Vector3(
-                x: _k1_50,
+                x: -0.09200009F,
                 y: friendOne.transform.localScale.y,
                 z: friendOne.transform.localScale.z
             );
@@ -95,10 +93,8 @@ public class papere : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "k2")
         {
-            float _k2_80 = 0.09200009F;
-
             friendOne.transform.localScale = new Vector3(
-                x: _k2_80,
+                x: 0.09200009F,
                 y: friendOne.transform.localScale.y,
                 z: friendOne.transform.localScale.z
             );
@@ -107,10 +103,8 @@ public class papere : MonoBehaviour
         if (objetInfo.gameObject.tag == "k3")
         {
             // k3 and k4 do the same for friendTwo.
-            float _k3_111 = -0.09200009F;
-
             friendTwo.transform.localScale = new Vector3(
-                x: _k3_111,
+                x: -0.09200009F,
                 y: friendTwo.transform.localScale.y,
                 z: friendTwo.transform.localScale.z
             );
@@ -118,10 +112,8 @@ public class papere : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "k4")
         {
-            float _k4_144 = 0.09200009F;
-
             friendTwo.transform.localScale = new Vector3(
-                x: _k4_144,
+                x: 0.09200009F,
                 y: friendTwo.transform.localScale.y,
                 z: friendTwo.transform.localScale.z
             );

@@ -134,10 +134,8 @@ public class paperf : MonoBehaviour
         {
             // Negative x mirrors friendOne, keeping y and z. k2 uses the same magnitude as a
             // positive value, so only the facing flips.
-            float _k1_50 = -0.09200009F;
-
             friendOne.transform.localScale = new Vector3(
-                x: _k1_50,
+                x: -0.09200009F,
                 y: friendOne.transform.localScale.y,
                 z: friendOne.transform.localScale.z
             );
@@ -145,10 +143,8 @@ public class paperf : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "k2")
         {
-            float _k2_80 = 0.09200009F;
-
             friendOne.transform.localScale = new Vector3(
-                x: _k2_80,
+                x: 0.09200009F,
                 y: friendOne.transform.localScale.y,
                 z: friendOne.transform.localScale.z
             );
@@ -157,10 +153,8 @@ public class paperf : MonoBehaviour
         if (objetInfo.gameObject.tag == "k3")
         {
             // k3 and k4 turn friendTwo the same way.
-            float _k3_111 = -0.09200009F;
-
             friendTwo.transform.localScale = new Vector3(
-                x: _k3_111,
+                x: -0.09200009F,
                 y: friendTwo.transform.localScale.y,
                 z: friendTwo.transform.localScale.z
             );
@@ -168,10 +162,8 @@ public class paperf : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "k4")
         {
-            float _k4_144 = 0.09200009F;
-
             friendTwo.transform.localScale = new Vector3(
-                x: _k4_144,
+                x: 0.09200009F,
                 y: friendTwo.transform.localScale.y,
                 z: friendTwo.transform.localScale.z
             );
