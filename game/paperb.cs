@@ -147,32 +147,28 @@ Destroy(objetInfo.gameObject);
 		{
 		// Flipping the sign of localScale.x mirrors the sprite. k1 and k3 make the x scale
 		// negative, while k2 and k4 make it positive.
-		float myX = -0.09200009f;
-				Vector3 v = Friend1.transform.localScale;
-				v.x = myX;
-				Friend1.transform.localScale = v;	
+				Vector3 scale = Friend1.transform.localScale;
+				scale.x = -0.09200009f;
+				Friend1.transform.localScale = scale;	
 		}
 		if (objetInfo.gameObject.tag == "k2")
 		{
-		float myX0 = 0.09200009f;
-				Vector3 v0 = Friend1.transform.localScale;
-				v0.x = myX0;
-				Friend1.transform.localScale = v0;	
+				Vector3 scale = Friend1.transform.localScale;
+				scale.x = 0.09200009f;
+				Friend1.transform.localScale = scale;	
 		}
 
 		if (objetInfo.gameObject.tag == "k3")
 		{
-		float myX2 = -0.09200009f;
-				Vector3 v2 = Friend2.transform.localScale;
-				v2.x = myX2;
-				Friend2.transform.localScale = v2;	
+				Vector3 scale = Friend2.transform.localScale;
+				scale.x = -0.09200009f;
+				Friend2.transform.localScale = scale;	
 		}
 		if (objetInfo.gameObject.tag == "k4")
 		{
-				float myX3 = 0.09200009f;
-				Vector3 v3 = Friend2.transform.localScale;
-				v3.x = myX3;
-				Friend2.transform.localScale = v3;	
+				Vector3 scale = Friend2.transform.localScale;
+				scale.x = 0.09200009f;
+				Friend2.transform.localScale = scale;	
 		}
 		if(objetInfo.gameObject.tag == "blue"){
 		miam.active=true; 
