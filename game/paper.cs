@@ -179,36 +179,36 @@ public class paper : MonoBehaviour
         {
             // Only the x sign of the scale changes, mirroring Friend1 to face the other way while
             // keeping its size.
-            Vector3 position = Friend1.transform.localScale;
+            Vector3 scale = Friend1.transform.localScale;
 
-            position.x = -0.09200009f;
-            Friend1.transform.localScale = position;
+            scale.x = -0.09200009f;
+            Friend1.transform.localScale = scale;
         }
 
         if (objetInfo.gameObject.tag == "k2")
         {
-            Vector3 position = Friend1.transform.localScale;
+            Vector3 scale = Friend1.transform.localScale;
 
-            position.x = 0.09200009f;
+            scale.x = 0.09200009f;
 
-            Friend1.transform.localScale = position;
+            Friend1.transform.localScale = scale;
         }
 
         if (objetInfo.gameObject.tag == "k3")
         {
-            Vector3 position = Friend2.transform.localScale;
+            Vector3 scale = Friend2.transform.localScale;
 
-            position.x = -0.09200009f;
+            scale.x = -0.09200009f;
 
-            Friend2.transform.localScale = position;
+            Friend2.transform.localScale = scale;
         }
 
         if (objetInfo.gameObject.tag == "k4")
         {
-            Vector3 position = Friend2.transform.localScale;
+            Vector3 scale = Friend2.transform.localScale;
 
-            position.x = 0.09200009f;
-            Friend2.transform.localScale = position;
+            scale.x = 0.09200009f;
+            Friend2.transform.localScale = scale;
 
 
         }
