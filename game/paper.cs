@@ -147,12 +147,12 @@ public class paper : MonoBehaviour
 
         // Runs for every trigger, so a missing "item" object or ItemStats breaks every pickup, not
         // just the counters.
-        ItemStats item2 = item1.GetComponent<ItemStats>();
+        ItemStats items = item1.GetComponent<ItemStats>();
 
         if (objetInfo.gameObject.tag == "rochejaune")
         {
             // A yellow rock counts five, while each flower counts one.
-            item2.rocheyellow = item2.rocheyellow + 5;
+            items.rocheyellow = items.rocheyellow + 5;
             audio.PlayOneShot(pier);
             Instantiate(YellowRochePrefab, transform.position, transform.rotation);
             Destroy(objetInfo.gameObject);
@@ -161,14 +161,14 @@ public class paper : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "fleur_orange")
         {
-            item2.pollenred = item2.pollenred + 1;
+            items.pollenred = items.pollenred + 1;
             audio.PlayOneShot(pouf);
             Instantiate(pollen, transform.position, transform.rotation);
             Destroy(objetInfo.gameObject);
         }
         if (objetInfo.gameObject.tag == "fleur_blue")
         {
-            item2.pollenblue = item2.pollenblue + 1;
+            items.pollenblue = items.pollenblue + 1;
             audio.PlayOneShot(pouf);
             Instantiate(pollen2, transform.position, transform.rotation);
             Destroy(objetInfo.gameObject);

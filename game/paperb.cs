@@ -67,7 +67,7 @@ conv=0;
 	
 	public void  Update (){
 // item1 is assigned only in Main, which Unity calls once before Start.
-ItemStats ite1 = item1.GetComponent<ItemStats>(); 
+ItemStats items = item1.GetComponent<ItemStats>(); 
 
 if(flowerState==2){
 Friend1.tag="etoile1b";}
@@ -80,8 +80,8 @@ if (Input.GetKeyUp("v")) vUp=true;
 if(vraie==2){
 // GetKey is true on every frame the key is held, not only the first. With 20 rocks, one frame of
 // the trade spends 10 and resets vraie, so a second deduction needs vraie set to 2 again.
-if(Input.GetKey(KeyCode.Alpha1) && ite1.rocheyellow>9 ){
-ite1.rocheyellow=ite1.rocheyellow-10;
+if(Input.GetKey(KeyCode.Alpha1) && items.rocheyellow>9 ){
+items.rocheyellow=items.rocheyellow-10;
 vraie=1;
 // Friend1 is re-tagged "etoile1b" as soon as the trade succeeds, so the next "v" press near this
 // character runs the farewell conversation instead of the bridge offer.
@@ -92,7 +92,7 @@ flowerState=2;}
 // This check runs after the trade branch in the same frame. Starting at 10 rocks, the trade leaves
 // 0, which is below 11, so this branch also runs: the dialog closes and the tag becomes "etoile3"
 // after the earlier "etoile1b". Holding 10 or 11 rocks passes both tests.
-if(Input.GetKey(KeyCode.Alpha1) && ite1.rocheyellow<11 ){
+if(Input.GetKey(KeyCode.Alpha1) && items.rocheyellow<11 ){
 dialogBox.active=false;
 GuiText.active=false;
 conv=0; 
@@ -120,10 +120,10 @@ public IEnumerator OnTriggerEnter (Collider objetInfo)
 		// LoadLevel unloads this scene after the frame ends. The tag checks below still run on the
 		// same collider.
 		if (objetInfo.gameObject.tag == "mort2") Application.LoadLevel ("papera2");	
-ItemStats ite = item1.GetComponent<ItemStats>(); 
+ItemStats items = item1.GetComponent<ItemStats>(); 
 if(objetInfo.gameObject.tag=="rochejaune")
 {
-ite.rocheyellow=ite.rocheyellow+5;
+items.rocheyellow=items.rocheyellow+5;
 audio.PlayOneShot(pier);
 // The spawned rockYellowPrefab is placed at the player's position, not at the position of the rock
 // that was picked up.
@@ -132,13 +132,13 @@ Destroy(objetInfo.gameObject);
 }
 if(objetInfo.gameObject.tag =="fleur_orange")
 {
-ite.pollenred=ite.pollenred+1; 
+items.pollenred=items.pollenred+1; 
 audio.PlayOneShot(pouf); 
 Instantiate(pollen,transform.position,transform.rotation);
 Destroy(objetInfo.gameObject);}
 if(objetInfo.gameObject.tag == "fleur_blue")
 {
-ite.pollenblue=ite.pollenblue+1; 
+items.pollenblue=items.pollenblue+1; 
 audio.PlayOneShot(pouf);
 Instantiate(pollen2,transform.position,transform.rotation);
 Destroy(objetInfo.gameObject);
