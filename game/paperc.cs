@@ -192,7 +192,7 @@ public class paperc : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator  OnTriggerEnter( Collider objetInfo)
 	{
-		Component fn = GetComponent("fade3");
+		Component fade = GetComponent("fade3");
 		Component items = item1.GetComponent("ItemStats");
 		if (objetInfo.gameObject.tag == "a")
 		{
@@ -242,8 +242,8 @@ public class paperc : MonoBehaviour
 		// -1. The fade is switched off after 3 s.
 		if (objetInfo.gameObject.tag == "mort2")
 		{
-			RuntimeServices.SetProperty(fn, "enabled", true);
-			RuntimeServices.SetProperty(fn, "ff", 2);
+			RuntimeServices.SetProperty(fade, "enabled", true);
+			RuntimeServices.SetProperty(fade, "ff", 2);
 			audio.PlayOneShot(morr);
 			Vector3 heroPosition = hero.transform.position;
 			heroPosition.x = 15;
@@ -256,14 +256,14 @@ public class paperc : MonoBehaviour
 			RuntimeServices.SetProperty(items, "pollenred", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(items, "pollenred"), 1));
 			RuntimeServices.SetProperty(items, "pollenblue", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(items, "pollenblue"), 1));
 			yield return new WaitForSeconds(3);
-			RuntimeServices.SetProperty(fn, "enabled", false);
+			RuntimeServices.SetProperty(fade, "enabled", false);
 		}
 		// A monster hit costs the same four counts as a trap but does not move the hero. The fade
 		// is switched on and stays on here.
 		if (objetInfo.gameObject.tag == "mons")
 		{
-			RuntimeServices.SetProperty(fn, "enabled", true);
-			RuntimeServices.SetProperty(fn, "ff", 2);
+			RuntimeServices.SetProperty(fade, "enabled", true);
+			RuntimeServices.SetProperty(fade, "ff", 2);
 			audio.PlayOneShot(monss);
 			RuntimeServices.SetProperty(items, "rochered", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(items, "rochered"), 1));
 			RuntimeServices.SetProperty(items, "rocheyellow", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(items, "rocheyellow"), 1));
