@@ -143,7 +143,7 @@ public class paperd : MonoBehaviour
     {
         // Looked up before any tag test. With mus null this throws and none of the branches below
         // run.
-        Component donty = mus.GetComponent("dont2");
+        Component music = mus.GetComponent("dont2");
 
         // Needs bouche at 2, while the constructor starts it at 1, plus an R release inside
         // blue_bloc.
@@ -169,7 +169,7 @@ public class paperd : MonoBehaviour
         {
             // Boo's runtime sets feary by name on the dont2 component, so a rename of that
             // property is not caught at compile time.
-            RuntimeServices.SetProperty(donty, "feary", true);
+            RuntimeServices.SetProperty(music, "feary", true);
             Application.LoadLevel("papere");
         }
 

@@ -127,7 +127,7 @@ public class papere : MonoBehaviour
     public virtual System.Collections.IEnumerator OnTriggerStay(Collider objetInfo)
     {
         // With mus null this throws before any tag is tested.
-        Component donty = mus.GetComponent("dont2");
+        Component music = mus.GetComponent("dont2");
 
         // Also requires bouche to be 2. The constructor sets 1.
         if (objetInfo.gameObject.tag == "blue_bloc" && Input.GetKeyUp("r") && bouche == 2)

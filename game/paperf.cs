@@ -177,7 +177,7 @@ public class paperf : MonoBehaviour
     public virtual System.Collections.IEnumerator OnTriggerStay(Collider objetInfo)
     {
         // Throws before any tag test if mus is null.
-        Component donty = mus.GetComponent("dont2");
+        Component music = mus.GetComponent("dont2");
 
         if (objetInfo.gameObject.tag == "blue")
         {
