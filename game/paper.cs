@@ -147,12 +147,12 @@ public class paper : MonoBehaviour
 
         // Runs for every trigger, so a missing "item" object or ItemStats breaks every pickup, not
         // just the counters.
-        ItemStats item2 = item1.GetComponent<ItemStats>();
+        ItemStats items = item1.GetComponent<ItemStats>();
 
         if (objetInfo.gameObject.tag == "rochejaune")
         {
             // A yellow rock counts five, while each flower counts one.
-            item2.rocheyellow = item2.rocheyellow + 5;
+            items.rocheyellow = items.rocheyellow + 5;
             audio.PlayOneShot(pier);
             Instantiate(YellowRochePrefab, transform.position, transform.rotation);
             Destroy(objetInfo.gameObject);
@@ -161,14 +161,14 @@ public class paper : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "fleur_orange")
         {
-            item2.pollenred = item2.pollenred + 1;
+            items.pollenred = items.pollenred + 1;
             audio.PlayOneShot(pouf);
             Instantiate(pollen, transform.position, transform.rotation);
             Destroy(objetInfo.gameObject);
         }
         if (objetInfo.gameObject.tag == "fleur_blue")
         {
-            item2.pollenblue = item2.pollenblue + 1;
+            items.pollenblue = items.pollenblue + 1;
             audio.PlayOneShot(pouf);
             Instantiate(pollen2, transform.position, transform.rotation);
             Destroy(objetInfo.gameObject);
@@ -179,36 +179,36 @@ public class paper : MonoBehaviour
         {
             // Only the x sign of the scale changes, mirroring Friend1 to face the other way while
             // keeping its size.
-            Vector3 position = Friend1.transform.localScale;
+            Vector3 scale = Friend1.transform.localScale;
 
-            position.x = -0.09200009f;
-            Friend1.transform.localScale = position;
+            scale.x = -0.09200009f;
+            Friend1.transform.localScale = scale;
         }
 
         if (objetInfo.gameObject.tag == "k2")
         {
-            Vector3 position = Friend1.transform.localScale;
+            Vector3 scale = Friend1.transform.localScale;
 
-            position.x = 0.09200009f;
+            scale.x = 0.09200009f;
 
-            Friend1.transform.localScale = position;
+            Friend1.transform.localScale = scale;
         }
 
         if (objetInfo.gameObject.tag == "k3")
         {
-            Vector3 position = Friend2.transform.localScale;
+            Vector3 scale = Friend2.transform.localScale;
 
-            position.x = -0.09200009f;
+            scale.x = -0.09200009f;
 
-            Friend2.transform.localScale = position;
+            Friend2.transform.localScale = scale;
         }
 
         if (objetInfo.gameObject.tag == "k4")
         {
-            Vector3 position = Friend2.transform.localScale;
+            Vector3 scale = Friend2.transform.localScale;
 
-            position.x = 0.09200009f;
-            Friend2.transform.localScale = position;
+            scale.x = 0.09200009f;
+            Friend2.transform.localScale = scale;
 
 
         }

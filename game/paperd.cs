@@ -100,10 +100,8 @@ public class paperd : MonoBehaviour
         {
             // A negative x mirrors friendOne while y and z are kept. k1 and k2 share one magnitude
             // with opposite signs, so only the facing changes, not the size.
-            float _k1_50 = -0.09200009F;
-
             friendOne.transform.localScale = new Vector3(
-                x: _k1_50,
+                x: -0.09200009F,
                 y: friendOne.transform.localScale.y,
                 z: friendOne.transform.localScale.z
             );
@@ -111,10 +109,8 @@ public class paperd : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "k2")
         {
-            float _k2_80 = 0.09200009F;
-
             friendOne.transform.localScale = new Vector3(
-                x: _k2_80,
+                x: 0.09200009F,
                 y: friendOne.transform.localScale.y,
                 z: friendOne.transform.localScale.z
             );
@@ -122,10 +118,8 @@ public class paperd : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "k3")
         {
-            float _k3_111 = -0.09200009F;
-
             friendTwo.transform.localScale = new Vector3(
-                x: _k3_111,
+                x: -0.09200009F,
                 y: friendTwo.transform.localScale.y,
                 z: friendTwo.transform.localScale.z
             );
@@ -133,10 +127,8 @@ public class paperd : MonoBehaviour
 
         if (objetInfo.gameObject.tag == "k4")
         {
-            float _k4_144 = 0.09200009F;
-
             friendTwo.transform.localScale = new Vector3(
-                x: _k4_144,
+                x: 0.09200009F,
                 y: friendTwo.transform.localScale.y,
                 z: friendTwo.transform.localScale.z
             );
@@ -151,7 +143,7 @@ public class paperd : MonoBehaviour
     {
         // Looked up before any tag test. With mus null this throws and none of the branches below
         // run.
-        Component donty = mus.GetComponent("dont2");
+        Component music = mus.GetComponent("dont2");
 
         // Needs bouche at 2, while the constructor starts it at 1, plus an R release inside
         // blue_bloc.
@@ -177,7 +169,7 @@ public class paperd : MonoBehaviour
         {
             // Boo's runtime sets feary by name on the dont2 component, so a rename of that
             // property is not caught at compile time.
-            RuntimeServices.SetProperty(donty, "feary", true);
+            RuntimeServices.SetProperty(music, "feary", true);
             Application.LoadLevel("papere");
         }
 
