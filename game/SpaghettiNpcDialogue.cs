@@ -50,7 +50,7 @@ public class SpaghettiNpcDialogue : MonoBehaviour
 	public virtual void OnTriggerStay(Collider objetInfo)
 	{
 		bool flag = true;
-		if (((Component)objetInfo).gameObject.tag == "k3")
+		if (objetInfo.gameObject.tag == "k3")
 		{
 			dialogueObject.active = true;
 			menu.active = true;
@@ -74,13 +74,13 @@ public class SpaghettiNpcDialogue : MonoBehaviour
 		}
 		// The two zone b branches exclude each other on hasSpaghettiRecipe, so only one line is
 		// shown per call.
-		if (((Component)objetInfo).gameObject.tag == "b" && !hasSpaghettiRecipe)
+		if (objetInfo.gameObject.tag == "b" && !hasSpaghettiRecipe)
 		{
 			dialogueObject.active = true;
 			menu.active = true;
 			((GUIText)dialogueObject.GetComponent(typeof(GUIText))).text = "We eat spaghati! Hum...";
 		}
-		if (((Component)objetInfo).gameObject.tag == "b" && hasSpaghettiRecipe == flag)
+		if (objetInfo.gameObject.tag == "b" && hasSpaghettiRecipe == flag)
 		{
 			dialogueObject.active = true;
 			menu.active = true;
@@ -114,27 +114,27 @@ public class SpaghettiNpcDialogue : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider objetInfo)
 	{
-		if (((Component)objetInfo).gameObject.tag == "a")
+		if (objetInfo.gameObject.tag == "a")
 		{
 			Application.LoadLevel("grec30");
 		}
-		if (((Component)objetInfo).gameObject.tag == "d")
+		if (objetInfo.gameObject.tag == "d")
 		{
 			Application.LoadLevel("grec45");
 		}
-		if (((Component)objetInfo).gameObject.tag == "k1")
+		if (objetInfo.gameObject.tag == "k1")
 		{
 			dialogueObject.active = true;
 			menu.active = true;
 			((GUIText)dialogueObject.GetComponent(typeof(GUIText))).text = "I am locked the fence! HiHiHi !";
 		}
-		if (((Component)objetInfo).gameObject.tag == "k2")
+		if (objetInfo.gameObject.tag == "k2")
 		{
 			dialogueObject.active = true;
 			menu.active = true;
 			((GUIText)dialogueObject.GetComponent(typeof(GUIText))).text = "I have a key! Gna Gna Gna";
 		}
-		if (((Component)objetInfo).gameObject.tag == "c")
+		if (objetInfo.gameObject.tag == "c")
 		{
 			dialogueObject.active = true;
 			menu.active = true;
@@ -146,31 +146,31 @@ public class SpaghettiNpcDialogue : MonoBehaviour
 	{
 		// Each exit hides the dialogue and resets conv, so re-entering any zone starts from its
 		// first line.
-		if (((Component)objetInfo).gameObject.tag == "k1")
+		if (objetInfo.gameObject.tag == "k1")
 		{
 			dialogueObject.active = false;
 			menu.active = false;
 			conv = 0;
 		}
-		if (((Component)objetInfo).gameObject.tag == "k2")
+		if (objetInfo.gameObject.tag == "k2")
 		{
 			dialogueObject.active = false;
 			menu.active = false;
 			conv = 0;
 		}
-		if (((Component)objetInfo).gameObject.tag == "k3")
+		if (objetInfo.gameObject.tag == "k3")
 		{
 			dialogueObject.active = false;
 			menu.active = false;
 			conv = 0;
 		}
-		if (((Component)objetInfo).gameObject.tag == "b")
+		if (objetInfo.gameObject.tag == "b")
 		{
 			dialogueObject.active = false;
 			menu.active = false;
 			conv = 0;
 		}
-		if (((Component)objetInfo).gameObject.tag == "c")
+		if (objetInfo.gameObject.tag == "c")
 		{
 			dialogueObject.active = false;
 			menu.active = false;
