@@ -23,14 +23,13 @@ public class SpaghettiNpcDialogue : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// GetKey is true on every held frame, so holding k after the exit is unlocked loads
 		// grec35.
-		if (exitUnlocked == flag && Input.GetKey("k"))
+		if (exitUnlocked && Input.GetKey("k"))
 		{
 			Application.LoadLevel("grec35");
 		}
-		if (delayedLoadEnabled == flag)
+		if (delayedLoadEnabled)
 		{
 			// Starts another eight-second coroutine on every frame the flag stays true.
 			StartCoroutine_Auto(WaitAndLoadGrec55());
@@ -49,7 +48,6 @@ public class SpaghettiNpcDialogue : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerStay(Collider objetInfo)
 	{
-		bool flag = true;
 		if (objetInfo.gameObject.tag == "k3")
 		{
 			dialogueObject.active = true;
@@ -80,7 +78,7 @@ public class SpaghettiNpcDialogue : MonoBehaviour
 			menu.active = true;
 			((GUIText)dialogueObject.GetComponent(typeof(GUIText))).text = "We eat spaghati! Hum...";
 		}
-		if (objetInfo.gameObject.tag == "b" && hasSpaghettiRecipe == flag)
+		if (objetInfo.gameObject.tag == "b" && hasSpaghettiRecipe)
 		{
 			dialogueObject.active = true;
 			menu.active = true;
