@@ -13,7 +13,7 @@ public AudioClip hurle;
 }
 void Update () {
 	#pragma warning disable 618
-	GUIText rop= (GUIText)ScoreText.GetComponent(typeof(GUIText));
+	GUIText scoreLabel= (GUIText)ScoreText.GetComponent(typeof(GUIText));
 	GameObject cap = MainCamera;
 	
 	// Dims by 0.0006 every frame, so the rate follows frame rate: at 60 fps about 0.036 per
@@ -26,7 +26,7 @@ void Update () {
 }
 	 void OnTriggerEnter(Collider objetInfo) {
 		 #pragma warning disable 618
-		 GUIText rop= (GUIText)ScoreText.GetComponent(typeof(GUIText));
+		 GUIText scoreLabel= (GUIText)ScoreText.GetComponent(typeof(GUIText));
 		 if(objetInfo.gameObject.tag == "a") {
 			  Application.LoadLevel("abyzB");}
 		if (objetInfo.gameObject.tag == "k1")  {
@@ -34,11 +34,11 @@ void Update () {
 			toad++;
 			KongAPI.toad=toad;
 			KongAPI.scoreSubmitPending=true;
-			rop.text="  Score : "+(this.toad);}
+			scoreLabel.text="  Score : "+(this.toad);}
 			if (objetInfo.gameObject.tag == "k2")  {
 			toad+=5;
 			KongAPI.toad=toad;
 			KongAPI.scoreSubmitPending=true;
-			rop.text="  Score : "+(this.toad);
+			scoreLabel.text="  Score : "+(this.toad);
 			audio.PlayOneShot(hurle);}}
 }
