@@ -14,14 +14,13 @@ public AudioClip hurle;
 void Update () {
 	#pragma warning disable 618
 	GUIText scoreLabel= (GUIText)ScoreText.GetComponent(typeof(GUIText));
-	GameObject cap = MainCamera;
 	
 	// Dims by 0.0006 every frame, so the rate follows frame rate: at 60 fps about 0.036 per
 	// second.
 	SceneLight.light.intensity-=0.0006f;
 	// Shrinks the far clip plane one unit per frame and stops once it is no longer above 500.
-	if (cap.camera.far>500) {
-	cap.camera.far -=1;
+	if (MainCamera.camera.far>500) {
+	MainCamera.camera.far -=1;
 }
 }
 	 void OnTriggerEnter(Collider objetInfo) {
