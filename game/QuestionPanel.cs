@@ -23,13 +23,13 @@ public class QuestionPanel : MonoBehaviour {
 	/// Runs as a coroutine each physics step while inside, so several copies can run at once.
 	/// </summary>
 	IEnumerator  OnTriggerStay ( Collider objetInfo  ){
-gameplay ww= gamep.GetComponent<gameplay>();
+gameplay heroSwitcher= gamep.GetComponent<gameplay>();
 if ( objetInfo.gameObject.tag=="a")
 {
 
 // rrr is held false while the player is in an answer zone and restored on exit or after a correct
 // answer.
-ww.rrr=false;
+heroSwitcher.rrr=false;
 AnswerObjectOne.renderer.sharedMaterial = AnswerMaterialOne;
 
 if ( Input.GetKey (KeyCode.Alpha1)){
@@ -60,7 +60,7 @@ toad+=1;
 KongAPI.toad=toad;
 KongAPI.scoreSubmitPending=true; 
 yield return new WaitForSeconds (1);
-ww.rrr=true;
+heroSwitcher.rrr=true;
 
 }
 
@@ -68,7 +68,7 @@ ww.rrr=true;
 if ( objetInfo.gameObject.tag=="b")
 {
 
-ww.rrr=false;
+heroSwitcher.rrr=false;
 AnswerObjectTwo.renderer.sharedMaterial = AnswerMaterialTwo;
 
 if ( Input.GetKey(KeyCode.Alpha1)){
@@ -93,7 +93,7 @@ toad+=1;
 KongAPI.toad=toad;
 KongAPI.scoreSubmitPending=true;
 yield return new WaitForSeconds (1);
-ww.rrr=true;
+heroSwitcher.rrr=true;
 
 }
 }
@@ -112,7 +112,7 @@ Application.LoadLevel("lo_end");
 if ( objetInfo.gameObject.tag=="d")
 {
 
-ww.rrr=false;
+heroSwitcher.rrr=false;
 AnswerObjectThree.renderer.sharedMaterial = AnswerMaterialThree;
 
 if ( Input.GetKey(KeyCode.Alpha1)){
@@ -137,7 +137,7 @@ toad+=2;
 KongAPI.toad=toad;
 KongAPI.scoreSubmitPending=true;
 yield return new WaitForSeconds (1);
-ww.rrr=true;
+heroSwitcher.rrr=true;
 
 }
 }
@@ -147,25 +147,25 @@ ww.rrr=true;
 
 	void  OnTriggerExit ( Collider objetInfo  ){
 
-gameplay a= gamep.GetComponent<gameplay>();
+gameplay heroSwitcher= gamep.GetComponent<gameplay>();
 
 if ( objetInfo.gameObject.tag=="a")
 {
 
 AnswerObjectOne.renderer.sharedMaterial = DefaultMaterial;
-a.rrr=true;
+heroSwitcher.rrr=true;
 
 }
 if ( objetInfo.gameObject.tag=="b")
 {
 AnswerObjectTwo.renderer.sharedMaterial = DefaultMaterial;
-a.rrr=true;
+heroSwitcher.rrr=true;
 }
 
 if ( objetInfo.gameObject.tag=="d")
 {
 AnswerObjectThree.renderer.sharedMaterial = DefaultMaterial;
-a.rrr=true;
+heroSwitcher.rrr=true;
 }
 
 
