@@ -16,7 +16,7 @@ public class restart : MonoBehaviour
 
 	public virtual void Update()
 	{
-		object obj = item1.GetComponent("ItemStats");
+		object itemStats = item1.GetComponent("ItemStats");
 		if (!Input.GetKeyUp("k"))
 		{
 			return;
@@ -25,17 +25,17 @@ public class restart : MonoBehaviour
 		{
 			// The property is looked up by name at runtime, so ItemStats must expose a rocheyellow
 			// that supports subtraction. Level 1 costs 1; levels 2 and 3 cost 3.
-			RuntimeServices.SetProperty(obj, "rocheyellow", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(obj, "rocheyellow"), 1));
+			RuntimeServices.SetProperty(itemStats, "rocheyellow", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(itemStats, "rocheyellow"), 1));
 			Application.LoadLevel("geoA");
 		}
 		if (currentlev == 2)
 		{
-			RuntimeServices.SetProperty(obj, "rocheyellow", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(obj, "rocheyellow"), 3));
+			RuntimeServices.SetProperty(itemStats, "rocheyellow", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(itemStats, "rocheyellow"), 3));
 			Application.LoadLevel("geoB");
 		}
 		if (currentlev == 3)
 		{
-			RuntimeServices.SetProperty(obj, "rocheyellow", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(obj, "rocheyellow"), 3));
+			RuntimeServices.SetProperty(itemStats, "rocheyellow", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(itemStats, "rocheyellow"), 3));
 			Application.LoadLevel("geoC");
 		}
 		if (currentlev == 4)
