@@ -12,7 +12,7 @@ public class QuestionGuide : MonoBehaviour
 	{
 		// mus is looked up once in Awake; if no object named "musi" exists, this line throws every
 		// frame.
-		var qt = mus.GetComponent<dont2>();
+		var music = mus.GetComponent<dont2>();
 		
 		if(Input.GetKey(KeyCode.Alpha1))
 			Application.LoadLevel("arab_w1");
@@ -21,7 +21,7 @@ public class QuestionGuide : MonoBehaviour
 		// and 3 send the player back to arab_w1.
 		if(Input.GetKey(KeyCode.Alpha2))
         {
-            qt.feary = true;
+            music.feary = true;
 			Application.LoadLevel("arab_w3");
         }
 
