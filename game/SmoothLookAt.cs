@@ -13,7 +13,7 @@ public class SmoothLookAt : MonoBehaviour
 	public bool smooth = true;
 	
 	public void  LateUpdate (){	
-		if ((bool)target){			
+		if (target){			
 			if(smooth){
 				var rotation=Quaternion.LookRotation(target.position-transform.position);
 				// At 60 fps with damping 6, each frame closes about 10% of the remaining angle.
