@@ -13,20 +13,19 @@ public AudioClip hurle;
 }
 void Update () {
 	#pragma warning disable 618
-	GUIText rop= (GUIText)ScoreText.GetComponent(typeof(GUIText));
-	GameObject cap = MainCamera;
+	GUIText scoreLabel= (GUIText)ScoreText.GetComponent(typeof(GUIText));
 	
 	// Dims by 0.0006 every frame, so the rate follows frame rate: at 60 fps about 0.036 per
 	// second.
 	SceneLight.light.intensity-=0.0006f;
 	// Shrinks the far clip plane one unit per frame and stops once it is no longer above 500.
-	if (cap.camera.far>500) {
-	cap.camera.far -=1;
+	if (MainCamera.camera.far>500) {
+	MainCamera.camera.far -=1;
 }
 }
 	 void OnTriggerEnter(Collider objetInfo) {
 		 #pragma warning disable 618
-		 GUIText rop= (GUIText)ScoreText.GetComponent(typeof(GUIText));
+		 GUIText scoreLabel= (GUIText)ScoreText.GetComponent(typeof(GUIText));
 		 if(objetInfo.gameObject.tag == "a") {
 			  Application.LoadLevel("abyzB");}
 		if (objetInfo.gameObject.tag == "k1")  {
@@ -34,11 +33,11 @@ void Update () {
 			toad++;
 			KongAPI.toad=toad;
 			KongAPI.scoreSubmitPending=true;
-			rop.text="  Score : "+(this.toad);}
+			scoreLabel.text="  Score : "+(this.toad);}
 			if (objetInfo.gameObject.tag == "k2")  {
 			toad+=5;
 			KongAPI.toad=toad;
 			KongAPI.scoreSubmitPending=true;
-			rop.text="  Score : "+(this.toad);
+			scoreLabel.text="  Score : "+(this.toad);
 			audio.PlayOneShot(hurle);}}
 }
