@@ -90,7 +90,7 @@ public class crazy_blue : MonoBehaviour
 		this.audio.PlayOneShot(this.douleur);
 		((sprite_crazy)PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 2;
 		((sprite_crazy)main.GetComponent(typeof(sprite_crazy))).Mode = 2;
-		yield return new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2);
 		((sprite_crazy)PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 1;
 		((sprite_crazy)main.GetComponent(typeof(sprite_crazy))).Mode = 1;
 	}
@@ -106,7 +106,7 @@ public class crazy_blue : MonoBehaviour
 		this.audio.PlayOneShot(this.content);
 		((sprite_crazy)PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 3;
 		((sprite_crazy)moich.GetComponent(typeof(sprite_crazy))).Mode = 3;
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		((sprite_crazy)PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 1;
 		((sprite_crazy)moich.GetComponent(typeof(sprite_crazy))).Mode = 1;
 	}
@@ -121,13 +121,13 @@ public class crazy_blue : MonoBehaviour
 		if (this.MessageStep == 2)
 		{
 			this.messfin.active = false;
-			yield return new WaitForSeconds((float)3);
+			yield return new WaitForSeconds(3);
 			this.MessageStep = 1;
 		}
 		if (this.MessageStep == 1)
 		{
 			this.messfin.active = true;
-			yield return new WaitForSeconds((float)3);
+			yield return new WaitForSeconds(3);
 			this.messfin.active = false;
 		}
 	}
@@ -139,13 +139,13 @@ public class crazy_blue : MonoBehaviour
 	{
 		var ScriptDeMouv2 = this.hero.GetComponent("voler");
 		this.pascol = 2;
-		RuntimeServices.SetProperty(ScriptDeMouv2, "enabled", (object)true);
-		RuntimeServices.SetProperty(ScriptDeMouv2, "StartPhase", (object)2);
-		RuntimeServices.SetProperty(this.mott, "enabled", (object)false);
+		RuntimeServices.SetProperty(ScriptDeMouv2, "enabled", true);
+		RuntimeServices.SetProperty(ScriptDeMouv2, "StartPhase", 2);
+		RuntimeServices.SetProperty(this.mott, "enabled", false);
 		this.main.active = false;
 		this.moich.active = false;
 		this.nomain = 1;
-		yield return new WaitForSeconds((float)9);
+		yield return new WaitForSeconds(9);
 		this.pascol = 1;
 	}
 	
@@ -157,7 +157,7 @@ public class crazy_blue : MonoBehaviour
 	{
 		this.colley = 2;
 		this.pascol = 1;
-		RuntimeServices.SetProperty(this.mott, "enabled", (object)false);
+		RuntimeServices.SetProperty(this.mott, "enabled", false);
 		this.PlayerObject.active = false;
 		this.moich.active = false;
 		this.coller.active = true;
@@ -174,7 +174,7 @@ public class crazy_blue : MonoBehaviour
 	{
 		this.colley = 2;
 		this.pascol = 1;
-		RuntimeServices.SetProperty(this.mott, "enabled", (object)false);
+		RuntimeServices.SetProperty(this.mott, "enabled", false);
 		this.PlayerObject.active = false;
 		this.moich.active = false;
 		this.coller.active = true;
@@ -195,11 +195,11 @@ public class crazy_blue : MonoBehaviour
 		this.PlayerObject.active = false;
 		this.moich.active = false;
 		this.dent2.active = true;
-		RuntimeServices.SetProperty(this.mott, "enabled", (object)false);
+		RuntimeServices.SetProperty(this.mott, "enabled", false);
 		this.vachemoi.active = false;
 		this.main.active = false;
 		this.maincorde.active = false;
-		yield return new WaitForSeconds((float)4);
+		yield return new WaitForSeconds(4);
 		this.nomain = 3;
 	}
 	
@@ -210,13 +210,13 @@ public class crazy_blue : MonoBehaviour
 	public virtual IEnumerator denttombe()
 	{
 		this.nomain = 6;
-		RuntimeServices.SetProperty(this.mott, "enabled", (object)true);
+		RuntimeServices.SetProperty(this.mott, "enabled", true);
 		this.PlayerObject.active = true;
 		this.moich.active = false;
 		this.dent2.active = false;
 		this.coller.active = false;
 		this.main.active = false;
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		this.nomain = 1;
 	}
 	
@@ -226,11 +226,11 @@ public class crazy_blue : MonoBehaviour
 	/// </summary>
 	public virtual void corde()
 	{
-		RuntimeServices.SetProperty(this.mott, "grano", (object)2);
+		RuntimeServices.SetProperty(this.mott, "grano", 2);
 		this.maincorde.active = true;
 		this.main.active = false;
-		RuntimeServices.SetProperty(this.fps, "enabled", (object)false);
-		RuntimeServices.SetProperty(this.SecondFpsScript, "enabled", (object)true);
+		RuntimeServices.SetProperty(this.fps, "enabled", false);
+		RuntimeServices.SetProperty(this.SecondFpsScript, "enabled", true);
 		this.PlayerObject.active = false;
 		this.moich.active = false;
 	}
@@ -240,7 +240,7 @@ public class crazy_blue : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator herostop()
 	{
-		yield return new WaitForSeconds((float)3);
+		yield return new WaitForSeconds(3);
 		this.hero.tag = "k4";
 	}
 	
@@ -251,7 +251,7 @@ public class crazy_blue : MonoBehaviour
 		if (Input.GetKeyDown("space") && this.colley == 2)
 		{
 			this.colley = 1;
-			RuntimeServices.SetProperty(this.mott, "enabled", (object)true);
+			RuntimeServices.SetProperty(this.mott, "enabled", true);
 			this.PlayerObject.active = true;
 			this.moich.active = false;
 			this.coller.active = false;
@@ -358,14 +358,14 @@ public class crazy_blue : MonoBehaviour
 			var herorr = this.hero_red.GetComponent("CharacterController");
 			this.hero.tag = "cil";
 			this.hero2.tag = "cil";
-			RuntimeServices.SetProperty(this.contro, "enabled", (object)false);
+			RuntimeServices.SetProperty(this.contro, "enabled", false);
 			this.StartCoroutine(this.herostop());
-			RuntimeServices.SetProperty(this.fps, "enabled", (object)false);
-			RuntimeServices.SetProperty(this.SecondFpsScript, "enabled", (object)false);
+			RuntimeServices.SetProperty(this.fps, "enabled", false);
+			RuntimeServices.SetProperty(this.SecondFpsScript, "enabled", false);
 			this.OverviewCamera.active = false;
 			this.FirstPersonCamera.active = true;
-			RuntimeServices.SetProperty(heror, "enabled", (object)true);
-			RuntimeServices.SetProperty(herorr, "enabled", (object)true);
+			RuntimeServices.SetProperty(heror, "enabled", true);
+			RuntimeServices.SetProperty(herorr, "enabled", true);
 		}
 		if (objetInfo.gameObject.tag == "i" && this.codd != 2)
 		{
@@ -432,11 +432,11 @@ public class crazy_blue : MonoBehaviour
 			this.hero.transform.position = position;
 			// The fade is enabled with ff 2, then turned off after three seconds. Touching this
 			// trigger again within that window starts a second, overlapping wait.
-			RuntimeServices.SetProperty(fn, "enabled", (object)true);
-			RuntimeServices.SetProperty(fn, "ff", (object)2);
+			RuntimeServices.SetProperty(fn, "enabled", true);
+			RuntimeServices.SetProperty(fn, "ff", 2);
 			this.StartCoroutine(PlayHurt());
-			yield return new WaitForSeconds((float)3);
-			RuntimeServices.SetProperty(fn, "enabled", (object)false);
+			yield return new WaitForSeconds(3);
+			RuntimeServices.SetProperty(fn, "enabled", false);
 		}
 		if (objetInfo.gameObject.tag == "mort3")
 		{
@@ -450,11 +450,11 @@ public class crazy_blue : MonoBehaviour
 			position = this.hero.transform.position;
 			position.z = 79.2f;
 			this.hero.transform.position = position;
-			RuntimeServices.SetProperty(fn, "enabled", (object)true);
-			RuntimeServices.SetProperty(fn, "ff", (object)2);
+			RuntimeServices.SetProperty(fn, "enabled", true);
+			RuntimeServices.SetProperty(fn, "ff", 2);
 			this.StartCoroutine(PlayHurt());
-			yield return new WaitForSeconds((float)3);
-			RuntimeServices.SetProperty(fn, "enabled", (object)false);
+			yield return new WaitForSeconds(3);
+			RuntimeServices.SetProperty(fn, "enabled", false);
 		}
 	}
 	
@@ -463,9 +463,9 @@ public class crazy_blue : MonoBehaviour
 		// Leaving "i" undoes corde only while nomain is 2. It also resets codd to 1.
 		if (objetInfo.gameObject.tag == "i" && this.nomain == 2)
 		{
-			RuntimeServices.SetProperty(this.fps, "enabled", (object)true);
-			RuntimeServices.SetProperty(this.SecondFpsScript, "enabled", (object)false);
-			RuntimeServices.SetProperty(this.mott, "grano", (object)1);
+			RuntimeServices.SetProperty(this.fps, "enabled", true);
+			RuntimeServices.SetProperty(this.SecondFpsScript, "enabled", false);
+			RuntimeServices.SetProperty(this.mott, "grano", 1);
 			this.nomain = 1;
 			this.PlayerObject.active = true;
 			this.moich.active = false;
