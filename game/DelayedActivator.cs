@@ -30,7 +30,7 @@ public class DelayedActivator : MonoBehaviour
 	public virtual IEnumerator yoo()
 	{
 		// Scaled game time, so any time-scale change lengthens or shortens the delay.
-		yield return new WaitForSeconds((float)23);
+		yield return new WaitForSeconds(23);
 		this.aa.active = true;
 	}
 	

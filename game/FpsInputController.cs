@@ -18,14 +18,14 @@ public class FPSInputController : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		UnityEngine.Vector3 direction = new UnityEngine.Vector3((float)0, UnityEngine.Input.GetAxis("Vertical"), (float)0);
+		UnityEngine.Vector3 direction = new UnityEngine.Vector3(0, UnityEngine.Input.GetAxis("Vertical"), 0);
 		// Mode 1 squares the input length and caps it at 1. For example, an axis value of 0.5
 		// gives 0.25.
 		if(NormalizeMode == 1 && direction != UnityEngine.Vector3.zero)
 		{
 			float length = direction.magnitude;
 			direction /= length;
-			length = UnityEngine.Mathf.Min((float)1, length);
+			length = UnityEngine.Mathf.Min(1, length);
 			length *= length;
 			direction *= length;
 		}

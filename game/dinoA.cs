@@ -24,9 +24,9 @@ public class dinoA : UnityEngine.MonoBehaviour
 	public virtual System.Collections.IEnumerator mortt()
 	{
 		State = 3;
-		yield return new UnityEngine.WaitForSeconds((float)1);
+		yield return new UnityEngine.WaitForSeconds(1);
 		this.animation.Play("mort2");
-		yield return new UnityEngine.WaitForSeconds((float)1);
+		yield return new UnityEngine.WaitForSeconds(1);
 		// Made kinematic after the death animation so physics no longer moves the body.
 		this.rigidbody.isKinematic = true;
 	}
