@@ -20,7 +20,6 @@ public class dance : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		var mm = true;
 		var a = (GUIText) this.rep.GetComponent(typeof(GUIText));
 		// The text is checked before this frame's key input, so a matching code loads the level on
 		// the following frame.
@@ -33,7 +32,7 @@ public class dance : MonoBehaviour
 		{
 			a.text = "?? = ";
 		}
-		if (this.ecrire == mm)
+		if (this.ecrire)
 		{
 			if (Input.GetKeyUp("0"))
 			{

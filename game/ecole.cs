@@ -13,7 +13,6 @@ public class ecole : UnityEngine.MonoBehaviour
 	public bool ecrire;
 	public virtual void Update()
 	{
-		bool yes = true;
 		UnityEngine.GUIText display = (UnityEngine.GUIText)TextDisplay.GetComponent(typeof(UnityEngine.GUIText));
 		// The whole text must match exactly, prompt included. Space resets to the prompt, which
 		// lets the player retry.
@@ -23,7 +22,7 @@ public class ecole : UnityEngine.MonoBehaviour
 		if(UnityEngine.Input.GetKeyUp("space")) display.text = ("?? = ");
 		// Keys are only read while ecrire is set. OnTriggerStay sets it and OnTriggerExit clears
 		// it.
-		if(ecrire == yes)
+		if(ecrire)
 		{
 			// Each key appends at most one character per frame on key release. A wrong character
 			// can only be removed by a space reset.

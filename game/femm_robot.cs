@@ -56,7 +56,6 @@ public class femm_robot : MonoBehaviour {
 
 
 						void Update () {
-										bool aaa =true;
 										Behaviour  	script_ia 	= (Behaviour)mee.GetComponent("ChaseBehavior");
 										Behaviour  	script_ia2 	= (Behaviour)mee.GetComponent("WanderBehavior");
 										Behaviour  	script_voiture 	= (Behaviour)mee.GetComponent("AI_test");
@@ -130,7 +129,7 @@ public class femm_robot : MonoBehaviour {
 										}
 										}
 
-										if(BoomTriggered==aaa){
+										if(BoomTriggered){
 														if(Input.GetKey (KeyCode.Alpha3)){
 																		enfinsuis=4;
 														}

@@ -84,22 +84,18 @@ inputEnabled = true;
 }
 
 public void Update () {
-bool aaa = true;
-float hi = 2.05f;
 // Heights are forced each frame, whatever physics does: hero2 to 2.05 and hero3 to 0.97.
 Vector3 position2 = hero2.transform.position;
-position2.y = hi;
+position2.y = 2.05f;
 hero2.transform.position = position2;
-float ga = 0.97f;
 Vector3 position3 = hero3.transform.position;
-position3.y = ga;
+position3.y = 0.97f;
 hero3.transform.position = position3;
 // hero1 is pinned to 2.05 only while input is enabled, so it can leave that height during the two
 // seconds after space is released.
-if (inputEnabled == aaa) {
-float hi2 = 2.05f;
+if (inputEnabled) {
 Vector3 position1 = hero1.transform.position;
-position1.y = hi2;
+position1.y = 2.05f;
 hero1.transform.position = position1;
 }
 
@@ -110,7 +106,7 @@ inputEnabled = false;
 StartCoroutine (WaitAndUnlockInput ());
 }
 
-if (rrr == aaa) {
+if (rrr) {
 // GetKey reapplies the selection every frame the key is held. If several keys are held, the last
 // check wins: 3 beats 2, and 2 beats 1.
 if (Input.GetKey(KeyCode.Alpha1)) SelectHero1();
