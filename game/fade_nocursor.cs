@@ -24,12 +24,9 @@ public class fade_nocursor : UnityEngine.MonoBehaviour
         // takes about 3.3 s.
         alpha += fadeDir * fadeSpeed * UnityEngine.Time.deltaTime;
         alpha = UnityEngine.Mathf.Clamp01(alpha);
-        float currentAlpha = alpha;
         UnityEngine.Color guiColor = UnityEngine.GUI.color;
-        float newAlpha = currentAlpha;
-        guiColor.a = newAlpha;
-        UnityEngine.Color fadedColor = guiColor;
-        UnityEngine.GUI.color = fadedColor;
+        guiColor.a = alpha;
+        UnityEngine.GUI.color = guiColor;
         // Lower depth draws on top, so -1000 keeps the overlay above other GUI.
         UnityEngine.GUI.depth = drawDepth;
         UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), fadeOutTexture);
