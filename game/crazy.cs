@@ -68,13 +68,13 @@ public class crazy : MonoBehaviour
 	/// </summary>
 	public IEnumerator LevelIntro()
 	{
-		var tt = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
 		var fn = (fade3) GetComponent("fade3");
 		if (current == 2)
 		{
 			LevelBanner.renderer.sharedMaterial = LevelMaterialOne;
 			toad = 0;
-			tt.text = toad + " % ";
+			scoreText.text = toad + " % ";
 			fn.enabled = true;
 			fn.ff = 2;
 			PlayerObject.active = true;
@@ -86,7 +86,7 @@ public class crazy : MonoBehaviour
 		{
 			LevelBanner.renderer.sharedMaterial = LevelMaterialTwo;
 			toad = 0;
-			tt.text = toad + " % ";
+			scoreText.text = toad + " % ";
 			fn.enabled = true;
 			fn.ff = 2;
 			PlayerObject.active = true;
@@ -98,7 +98,7 @@ public class crazy : MonoBehaviour
 		{
 			LevelBanner.renderer.sharedMaterial = LevelMaterialThree;
 			toad = 0;
-			tt.text = toad + " % ";
+			scoreText.text = toad + " % ";
 			fn.enabled = true;
 			fn.ff = 2;
 			PlayerObject.active = true;
@@ -110,7 +110,7 @@ public class crazy : MonoBehaviour
 		{
 			LevelBanner.renderer.sharedMaterial = LevelMaterialFour;
 			toad = 0;
-			tt.text = toad + " % ";
+			scoreText.text = toad + " % ";
 			fn.enabled = true;
 			fn.ff = 2;
 			PlayerObject.active = true;
@@ -126,12 +126,12 @@ public class crazy : MonoBehaviour
 	
 	public IEnumerator HitDamage()
 	{
-		var tt = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
 		audio.PlayOneShot(douleur); 
 		((sprite_crazy) PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 2;
 		((sprite_crazy) main.GetComponent(typeof(sprite_crazy))).Mode = 2;
 		toad -= 3;
-		tt.text = toad + " % ";
+		scoreText.text = toad + " % ";
 		yield return new WaitForSeconds(2);
 		((sprite_crazy) PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 1;
 		((sprite_crazy) main.GetComponent(typeof(sprite_crazy))).Mode = 1;
@@ -143,19 +143,19 @@ public class crazy : MonoBehaviour
 	/// </summary>
 	public void ApplyDamageNow()
 	{
-		var a = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
 		toad -= 3;
-		a.text = toad + " % ";
+		scoreText.text = toad + " % ";
 	}
 	
 	public IEnumerator goodpoint()
 	{
-		var tt = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
 		audio.PlayOneShot(content); 
 		((sprite_crazy) PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 3;
 		((sprite_crazy) moich.GetComponent(typeof(sprite_crazy))).Mode = 3;
 		toad += 10;
-		tt.text = toad + " % ";
+		scoreText.text = toad + " % ";
 		yield return new WaitForSeconds(1);
 		((sprite_crazy) PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 1;
 		((sprite_crazy) moich.GetComponent(typeof(sprite_crazy))).Mode = 1;
@@ -163,12 +163,12 @@ public class crazy : MonoBehaviour
 	
 	public IEnumerator goodpoint2()
 	{
-		var tt = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
 		audio.PlayOneShot(content); 
 		((sprite_crazy) PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 3;
 		((sprite_crazy) moich.GetComponent(typeof(sprite_crazy))).Mode = 3;
 		toad += 50;
-		tt.text = toad + " % ";
+		scoreText.text = toad + " % ";
 		yield return new WaitForSeconds(1);
 		((sprite_crazy) PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 1;
 		((sprite_crazy) moich.GetComponent(typeof(sprite_crazy))).Mode = 1;
@@ -176,12 +176,12 @@ public class crazy : MonoBehaviour
 	
 	public IEnumerator goodpoint3()
 	{
-		var tt = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
 		audio.PlayOneShot(content);
 		((sprite_crazy) PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 3;
 		((sprite_crazy) moich.GetComponent(typeof(sprite_crazy))).Mode = 3;
 		toad += 5;
-		tt.text = toad + " % ";
+		scoreText.text = toad + " % ";
 		yield return new WaitForSeconds(1);
 		((sprite_crazy) PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 1;
 		((sprite_crazy) moich.GetComponent(typeof(sprite_crazy))).Mode = 1;
@@ -192,9 +192,9 @@ public class crazy : MonoBehaviour
 	/// </summary>
 	public void goodpoint4()
 	{
-		var a = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
 		toad += 5;
-		a.text = toad + " % ";
+		scoreText.text = toad + " % ";
 	}
 	
 	/// <summary>
@@ -352,7 +352,7 @@ public class crazy : MonoBehaviour
 	
 	public void Update()
 	{
-		var a = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
 		// The level number counts 100 per level, so the score threshold at each goal is level*100
 		// plus 50 or more percent; for example, on level 2 with toad at 60, TotalScore is 260.
 		TotalScore = toad + current * 100;
@@ -373,7 +373,7 @@ public class crazy : MonoBehaviour
 		if (toad < 0)
 		{
 			toad = 0;
-			a.text = toad + " % ";
+			scoreText.text = toad + " % ";
 		}
 		// Space releases the player from the stuck state set by collerr or collerr2.
 		if (Input.GetKeyDown("space") && colley == 2)
@@ -389,7 +389,7 @@ public class crazy : MonoBehaviour
 		if (Input.GetKeyUp("l"))
 		{
 			toad = 0;
-			a.text = toad + " % ";
+			scoreText.text = toad + " % ";
 			if (current == 1)
 				Application.LoadLevel("crazyA1");
 			if (current == 2)
@@ -406,7 +406,7 @@ public class crazy : MonoBehaviour
 	public IEnumerator OnTriggerEnter(Collider objetInfo)
 	{
 		var fn = (fade3) GetComponent("fade3");
-		var tt = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
 		if (objetInfo.gameObject.tag == "mort4")
 			StartCoroutine(HitDamage());
 		if (objetInfo.gameObject.tag == "a")
@@ -493,8 +493,8 @@ public class crazy : MonoBehaviour
 		if (objetInfo.gameObject.tag == "k4")
 		{
 			// hero_blue is assigned only in Main.
-			var herob = (Behaviour) hero_blue.GetComponent("FPSInputController");
-			var herobb = (CharacterController) hero_blue.GetComponent("CharacterController");
+			var blueInput = (Behaviour) hero_blue.GetComponent("FPSInputController");
+			var blueController = (CharacterController) hero_blue.GetComponent("CharacterController");
 			hero.tag = "cil";
 			hero2.tag = "cil";
 			SetMember(contro, "enabled", false);
@@ -504,8 +504,8 @@ public class crazy : MonoBehaviour
 			SetMember(SecondFirstPersonScript, "enabled", false);
 			IntroCamera.active = false;
 			FinalCamera.active = true;
-			herob.enabled = true;
-			herobb.enabled = true;
+			blueInput.enabled = true;
+			blueController.enabled = true;
 		}
 		if (objetInfo.gameObject.tag == "i" && CodeValue != 2)
 		{
@@ -567,7 +567,7 @@ public class crazy : MonoBehaviour
 			fn.ff = 2;
 			// The fall penalty is 4 points, applied directly rather than through HitDamage.
 			toad -= 4;
-			tt.text = toad + " % ";
+			scoreText.text = toad + " % ";
 			// The trigger handler is a coroutine, so this wait delays only the fade shutdown and
 			// not the rest of the game.
 			yield return new WaitForSeconds(3);

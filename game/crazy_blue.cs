@@ -354,8 +354,8 @@ public class crazy_blue : MonoBehaviour
 		if (objetInfo.gameObject.tag == "k1")
 		{
 			// Both components are looked up by name on hero_red, which is filled in by Main.
-			var heror = this.hero_red.GetComponent("FPSInputController");
-			var herorr = this.hero_red.GetComponent("CharacterController");
+			var redInput = this.hero_red.GetComponent("FPSInputController");
+			var redController = this.hero_red.GetComponent("CharacterController");
 			this.hero.tag = "cil";
 			this.hero2.tag = "cil";
 			RuntimeServices.SetProperty(this.contro, "enabled", false);
@@ -364,8 +364,8 @@ public class crazy_blue : MonoBehaviour
 			RuntimeServices.SetProperty(this.SecondFpsScript, "enabled", false);
 			this.OverviewCamera.active = false;
 			this.FirstPersonCamera.active = true;
-			RuntimeServices.SetProperty(heror, "enabled", true);
-			RuntimeServices.SetProperty(herorr, "enabled", true);
+			RuntimeServices.SetProperty(redInput, "enabled", true);
+			RuntimeServices.SetProperty(redController, "enabled", true);
 		}
 		if (objetInfo.gameObject.tag == "i" && this.codd != 2)
 		{
