@@ -554,15 +554,15 @@ public class crazy : MonoBehaviour
 		}
 		if (objetInfo.gameObject.tag == "mort2")
 		{
-			var cc = hero.transform.position;
-			cc.x = 15;
-			hero.transform.position = cc;
-			var ei = hero.transform.position;
-			ei.y = 4.5f;
-			hero.transform.position = ei;
-			var gg = hero.transform.position;
-			gg.z = 1.7f;
-			hero.transform.position = gg;
+			var position = hero.transform.position;
+			position.x = 15;
+			hero.transform.position = position;
+			position = hero.transform.position;
+			position.y = 4.5f;
+			hero.transform.position = position;
+			position = hero.transform.position;
+			position.z = 1.7f;
+			hero.transform.position = position;
 			fn.enabled = true;
 			fn.ff = 2;
 			// The fall penalty is 4 points, applied directly rather than through HitDamage.
@@ -575,15 +575,15 @@ public class crazy : MonoBehaviour
 		}
 		if (objetInfo.gameObject.tag == "mort3")
 		{
-			var cc = hero.transform.position;
-			cc.x = -15;
-			hero.transform.position = cc;
-			var ei = hero.transform.position;
-			ei.y = 5;
-			hero.transform.position = ei;
-			var ij = hero.transform.position;
-			ij.z = 79.2f;
-			hero.transform.position = ij;
+			var position = hero.transform.position;
+			position.x = -15;
+			hero.transform.position = position;
+			position = hero.transform.position;
+			position.y = 5;
+			hero.transform.position = position;
+			position = hero.transform.position;
+			position.z = 79.2f;
+			hero.transform.position = position;
 			fn.enabled = true;
 			fn.ff = 2;
 			StartCoroutine(HitDamage());
