@@ -32,16 +32,16 @@ public class DoveDialogue : MonoBehaviour {
 }
 	 void OnTriggerStay(Collider objetInfo) {
 		#pragma warning disable 618
-		GUIText rop= (GUIText)GuiText.GetComponent(typeof(GUIText));
+		GUIText dialogueText= (GUIText)GuiText.GetComponent(typeof(GUIText));
 		if (objetInfo.gameObject.tag == "k1")  {
 			if (vUp) {
 			vUp=false;
 			conv++;
 			}
-			if (conv==1) {rop.text=("Looking for a red cat? Here is desert, expensive abroad.");}
-			if (conv==2) {rop.text=("REPORTED me my third dove, and I will give you a key. ");}
+			if (conv==1) {dialogueText.text=("Looking for a red cat? Here is desert, expensive abroad.");}
+			if (conv==2) {dialogueText.text=("REPORTED me my third dove, and I will give you a key. ");}
 			// Step 3 only shows the hint; catching the dove happens in the k3 branch.
-			if (conv==3) {rop.text=("Press L to catch the dove.");}
+			if (conv==3) {dialogueText.text=("Press L to catch the dove.");}
 			if (conv==4) {
 			DialogueBox.SetActive(false);
 			GuiText.SetActive(false);
@@ -56,8 +56,8 @@ public class DoveDialogue : MonoBehaviour {
 				// lines; it is read as held, so any physics step during the press sees it.
 				if(Input.GetKey(KeyCode.L)) {
 			 Application.LoadLevel("cat5");}
-		 if (conv==1) {rop.text=("Viewing! A bird! Loose with your balls!");}
-			if (conv==2) {rop.text=("There is a bird there!");}
+		 if (conv==1) {dialogueText.text=("Viewing! A bird! Loose with your balls!");}
+			if (conv==2) {dialogueText.text=("There is a bird there!");}
 			if (conv==3) {
 			DialogueBox.SetActive(false);
 			GuiText.SetActive(false);

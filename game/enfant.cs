@@ -10,8 +10,8 @@ public AudioClip content;
 private GameObject item1;
 
 public void Start () {
-ScoreDisplay getty = item1.GetComponent<ScoreDisplay>();
-getty.score = 0;
+ScoreDisplay scoreDisplay = item1.GetComponent<ScoreDisplay>();
+scoreDisplay.score = 0;
 }
 
 public void Update () {
@@ -21,19 +21,19 @@ Application.LoadLevel("guerre2b");
 }
 
 public void OnTriggerEnter(Collider objetInfo) {
-ScoreDisplay getty = item1.GetComponent<ScoreDisplay>();
+ScoreDisplay scoreDisplay = item1.GetComponent<ScoreDisplay>();
 if (objetInfo.gameObject.tag == "mort2")
 Application.LoadLevel("guerre2b");
 // "k8" adds 55 and submits before the end scene loads.
 if (objetInfo.gameObject.tag == "k8") {
-getty.score += 55;
+scoreDisplay.score += 55;
 toad += 55;
 KongAPI.toad = toad;
 KongAPI.scoreSubmitPending = true;
 Application.LoadLevel("guerre_end");
 }
 if (objetInfo.gameObject.tag == "nono") {
-getty.score += 1;
+scoreDisplay.score += 1;
 toad += 1;
 KongAPI.toad = toad;
 KongAPI.scoreSubmitPending = true;
