@@ -48,17 +48,17 @@ public class femm_robot : MonoBehaviour {
 
 						
 						/// <summary>
-						/// mee is assigned in Main, which Unity calls once before Start;
+						/// robot is assigned in Main, which Unity calls once before Start;
 						/// Update dereferences it every frame.
 						/// </summary>
-						private GameObject mee;
+						private GameObject robot;
 
 
 
 						void Update () {
-										Behaviour  	script_ia 	= (Behaviour)mee.GetComponent("ChaseBehavior");
-										Behaviour  	script_ia2 	= (Behaviour)mee.GetComponent("WanderBehavior");
-										Behaviour  	script_voiture 	= (Behaviour)mee.GetComponent("AI_test");
+										Behaviour  	script_ia 	= (Behaviour)robot.GetComponent("ChaseBehavior");
+										Behaviour  	script_ia2 	= (Behaviour)robot.GetComponent("WanderBehavior");
+										Behaviour  	script_voiture 	= (Behaviour)robot.GetComponent("AI_test");
 										// unef makes this fire once: Alpha1 plays troissson now,
 										// and jetesuis plays it again 2 s later and sets enfinsuis
 										// to 1.
@@ -113,7 +113,7 @@ public class femm_robot : MonoBehaviour {
 										// this every frame.
 										if(DoorOpened==1){
 														if(Input.GetKey (KeyCode.Alpha2)){
-																		mee.rigidbody.isKinematic=false;
+																		robot.rigidbody.isKinematic=false;
 																		enfinsuis=3;
 														}
 													
@@ -151,9 +151,9 @@ public class femm_robot : MonoBehaviour {
 										ouison=1;
 						}
 						IEnumerator KinematicPause (){
-										mee.rigidbody.isKinematic=true;
+										robot.rigidbody.isKinematic=true;
 										yield return new WaitForSeconds(3);
-										mee.rigidbody.isKinematic=	false;
+										robot.rigidbody.isKinematic=	false;
 						}
 						void OnTriggerEnter(Collider objetInfo) {
 										
@@ -274,6 +274,6 @@ public class femm_robot : MonoBehaviour {
 		}
 
 	void Main () {
-						mee = GameObject.Find("cube_robot");
+						robot = GameObject.Find("cube_robot");
 	}
 }
