@@ -33,8 +33,6 @@ public class DelayedKinematic : MonoBehaviour
 		[Serializable]
 		internal sealed class DelayedKinematicEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
-			internal bool isKinematicValue;
-			internal Rigidbody rigidbodyRef;
 			internal DelayedKinematic owner;
 
 			public DelayedKinematicEnumerator(DelayedKinematic owner)
@@ -51,10 +49,8 @@ public class DelayedKinematic : MonoBehaviour
 					case 0:
 						return Yield(2, new WaitForSeconds(1f));
 					case 2:
-						isKinematicValue = true;
-						rigidbodyRef = owner.rigidbody;
 						// A kinematic body is no longer moved by forces or collisions.
-						rigidbodyRef.isKinematic = isKinematicValue;
+						owner.rigidbody.isKinematic = true;
 						YieldDefault(1);
 						return false;
 					default:
