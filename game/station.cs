@@ -20,7 +20,7 @@ public class station : UnityEngine.MonoBehaviour
 	{
 		// Touching an object tagged "a" loads "vaissoD" at once, before the timed load to
 		// "vaissoC" fires.
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "a")
+		if (objetInfo.gameObject.tag == "a")
 		{
 			UnityEngine.Application.LoadLevel("vaissoD");
 		}

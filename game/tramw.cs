@@ -93,18 +93,18 @@ public class tramw : UnityEngine.MonoBehaviour
 	public virtual void  OnTriggerStay(UnityEngine.Collider objetInfo)
 	{
 		UnityEngine.GUIText cc = (UnityEngine.GUIText) TextObject.GetComponent(typeof(UnityEngine.GUIText));
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "a")
+		if (objetInfo.gameObject.tag == "a")
 		{
-			((UnityEngine.Component) cc).active = true;
+			cc.active = true;
 			ecrire = true;
 		}
 	}
 	public virtual void  OnTriggerExit(UnityEngine.Collider objetInfo)
 	{
 		UnityEngine.GUIText cc = (UnityEngine.GUIText) TextObject.GetComponent(typeof(UnityEngine.GUIText));
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "a")
+		if (objetInfo.gameObject.tag == "a")
 		{
-			((UnityEngine.Component) cc).active = false;
+			cc.active = false;
 			ecrire = false;
 			cc.text = "(a+b+c+d)/4 = ? ";
 		}

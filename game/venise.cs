@@ -34,17 +34,17 @@ public class venise : UnityEngine.MonoBehaviour
 	{
 		// Each tag is tested on its own, so later checks still run in the same call after a
 		// LoadLevel.
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "a")
+		if (objetInfo.gameObject.tag == "a")
 		{
 			UnityEngine.Application.LoadLevel("veniseA2");
 		}
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "b")
+		if (objetInfo.gameObject.tag == "b")
 		{
 			Diamond1Alt.active = true;
 		}
 		// Touching "c" retags Female to "d", so the next contact with her runs the "d" step. That
 		// gives the order c then d.
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "c")
+		if (objetInfo.gameObject.tag == "c")
 		{
 			toad = 1;
 			// Each story step writes its progress number to KongAPI.toad and raises scoreSubmitPending,
@@ -54,7 +54,7 @@ public class venise : UnityEngine.MonoBehaviour
 			Diamond1.active = true;
 			Female.tag = "d";
 		}
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "d")
+		if (objetInfo.gameObject.tag == "d")
 		{
 			toad = 2;
 			KongAPI.toad = toad;
@@ -63,7 +63,7 @@ public class venise : UnityEngine.MonoBehaviour
 			Diamond2.active = true;
 			Marker.active = false;
 		}
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "e")
+		if (objetInfo.gameObject.tag == "e")
 		{
 			toad = 3;
 			KongAPI.toad = toad;
@@ -72,30 +72,30 @@ public class venise : UnityEngine.MonoBehaviour
 			debar = 2;
 			key.active = true;
 		}
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "f" && debar == 2)
+		if (objetInfo.gameObject.tag == "f" && debar == 2)
 		{
-			((UnityEngine.Component) this).audio.PlayOneShot(clee);
+			audio.PlayOneShot(clee);
 		}
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "g" && debar == 2)
+		if (objetInfo.gameObject.tag == "g" && debar == 2)
 		{
-			((UnityEngine.Component) this).audio.PlayOneShot(clee);
+			audio.PlayOneShot(clee);
 			UnityEngine.Application.LoadLevel("veniseB");
 		}
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "k1")
+		if (objetInfo.gameObject.tag == "k1")
 		{
 			femnoir.active = true;
 		}
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "k2")
+		if (objetInfo.gameObject.tag == "k2")
 		{
-			((UnityEngine.Component) this).audio.PlayOneShot(chat);
+			audio.PlayOneShot(chat);
 			// Touching "k2" retags femnoir2 to "k3", so the "k3" ending can only come after "k2".
 			femnoir2.tag = "k3";
 			catnoir.active = true;
 		}
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "k3")
+		if (objetInfo.gameObject.tag == "k3")
 		{
 			sortie.active = true;
-			((UnityEngine.Component) this).audio.PlayOneShot(chat);
+			audio.PlayOneShot(chat);
 			mercinoir.active = true;
 			catnoir.active = false;
 			// Progress jumps from 3 to 5 here, and 4 is never set in this class.
@@ -103,22 +103,22 @@ public class venise : UnityEngine.MonoBehaviour
 			KongAPI.toad = toad;
 			KongAPI.scoreSubmitPending = true;
 		}
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "k4")
+		if (objetInfo.gameObject.tag == "k4")
 		{
 			UnityEngine.Application.LoadLevel("veniseD");
 		}
 	}
 	public virtual void  OnTriggerExit(UnityEngine.Collider objetInfo)
 	{
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "b")
+		if (objetInfo.gameObject.tag == "b")
 		{
 			Diamond1Alt.active = false;
 		}
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "d")
+		if (objetInfo.gameObject.tag == "d")
 		{
 			Diamond2.active = false;
 		}
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "k1")
+		if (objetInfo.gameObject.tag == "k1")
 		{
 			femnoir.active = false;
 		}

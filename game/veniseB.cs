@@ -7,7 +7,7 @@ public class veniseB : UnityEngine.MonoBehaviour
 {
 	public virtual void  OnTriggerEnter(UnityEngine.Collider objetInfo)
 	{
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "a")
+		if (objetInfo.gameObject.tag == "a")
 		{
 			UnityEngine.Application.LoadLevel("veniseC");
 		}

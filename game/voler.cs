@@ -40,7 +40,7 @@ public class voler : UnityEngine.MonoBehaviour
 		// StartPhase goes back to 1 at once, so Update starts this coroutine once per flight.
 		StartPhase = 1;
 		yield return new UnityEngine.WaitForSeconds(5);
-		UnityEngine.Component ScriptDeMouv2 = (UnityEngine.Component) hero.GetComponent("voler");
+		UnityEngine.Component ScriptDeMouv2 = hero.GetComponent("voler");
 		RuntimeServices.SetProperty(ScriptDeMouv2, "enabled", false);
 		RuntimeServices.SetProperty(mott, "enabled", true);
 		voleanim.active = false;
