@@ -26,11 +26,8 @@ public class WaypointMover : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Vector3 target = waypoint.position;
-		Vector3 offset = target - transform.position;
-		Vector3 velocity = rigidbody.velocity;
+		Vector3 offset = waypoint.position - transform.position;
 		// Stops within 1 unit of the waypoint so the body does not overshoot and jitter around it.
-		velocity = ((!(offset.magnitude >= 1f)) ? Vector3.zero : (offset.normalized * speed));
-		rigidbody.velocity = velocity;
+		rigidbody.velocity = ((!(offset.magnitude >= 1f)) ? Vector3.zero : (offset.normalized * speed));
 	}
 }

@@ -9,8 +9,7 @@ public class WaypointSteering : MonoBehaviour
 	public int ShouldSteer;
 
 	public void  Update (){
-		var a=waypoint.position;
-		var target=a-transform.position;
+		var target=waypoint.position-transform.position;
 		var newVelocity = rigidbody.velocity;
 		// Only the value 1 steers; any other value writes the current velocity back unchanged.
 		if(ShouldSteer==1){

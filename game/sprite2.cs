@@ -17,11 +17,9 @@ public class sprite2 : MonoBehaviour
 
         {
 
-            float x = 0.09200009f;
-
             var m = transform.localScale;
 
-            m.x = x;
+            m.x = 0.09200009f;
 
             transform.localScale = m;
 
@@ -39,11 +37,9 @@ public class sprite2 : MonoBehaviour
 
         {
 
-            float x = -0.09200009f;
-
             var m = transform.localScale;
 
-            m.x = x;
+            m.x = -0.09200009f;
 
             transform.localScale = m;
 

@@ -9,7 +9,6 @@ public class tramw : UnityEngine.MonoBehaviour
 	public bool ecrire;
 	public virtual void  Update()
 	{
-		bool ecrireOn = true;
 		UnityEngine.GUIText cc = (UnityEngine.GUIText) TextObject.GetComponent(typeof(UnityEngine.GUIText));
 		// The answer line counts as solved only when its text is exactly this string, so any extra
 		// key typed after "114.75" blocks the load until space clears it.
@@ -24,7 +23,7 @@ public class tramw : UnityEngine.MonoBehaviour
 		}
 		// Keys are read only while ecrire is true, which OnTriggerStay sets while an "a"-tagged
 		// object stays inside the trigger.
-		if (ecrire == ecrireOn)
+		if (ecrire)
 		{
 			if (UnityEngine.Input.GetKeyUp("0"))
 			{
