@@ -9,15 +9,15 @@ public class WaypointSteering : MonoBehaviour
 	public int ShouldSteer;
 
 	public void  Update (){
-		var target=waypoint.position-transform.position;
+		var offset=waypoint.position-transform.position;
 		var newVelocity = rigidbody.velocity;
 		// Only the value 1 steers; any other value writes the current velocity back unchanged.
 		if(ShouldSteer==1){
 			// Within one unit of the waypoint the body is halted.
-			if(target.magnitude<1){
+			if(offset.magnitude<1){
 				newVelocity = Vector3.zero;
 			}else{
-				newVelocity = target.normalized * speed;
+				newVelocity = offset.normalized * speed;
 			}
 		}
 		rigidbody.velocity = newVelocity;

@@ -17,11 +17,11 @@ public class sprite2 : MonoBehaviour
 
         {
 
-            var m = transform.localScale;
+            var scale = transform.localScale;
 
-            m.x = 0.09200009f;
+            scale.x = 0.09200009f;
 
-            transform.localScale = m;
+            transform.localScale = scale;
 
             GetComponent<sprite_compo>().rowNumber = 1;
 
@@ -37,11 +37,11 @@ public class sprite2 : MonoBehaviour
 
         {
 
-            var m = transform.localScale;
+            var scale = transform.localScale;
 
-            m.x = -0.09200009f;
+            scale.x = -0.09200009f;
 
-            transform.localScale = m;
+            transform.localScale = scale;
 
             GetComponent<sprite_compo>().rowNumber = 1;
 
