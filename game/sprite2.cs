@@ -17,13 +17,11 @@ public class sprite2 : MonoBehaviour
 
         {
 
-            float x = 0.09200009f;
+            var scale = transform.localScale;
 
-            var m = transform.localScale;
+            scale.x = 0.09200009f;
 
-            m.x = x;
-
-            transform.localScale = m;
+            transform.localScale = scale;
 
             GetComponent<sprite_compo>().rowNumber = 1;
 
@@ -39,13 +37,11 @@ public class sprite2 : MonoBehaviour
 
         {
 
-            float x = -0.09200009f;
+            var scale = transform.localScale;
 
-            var m = transform.localScale;
+            scale.x = -0.09200009f;
 
-            m.x = x;
-
-            transform.localScale = m;
+            transform.localScale = scale;
 
             GetComponent<sprite_compo>().rowNumber = 1;
 
