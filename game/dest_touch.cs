@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Main is not a Unity message, so this component does nothing.
+/// Its Main is empty, so this component does nothing.
 /// </summary>
 public class dest_touch : MonoBehaviour {
 						
