@@ -25,7 +25,6 @@ public class IslandBookPuzzle : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool yes = true;
 		UnityEngine.GUIText display = (UnityEngine.GUIText)TextDisplay.GetComponent(typeof(UnityEngine.GUIText));
 		// A correct answer retags the book to "d" and closes input. The text stays matched, so
 		// this branch repeats every frame.
@@ -38,7 +37,7 @@ public class IslandBookPuzzle : UnityEngine.MonoBehaviour
 		}
 		// Space resets to the prompt even when the display is hidden.
 		if(UnityEngine.Input.GetKeyUp("space")) display.text = ("?? = ");
-		if(ecrire == yes)
+		if(ecrire)
 		{
 			// Only letters from this set can be typed. It covers every letter of the answer.
 			if(UnityEngine.Input.GetKeyUp("e")) display.text = RuntimeServices.op_Addition(display.text, "e");
@@ -84,10 +83,9 @@ public class IslandBookPuzzle : UnityEngine.MonoBehaviour
 
 	public virtual void OnTriggerStay(UnityEngine.Collider objetInfo)
 	{
-		bool yes = true;
 		// The quill is taken only with "e" after prendre was set by entering "b". It retags the
 		// book to "c" and opens the riddle.
-		if(objetInfo.gameObject.tag == "a" && UnityEngine.Input.GetKeyUp("e") && prendre == yes)
+		if(objetInfo.gameObject.tag == "a" && UnityEngine.Input.GetKeyUp("e") && prendre)
 		{
 			UnityEngine.Object.Destroy(plume);
 			livre.tag = "c";

@@ -10,7 +10,6 @@ public class KeyboardTextWriter : MonoBehaviour {
 	public bool ecrire;
 
 	void Update () {
-		bool aaa=true;
 		GUIText ecran = TextHolder.GetComponent<GUIText>();
 		// The check runs before this frame's keys are appended, so the level loads on the frame
 		// after the last letter lands.
@@ -21,7 +20,7 @@ public class KeyboardTextWriter : MonoBehaviour {
 		if(Input.GetKeyUp("space"))
 			ecran.text="?? = ";
 
-		if(ecrire==aaa){
+		if(ecrire){
 		if(Input.GetKeyUp("s"))
 			ecran.text=ecran.text+"s";
 		if(Input.GetKeyUp("o"))

@@ -13,14 +13,13 @@ public class hiver_suite : UnityEngine.MonoBehaviour
 	public bool ecrire;
 	public virtual void Update()
 	{
-		bool yes = true;
 		UnityEngine.GUIText display = (UnityEngine.GUIText)TextDisplay.GetComponent(typeof(UnityEngine.GUIText));
 		// The exact full string, including the prompt and its trailing space, loads hiver_suite3.
 		if(display.text == ("(a+b+c+d)/4 = ? 114.75")) UnityEngine.Application.LoadLevel("hiver_suite3");
 		// Space restores the prompt, which clears a wrong entry for retry.
 		if(UnityEngine.Input.GetKeyUp("space")) display.text = ("(a+b+c+d)/4 = ? ");
 		// Input is accepted only after OnTriggerStay with tag "a" sets ecrire.
-		if(ecrire == yes)
+		if(ecrire)
 		{
 			// One character per key release. Only digits, f, k, l, m and "." can be typed.
 			if(UnityEngine.Input.GetKeyUp("0")) display.text = RuntimeServices.op_Addition(display.text, "0");

@@ -12,14 +12,13 @@ public class hiver_suite2 : UnityEngine.MonoBehaviour
 	public bool ecrire;
 	public virtual void Update()
 	{
-		bool yes = true;
 		UnityEngine.GUIText display = (UnityEngine.GUIText)TextDisplay.GetComponent(typeof(UnityEngine.GUIText));
 		// The whole display text must equal this, prompt included, to load hiver_final.
 		if(display.text == ("(a+b+c)/5 = ? 51.6")) UnityEngine.Application.LoadLevel("hiver_final");
 		// Space resets to the prompt so the player can start over.
 		if(UnityEngine.Input.GetKeyUp("space")) display.text = ("(a+b+c)/5 = ? ");
 		// Typing is only enabled while the "a" trigger has set ecrire.
-		if(ecrire == yes)
+		if(ecrire)
 		{
 			// Appends on key release, one character per key per frame. There is no backspace.
 			if(UnityEngine.Input.GetKeyUp("0")) display.text = RuntimeServices.op_Addition(display.text, "0");

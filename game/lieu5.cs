@@ -10,7 +10,6 @@ public class lieu5 : MonoBehaviour {
 	public bool ecrire;
 
 	void Update () {
-		bool aaa=true;
 		GUIText ecran = TextHolder.GetComponent<GUIText>();
 		// Only a one-digit answer matches; longer input never loads anything until space resets
 		// it.
@@ -39,7 +38,7 @@ public class lieu5 : MonoBehaviour {
 
 		// Nothing in this class sets ecrire, so typing depends on it being set in the Inspector or
 		// from outside.
-		if(ecrire==aaa){
+		if(ecrire){
 			if(Input.GetKeyUp("0"))
 				ecran.text=ecran.text+"0";
 			if(Input.GetKeyUp("1"))
