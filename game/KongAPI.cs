@@ -56,8 +56,7 @@ public class KongAPI : MonoBehaviour
 
 	public void Update ()
 	{
-		bool  expected = true;
-		if(scoreSubmitPending==expected)
+		if(scoreSubmitPending)
 		{
 		print("fou");
 		// Sends toad as HighScore once; clearing the flag stops a resend next frame.

@@ -48,8 +48,7 @@ public class love_men : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (flow == flag)
+		if (flow)
 		{
 			// GetKey is true on every frame the key is held, so holding the key is enough. If
 			// several keys are held, each load is requested in turn.
@@ -66,21 +65,21 @@ public class love_men : MonoBehaviour
 				Application.LoadLevel("loveF");
 			}
 		}
-		if (mong == flag)
+		if (mong)
 		{
 			// A new coroutine starts on every frame the flag stays true, so loads keep being
 			// scheduled until one fires.
 			StartCoroutine_Auto(mongol());
 		}
-		if (mong2 == flag)
+		if (mong2)
 		{
 			StartCoroutine_Auto(mongol2());
 		}
-		if (mong3 == flag)
+		if (mong3)
 		{
 			StartCoroutine_Auto(mongol3());
 		}
-		if (!(convers == flag))
+		if (!convers)
 		{
 			return;
 		}
