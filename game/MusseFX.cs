@@ -130,9 +130,8 @@ public class destoyy : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool armed = true;
         // DestroyImmediate removes the object at once, not at the end of the frame.
-        if (feary == armed) DestroyImmediate(gameObject);
+        if (feary) DestroyImmediate(gameObject);
     }
 }
 [Serializable]
@@ -932,10 +931,9 @@ public class dont2 : MonoBehaviour
     public virtual void Awake() => DontDestroyOnLoad(transform.gameObject);
     public virtual void Update()
     {
-        bool armed = true;
         // Once feary is true, the object is removed on the next Update, even though it survives
         // scene loads.
-        if (feary == armed) DestroyImmediate(gameObject);
+        if (feary) DestroyImmediate(gameObject);
     }
 }
 [Serializable]
