@@ -18,14 +18,11 @@ public class FadeScreenToLevelTen : MonoBehaviour
         // Clamping keeps alpha in 0..1 so the sum cannot drift once the fade ends. At 0 the
         // texture is still drawn, but it is fully transparent.
         alpha = Mathf.Clamp01(alpha);
-        float targetAlpha = alpha;
         Color tint = GUI.color;
-        float appliedAlpha;
-        tint.a = appliedAlpha = targetAlpha;
-        Color appliedColor;
+        tint.a = alpha;
         // GUI.color is shared GUI state, so this tint also applies to any later GUI drawing in
         // this call.
-        GUI.color = appliedColor = tint;
+        GUI.color = tint;
         // A lower depth draws on top of GUI scripts with a higher depth, so -1000 keeps the
         // overlay above them.
         GUI.depth = drawDepth;
@@ -71,12 +68,9 @@ public class FadeScreenToLevelEight : MonoBehaviour
         // with one call per frame, a full fade-in takes about 3.3 seconds.
         alpha += fadeDir * fadeSpeed * Time.deltaTime;
         alpha = Mathf.Clamp01(alpha);
-        float targetAlpha = alpha;
         Color tint = GUI.color;
-        float appliedAlpha;
-        tint.a = appliedAlpha = targetAlpha;
-        Color appliedColor;
-        GUI.color = appliedColor = tint;
+        tint.a = alpha;
+        GUI.color = tint;
         GUI.depth = drawDepth;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture);
     }
@@ -957,12 +951,9 @@ public class earth : MonoBehaviour
         // OnGUI can run several times per frame, and alpha steps on every call.
         alpha += fadeDir * fadeSpeed * Time.deltaTime;
         alpha = Mathf.Clamp01(alpha);
-        float targetAlpha = alpha;
         Color tint = GUI.color;
-        float appliedAlpha;
-        tint.a = appliedAlpha = targetAlpha;
-        Color appliedColor;
-        GUI.color = appliedColor = tint;
+        tint.a = alpha;
+        GUI.color = tint;
         GUI.depth = drawDepth;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture);
     }
