@@ -11,14 +11,14 @@ public class MirZoneLoader : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void  OnTriggerExit(UnityEngine.Collider objetInfo)
 	{
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "etoile")
+		if (objetInfo.gameObject.tag == "etoile")
 		{
 			UnityEngine.Application.LoadLevel("arab_mir2");
 		}
 	}
 	public virtual void  OnTriggerEnter(UnityEngine.Collider objetInfo)
 	{
-		if (((UnityEngine.Component) objetInfo).gameObject.tag == "etoile2")
+		if (objetInfo.gameObject.tag == "etoile2")
 		{
 			UnityEngine.Application.LoadLevel("arab_w1");
 		}

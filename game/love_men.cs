@@ -125,15 +125,15 @@ public class love_men : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider objetInfo)
 	{
-		if (((Component)objetInfo).gameObject.tag == "a")
+		if (objetInfo.gameObject.tag == "a")
 		{
 			Application.LoadLevel("loveB");
 		}
-		if (((Component)objetInfo).gameObject.tag == "b")
+		if (objetInfo.gameObject.tag == "b")
 		{
 			Application.LoadLevel("loveC");
 		}
-		if (((Component)objetInfo).gameObject.tag == "c")
+		if (objetInfo.gameObject.tag == "c")
 		{
 			// The greeting stays only while conv is 0, because once convers is on and conv is 1 to
 			// 6, Update replaces the text every frame.
@@ -141,15 +141,15 @@ public class love_men : MonoBehaviour
 			menu.active = true;
 			((GUIText)dialogueObject.GetComponent(typeof(GUIText))).text = "Hi!";
 		}
-		if (((Component)objetInfo).gameObject.tag == "d")
+		if (objetInfo.gameObject.tag == "d")
 		{
 			Application.LoadLevel("loveG");
 		}
-		if (((Component)objetInfo).gameObject.tag == "e")
+		if (objetInfo.gameObject.tag == "e")
 		{
 			Application.LoadLevel("loveB3");
 		}
-		if (((Component)objetInfo).gameObject.tag == "f")
+		if (objetInfo.gameObject.tag == "f")
 		{
 			Application.LoadLevel("loveB2");
 		}
@@ -158,7 +158,7 @@ public class love_men : MonoBehaviour
 	public virtual void OnTriggerExit(Collider objetInfo)
 	{
 		// Leaving zone c hides the text but keeps conv, so the dialogue resumes where it stopped.
-		if (((Component)objetInfo).gameObject.tag == "c")
+		if (objetInfo.gameObject.tag == "c")
 		{
 			dialogueObject.active = false;
 			menu.active = false;

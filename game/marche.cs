@@ -23,7 +23,7 @@ public class marche : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider objetInfo)
 	{
-		if (((Component)objetInfo).gameObject.tag == "etoile")
+		if (objetInfo.gameObject.tag == "etoile")
 		{
 			Application.LoadLevel("mush26");
 		}
