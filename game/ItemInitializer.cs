@@ -9,7 +9,7 @@ public class ItemInitializer : UnityEngine.MonoBehaviour
 	public virtual void  Start()
 	{
 		// Fails if Main has not set item1 first, or if it has no ItemStats component.
-		UnityEngine.Component ScriptMonitor = (UnityEngine.Component) item1.GetComponent("ItemStats");
+		UnityEngine.Component ScriptMonitor = item1.GetComponent("ItemStats");
 		// Resets all five counters to zero by name, so each property name must match ItemStats
 		// exactly.
 		RuntimeServices.SetProperty(ScriptMonitor, "pollenblue", 0);
@@ -20,6 +20,6 @@ public class ItemInitializer : UnityEngine.MonoBehaviour
 	}
 	public virtual void  Main()
 	{
-		item1 = ((UnityEngine.GameObject) UnityEngine.GameObject.Find("item"));
+		item1 = UnityEngine.GameObject.Find("item");
 	}
 }

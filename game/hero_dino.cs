@@ -92,7 +92,7 @@ public class hero_dino : UnityEngine.MonoBehaviour
 			KongAPI.toad = toad;
 			KongAPI.scoreSubmitPending = true;
 			bois = 1;
-			yield return new UnityEngine.WaitForSeconds((float)6);
+			yield return new UnityEngine.WaitForSeconds(6);
 			CameraWalk.active = true;
 			CameraZoom.active = false;
 			CameraBurn.active = false;
