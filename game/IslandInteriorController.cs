@@ -23,18 +23,18 @@ public class IslandInteriorController : MonoBehaviour {
 	/// Chain sequence: after 4 s the second chain shows, then after 8 s more the door drops.
 	/// Leaving the zone sets sort to 0, which cancels the later steps.
 	/// </summary>
-	IEnumerator  ssort (){
+	IEnumerator  ChainSequence (){
 	if ( sort==1)
 	{
 	yield return new WaitForSeconds (4);
 	chaineb.active=true;
 	yield return new WaitForSeconds (8);
-	soort();
+	DropDoor();
 	}
 	
 	}
 	
-	void soort (){
+	void DropDoor (){
 	if ( sort==1)
 	{
 	chainea.active=true;
@@ -53,17 +53,17 @@ public class IslandInteriorController : MonoBehaviour {
 	if ( sort==3)
 	{
 	yield return new WaitForSeconds (2);
-	sssort();
+	ReverseWheel();
 	}
 	
 	
 	}
 	
-	void sssort (){
-	Rotator a = roue.GetComponent<Rotator>();
+	void ReverseWheel (){
+	Rotator wheel = roue.GetComponent<Rotator>();
 	if ( sort==3)
 	{
-	a.rotationSpeed=-1;
+	wheel.rotationSpeed=-1;
 	Destroy(door1);
 	}
 	
@@ -85,7 +85,7 @@ public class IslandInteriorController : MonoBehaviour {
 {
 audio.PlayOneShot(roue2);
 sort=1;
-StartCoroutine(ssort());
+StartCoroutine(ChainSequence());
 }
 if ( objetInfo.gameObject.tag=="b")
 {
@@ -116,16 +116,16 @@ rouee.tag="b";
 
 	
 	void  OnTriggerStay ( Collider objetInfo  ){
-	Rotator a = roue.GetComponent<Rotator>();
+	Rotator wheel = roue.GetComponent<Rotator>();
 	if ( objetInfo.gameObject.tag=="cil3")
 {
 // ok is 1 only while inside a cil3 or b zone and reset to 0 on exit.
-a.ok=1;
+wheel.ok=1;
 }
 
 	if ( objetInfo.gameObject.tag=="b")
 {
-a.ok=1;
+wheel.ok=1;
 }
 
 
@@ -138,15 +138,15 @@ audio.PlayOneShot(chainn);
 	}
 	
 	void  OnTriggerExit ( Collider objetInfo  ){
-	Rotator a = roue.GetComponent<Rotator>();
+	Rotator wheel = roue.GetComponent<Rotator>();
 	if ( objetInfo.gameObject.tag=="cil3")
 {
-a.ok=0;
+wheel.ok=0;
 sort=0;
 }
 if ( objetInfo.gameObject.tag=="b")
 {
-a.ok=0;
+wheel.ok=0;
 sort=0;
 }
 
