@@ -60,10 +60,10 @@ public class IslandInteriorController2 : MonoBehaviour
 	{		
         // Fetched on every trigger enter, so ThunderObject must hold a thunder component whichever
         // tag is hit.
-        thunder tou = ThunderObject.GetComponent<thunder>();
+        thunder thunderScript = ThunderObject.GetComponent<thunder>();
 		
          if(objetInfo.gameObject.tag == ("mons"))
-            tou.StrikeEnabled = 1;
+            thunderScript.StrikeEnabled = 1;
 
         if (objetInfo.gameObject.tag == ("cil3"))
             audio.PlayOneShot(roue2);
@@ -99,9 +99,9 @@ public class IslandInteriorController2 : MonoBehaviour
 	/// </summary>
 	void OnTriggerStay(Collider objetInfo)
 	{
-        Rotator rr = roue.GetComponent<Rotator>();
-        Rotator rr2 = roue2b.GetComponent<Rotator>();
-        Rotator rr3 = roue3.GetComponent<Rotator>();
+        Rotator wheel1 = roue.GetComponent<Rotator>();
+        Rotator wheel2 = roue2b.GetComponent<Rotator>();
+        Rotator wheel3 = roue3.GetComponent<Rotator>();
 		
 		// E is read as held, so any physics step during the press sees it.
 		if(Input.GetKey("e") && objetInfo.gameObject.tag == ("h"))
@@ -111,36 +111,36 @@ public class IslandInteriorController2 : MonoBehaviour
         }
 
         if (objetInfo.gameObject.tag == (("cil3")))
-            rr.ok = 1;
+            wheel1.ok = 1;
 
         if (objetInfo.gameObject.tag == ("nono"))
-            rr2.ok = 1;
+            wheel2.ok = 1;
 
         if (objetInfo.gameObject.tag == ("boum"))
-            rr3.ok = 1;
+            wheel3.ok = 1;
 
 
         if (objetInfo.gameObject.tag == ("b"))
-            rr.ok = 1;
+            wheel1.ok = 1;
 	}
 	
 	void OnTriggerExit(Collider objetInfo)
 	{
-        Rotator rr = roue.GetComponent<Rotator>();
-        Rotator rr2 = roue2b.GetComponent<Rotator>();
-        Rotator rr3 = roue3.GetComponent<Rotator>();
+        Rotator wheel1 = roue.GetComponent<Rotator>();
+        Rotator wheel2 = roue2b.GetComponent<Rotator>();
+        Rotator wheel3 = roue3.GetComponent<Rotator>();
 
         if (objetInfo.gameObject.tag == ("cil3"))
-            rr.ok = 0;
+            wheel1.ok = 0;
 
         if (objetInfo.gameObject.tag == ("nono"))
-            rr2.ok = 0;
+            wheel2.ok = 0;
 
         if (objetInfo.gameObject.tag == ("boum"))
-            rr3.ok = 0;
+            wheel3.ok = 0;
         
 		if (objetInfo.gameObject.tag == ("b"))
-            rr.ok = 0;
+            wheel1.ok = 0;
 			
         if (objetInfo.gameObject.tag == ("cil6"))
 			bbok.active = false;
