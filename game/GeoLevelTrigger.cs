@@ -27,13 +27,13 @@ audio.PlayOneShot(StartSound);
 void Update () {
 
 
-ItemStats a = item1.GetComponent<ItemStats>();
+ItemStats stats = item1.GetComponent<ItemStats>();
 
 if ( Input.GetKeyDown(KeyCode.Alpha2)){
 
 // Guard keeps geo from going below zero; at 0 the key does nothing.
-if (a.geo>0){
-a.geo=a.geo-1;
+if (stats.geo>0){
+stats.geo=stats.geo-1;
 audio.PlayOneShot(pier);
 Instantiate(SpawnPoint,transform.position,transform.rotation);
 }

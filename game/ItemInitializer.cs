@@ -9,14 +9,14 @@ public class ItemInitializer : UnityEngine.MonoBehaviour
 	public virtual void  Start()
 	{
 		// Fails if Main has not set item1 first, or if it has no ItemStats component.
-		UnityEngine.Component ScriptMonitor = item1.GetComponent("ItemStats");
+		UnityEngine.Component stats = item1.GetComponent("ItemStats");
 		// Resets all five counters to zero by name, so each property name must match ItemStats
 		// exactly.
-		RuntimeServices.SetProperty(ScriptMonitor, "pollenblue", 0);
-		RuntimeServices.SetProperty(ScriptMonitor, "pollenred", 0);
-		RuntimeServices.SetProperty(ScriptMonitor, "rocheyellow", 0);
-		RuntimeServices.SetProperty(ScriptMonitor, "rochered", 0);
-		RuntimeServices.SetProperty(ScriptMonitor, "rocheblue", 0);
+		RuntimeServices.SetProperty(stats, "pollenblue", 0);
+		RuntimeServices.SetProperty(stats, "pollenred", 0);
+		RuntimeServices.SetProperty(stats, "rocheyellow", 0);
+		RuntimeServices.SetProperty(stats, "rochered", 0);
+		RuntimeServices.SetProperty(stats, "rocheblue", 0);
 	}
 	public virtual void  Main()
 	{

@@ -70,21 +70,21 @@ public class hero_dino : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider objetInfo)
 	{
-		ItemStats item2 = (ItemStats)item1.GetComponent(typeof(ItemStats));
+		ItemStats stats = (ItemStats)item1.GetComponent(typeof(ItemStats));
 		if(objetInfo.gameObject.tag == "stone")
 		{
-			item2.stonefire = item2.stonefire + 5;
+			stats.stonefire = stats.stonefire + 5;
 			UnityEngine.Object.Destroy(objetInfo.gameObject);
 		}
 		// Burning needs at least one stone charge. Each stone adds 5 and each burn spends 5.
-		if(objetInfo.gameObject.tag == "mort4" && item2.stonefire > 0)
+		if(objetInfo.gameObject.tag == "mort4" && stats.stonefire > 0)
 		{
 			CameraBurn.active = true;
 			CameraZoom.active = false;
 			CameraWalk.active = false;
-			item2.stonefire = item2.stonefire - 5;
+			stats.stonefire = stats.stonefire - 5;
 			UnityEngine.Object.Destroy(objetInfo.gameObject);
-			item2.energyy = item2.energyy + 25000;
+			stats.energyy = stats.energyy + 25000;
 			UnityEngine.Object.Instantiate(reste, this.transform.position, this.transform.rotation);
 			this.audio.PlayOneShot(FireSound);
 			toad++;
