@@ -34,8 +34,8 @@ public class MirrorCatDialogue : MonoBehaviour {
 			 DialogueBox.SetActive(true);
 			 GuiText.SetActive(true);
 			#pragma warning disable 618
-			GUIText cap= (GUIText)GuiText.GetComponent(typeof(GUIText));
-			cap.text="There is a red cat in the mirror. How to enter this mirror?";
+			GUIText dialogueText= (GUIText)GuiText.GetComponent(typeof(GUIText));
+			dialogueText.text="There is a red cat in the mirror. How to enter this mirror?";
 			DialogueBox.SetActive(true);
 			GuiText.SetActive(true);}
 			 if (objetInfo.gameObject.tag == "k3")  {
@@ -48,7 +48,7 @@ public class MirrorCatDialogue : MonoBehaviour {
 }
 	 void OnTriggerStay(Collider objetInfo) {
 		#pragma warning disable 618
-		GUIText rop= (GUIText)GuiText.GetComponent(typeof(GUIText));
+		GUIText dialogueText= (GUIText)GuiText.GetComponent(typeof(GUIText));
 		if (objetInfo.gameObject.tag == "k1")  {
 			// Each release is read once, so one press advances one step.
 			if (vUp) {
@@ -57,8 +57,8 @@ public class MirrorCatDialogue : MonoBehaviour {
 }
 			// At conv 0, after a reset, no line matches and the old text stays until V is pressed
 			// again.
-			if (conv==1) {rop.text=("A LA LA LA! AYOYIYU. TROLOLOLO.  Press V");}
-			if (conv==2) {rop.text=("I can never remember the words of my song. Press V");}
+			if (conv==1) {dialogueText.text=("A LA LA LA! AYOYIYU. TROLOLOLO.  Press V");}
+			if (conv==2) {dialogueText.text=("I can never remember the words of my song. Press V");}
 			if (conv==3) {
 			DialogueBox.SetActive(false);
 			GuiText.SetActive(false);
@@ -69,12 +69,12 @@ public class MirrorCatDialogue : MonoBehaviour {
 			vUp=false;
 			conv++;
 			}
-		 if (conv==1) {rop.text="A LA LA LA! AYOYIYU. TROLOLOLO.  Press V";}
-			if (conv==2) {rop.text="I can never remember the words of my song. Press V";}
-			if (conv==3) {rop.text="This is sad! Where is it?";}
+		 if (conv==1) {dialogueText.text="A LA LA LA! AYOYIYU. TROLOLOLO.  Press V";}
+			if (conv==2) {dialogueText.text="I can never remember the words of my song. Press V";}
+			if (conv==3) {dialogueText.text="This is sad! Where is it?";}
 			// While step 4 is shown, holding 1 or 3 loads cat_in and 2 loads cat3; it is checked
 			// on every stay callback.
-			if (conv==4) {rop.text="1) In a boot 2) In a mirror 3) in a wig";
+			if (conv==4) {dialogueText.text="1) In a boot 2) In a mirror 3) in a wig";
 				if (Input.GetKey(KeyCode.Alpha1)) {Application.LoadLevel("cat_in");}
 				if (Input.GetKey(KeyCode.Alpha3)) {Application.LoadLevel("cat_in");}
 				if (Input.GetKey(KeyCode.Alpha2)) {Application.LoadLevel("cat3");}
