@@ -48,8 +48,7 @@ public class love_men : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (flow == flag)
+		if (flow)
 		{
 			// GetKey is true on every frame the key is held, so holding the key is enough. If
 			// several keys are held, each load is requested in turn.
@@ -66,21 +65,21 @@ public class love_men : MonoBehaviour
 				Application.LoadLevel("loveF");
 			}
 		}
-		if (mong == flag)
+		if (mong)
 		{
 			// A new coroutine starts on every frame the flag stays true, so loads keep being
 			// scheduled until one fires.
 			StartCoroutine_Auto(mongol());
 		}
-		if (mong2 == flag)
+		if (mong2)
 		{
 			StartCoroutine_Auto(mongol2());
 		}
-		if (mong3 == flag)
+		if (mong3)
 		{
 			StartCoroutine_Auto(mongol3());
 		}
-		if (!(convers == flag))
+		if (!convers)
 		{
 			return;
 		}
@@ -126,15 +125,15 @@ public class love_men : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider objetInfo)
 	{
-		if (((Component)objetInfo).gameObject.tag == "a")
+		if (objetInfo.gameObject.tag == "a")
 		{
 			Application.LoadLevel("loveB");
 		}
-		if (((Component)objetInfo).gameObject.tag == "b")
+		if (objetInfo.gameObject.tag == "b")
 		{
 			Application.LoadLevel("loveC");
 		}
-		if (((Component)objetInfo).gameObject.tag == "c")
+		if (objetInfo.gameObject.tag == "c")
 		{
 			// The greeting stays only while conv is 0, because once convers is on and conv is 1 to
 			// 6, Update replaces the text every frame.
@@ -142,15 +141,15 @@ public class love_men : MonoBehaviour
 			menu.active = true;
 			((GUIText)dialogueObject.GetComponent(typeof(GUIText))).text = "Hi!";
 		}
-		if (((Component)objetInfo).gameObject.tag == "d")
+		if (objetInfo.gameObject.tag == "d")
 		{
 			Application.LoadLevel("loveG");
 		}
-		if (((Component)objetInfo).gameObject.tag == "e")
+		if (objetInfo.gameObject.tag == "e")
 		{
 			Application.LoadLevel("loveB3");
 		}
-		if (((Component)objetInfo).gameObject.tag == "f")
+		if (objetInfo.gameObject.tag == "f")
 		{
 			Application.LoadLevel("loveB2");
 		}
@@ -159,7 +158,7 @@ public class love_men : MonoBehaviour
 	public virtual void OnTriggerExit(Collider objetInfo)
 	{
 		// Leaving zone c hides the text but keeps conv, so the dialogue resumes where it stopped.
-		if (((Component)objetInfo).gameObject.tag == "c")
+		if (objetInfo.gameObject.tag == "c")
 		{
 			dialogueObject.active = false;
 			menu.active = false;
