@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class FadeScreenToLevelEight : MonoBehaviour
+{
+    public Texture2D fadeOutTexture;
+    public float fadeSpeed = 0.3f;
+    public int drawDepth = -1000;
+    private float alpha = 1.0f;
+    private int fadeDir = -1;
+    public virtual void OnGUI()
+    {
+        // OnGUI can run several times per frame, and alpha steps on every call. At fadeSpeed 0.3
+        // with one call per frame, a full fade-in takes about 3.3 seconds.
+        alpha += fadeDir * fadeSpeed * Time.deltaTime;
+        alpha = Mathf.Clamp01(alpha);
+        Color tint = GUI.color;
+        tint.a = alpha;
+        GUI.color = tint;
+        GUI.depth = drawDepth;
+        GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture);
+    }
+    public virtual void fadeIn() => fadeDir = -1;
+    public virtual void fadeOut() => fadeDir = 1;
+    public virtual void Start()
+    {
+        // Starts covered and fades in.
+        alpha = 1;
+        fadeIn();
+    }
+    public virtual void OnTriggerEnter(Collider objetInfo)
+    {
+        // Only a collider tagged "aviron" sends the player to "ddd8".
+        if (objetInfo.gameObject.tag == "aviron") Application.LoadLevel("ddd8");
+    }
+    public virtual void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.Escape)) Screen.lockCursor = !Screen.lockCursor;
+        // A held left button relocks the cursor every frame.
+        if (Input.GetMouseButton(0)) Screen.lockCursor = true;
+    }
+}
