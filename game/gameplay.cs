@@ -21,54 +21,54 @@ public GameObject cam3;
 /// methods mirror this, so one hero moves and one camera renders.
 /// </summary>
 public void SelectHero1 () {
-   FPSInputController getty = hero1.GetComponent<FPSInputController>();
-   FPSInputController getty2 = hero2.GetComponent<FPSInputController>();
-   FPSInputController getty3 = hero3.GetComponent<FPSInputController>();
-   CharacterController getty4 = hero1.GetComponent<CharacterController>();
-   CharacterController getty5 = hero2.GetComponent<CharacterController>();
-   CharacterController getty6 = hero3.GetComponent<CharacterController>();
-getty.enabled = true;
-getty4.enabled = true;
-getty5.enabled = false;
-getty6.enabled = false;
-getty2.enabled = false;
-getty3.enabled = false;
+   FPSInputController input1 = hero1.GetComponent<FPSInputController>();
+   FPSInputController input2 = hero2.GetComponent<FPSInputController>();
+   FPSInputController input3 = hero3.GetComponent<FPSInputController>();
+   CharacterController controller1 = hero1.GetComponent<CharacterController>();
+   CharacterController controller2 = hero2.GetComponent<CharacterController>();
+   CharacterController controller3 = hero3.GetComponent<CharacterController>();
+input1.enabled = true;
+controller1.enabled = true;
+controller2.enabled = false;
+controller3.enabled = false;
+input2.enabled = false;
+input3.enabled = false;
 cam1.active = true;
 cam2.active = false;
 cam3.active = false;
 }
 
 public void SelectHero2 () {
-   FPSInputController getty = hero1.GetComponent<FPSInputController>();
-   FPSInputController getty2 = hero2.GetComponent<FPSInputController>();
-   FPSInputController getty3 = hero3.GetComponent<FPSInputController>();
-   CharacterController getty4 = hero1.GetComponent<CharacterController>();
-   CharacterController getty5 = hero2.GetComponent<CharacterController>();
-   CharacterController getty6 = hero3.GetComponent<CharacterController>();
-getty2.enabled = true;
-getty5.enabled = true;
-getty4.enabled = false;
-getty6.enabled = false;
-getty.enabled = false;
-getty3.enabled = false;
+   FPSInputController input1 = hero1.GetComponent<FPSInputController>();
+   FPSInputController input2 = hero2.GetComponent<FPSInputController>();
+   FPSInputController input3 = hero3.GetComponent<FPSInputController>();
+   CharacterController controller1 = hero1.GetComponent<CharacterController>();
+   CharacterController controller2 = hero2.GetComponent<CharacterController>();
+   CharacterController controller3 = hero3.GetComponent<CharacterController>();
+input2.enabled = true;
+controller2.enabled = true;
+controller1.enabled = false;
+controller3.enabled = false;
+input1.enabled = false;
+input3.enabled = false;
 cam2.active = true;
 cam1.active = false;
 cam3.active = false;
 }
 
 public void SelectHero3 () {
-   FPSInputController getty = hero1.GetComponent<FPSInputController>();
-   FPSInputController getty2 = hero2.GetComponent<FPSInputController>();
-   FPSInputController getty3 = hero3.GetComponent<FPSInputController>();
-   CharacterController getty4 = hero1.GetComponent<CharacterController>();
-   CharacterController getty5 = hero2.GetComponent<CharacterController>();
-   CharacterController getty6 = hero3.GetComponent<CharacterController>();
-getty3.enabled = true;
-getty6.enabled = true;
-getty4.enabled = false;
-getty5.enabled = false;
-getty.enabled = false;
-getty2.enabled = false;
+   FPSInputController input1 = hero1.GetComponent<FPSInputController>();
+   FPSInputController input2 = hero2.GetComponent<FPSInputController>();
+   FPSInputController input3 = hero3.GetComponent<FPSInputController>();
+   CharacterController controller1 = hero1.GetComponent<CharacterController>();
+   CharacterController controller2 = hero2.GetComponent<CharacterController>();
+   CharacterController controller3 = hero3.GetComponent<CharacterController>();
+input3.enabled = true;
+controller3.enabled = true;
+controller1.enabled = false;
+controller2.enabled = false;
+input1.enabled = false;
+input2.enabled = false;
 cam3.active = true;
 cam2.active = false;
 cam1.active = false;
