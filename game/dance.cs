@@ -20,102 +20,102 @@ public class dance : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		var a = (GUIText) this.rep.GetComponent(typeof(GUIText));
+		var display = (GUIText) this.rep.GetComponent(typeof(GUIText));
 		// The text is checked before this frame's key input, so a matching code loads the level on
 		// the following frame.
-		if (a.text == "?? = 549")
+		if (display.text == "?? = 549")
 		{
 			Application.LoadLevel("lieu3");
 		}
 		// A space release clears the entry back to the prefix, whatever ecrire holds.
 		if (Input.GetKeyUp("space"))
 		{
-			a.text = "?? = ";
+			display.text = "?? = ";
 		}
 		if (this.ecrire)
 		{
 			if (Input.GetKeyUp("0"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "0");
+				display.text = RuntimeServices.op_Addition(display.text, "0");
 			}
 			if (Input.GetKeyUp("1"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "1");
+				display.text = RuntimeServices.op_Addition(display.text, "1");
 			}
 			if (Input.GetKeyUp("2"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "2");
+				display.text = RuntimeServices.op_Addition(display.text, "2");
 			}
 			if (Input.GetKeyUp("3"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "3");
+				display.text = RuntimeServices.op_Addition(display.text, "3");
 			}
 			if (Input.GetKeyUp("4"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "4");
+				display.text = RuntimeServices.op_Addition(display.text, "4");
 			}
 			if (Input.GetKeyUp("5"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "5");
+				display.text = RuntimeServices.op_Addition(display.text, "5");
 			}
 			if (Input.GetKeyUp("6"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "6");
+				display.text = RuntimeServices.op_Addition(display.text, "6");
 			}
 			if (Input.GetKeyUp("7"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "7");
+				display.text = RuntimeServices.op_Addition(display.text, "7");
 			}
 			if (Input.GetKeyUp("8"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "8");
+				display.text = RuntimeServices.op_Addition(display.text, "8");
 			}
 			if (Input.GetKeyUp("9"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "9");
+				display.text = RuntimeServices.op_Addition(display.text, "9");
 			}
 			if (Input.GetKeyUp("f"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "f");
+				display.text = RuntimeServices.op_Addition(display.text, "f");
 			}
 			if (Input.GetKeyUp("k"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "k");
+				display.text = RuntimeServices.op_Addition(display.text, "k");
 			}
 			if (Input.GetKeyUp("l"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "l");
+				display.text = RuntimeServices.op_Addition(display.text, "l");
 			}
 			if (Input.GetKeyUp("m"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "m");
+				display.text = RuntimeServices.op_Addition(display.text, "m");
 			}
 			if (Input.GetKeyUp("b"))
 			{
-				a.text = RuntimeServices.op_Addition(a.text, "b");
+				display.text = RuntimeServices.op_Addition(display.text, "b");
 			}
 		}
 	}
 	
 	public virtual void OnTriggerStay(Collider objetInfo)
 	{
-		var a = (GUIText) this.rep.GetComponent(typeof(GUIText));
+		var display = (GUIText) this.rep.GetComponent(typeof(GUIText));
 		if (objetInfo.gameObject.tag == "a")
 		{
-			a.active = true;
+			display.active = true;
 			this.ecrire = true;
 		}
 	}
 	
 	public virtual void OnTriggerExit(Collider objetInfo)
 	{
-		var a = (GUIText) this.rep.GetComponent(typeof(GUIText));
+		var display = (GUIText) this.rep.GetComponent(typeof(GUIText));
 		if (objetInfo.gameObject.tag == "a")
 		{
-			a.active = false;
+			display.active = false;
 			this.ecrire = false;
 			// The prefix is restored on leaving, so the next entry starts fresh.
-			a.text = "?? = ";
+			display.text = "?? = ";
 		}
 	}
 	
