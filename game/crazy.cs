@@ -69,14 +69,14 @@ public class crazy : MonoBehaviour
 	public IEnumerator LevelIntro()
 	{
 		var scoreText = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
-		var fn = (fade3) GetComponent("fade3");
+		var fade = (fade3) GetComponent("fade3");
 		if (current == 2)
 		{
 			LevelBanner.renderer.sharedMaterial = LevelMaterialOne;
 			toad = 0;
 			scoreText.text = toad + " % ";
-			fn.enabled = true;
-			fn.ff = 2;
+			fade.enabled = true;
+			fade.ff = 2;
 			PlayerObject.active = true;
 			moich.active = false;
 			vachemoi.active = false;
@@ -87,8 +87,8 @@ public class crazy : MonoBehaviour
 			LevelBanner.renderer.sharedMaterial = LevelMaterialTwo;
 			toad = 0;
 			scoreText.text = toad + " % ";
-			fn.enabled = true;
-			fn.ff = 2;
+			fade.enabled = true;
+			fade.ff = 2;
 			PlayerObject.active = true;
 			moich.active = false;
 			vachemoi.active = false;
@@ -99,8 +99,8 @@ public class crazy : MonoBehaviour
 			LevelBanner.renderer.sharedMaterial = LevelMaterialThree;
 			toad = 0;
 			scoreText.text = toad + " % ";
-			fn.enabled = true;
-			fn.ff = 2;
+			fade.enabled = true;
+			fade.ff = 2;
 			PlayerObject.active = true;
 			moich.active = false;
 			vachemoi.active = false;
@@ -111,8 +111,8 @@ public class crazy : MonoBehaviour
 			LevelBanner.renderer.sharedMaterial = LevelMaterialFour;
 			toad = 0;
 			scoreText.text = toad + " % ";
-			fn.enabled = true;
-			fn.ff = 2;
+			fade.enabled = true;
+			fade.ff = 2;
 			PlayerObject.active = true;
 			moich.active = false;
 			vachemoi.active = false;
@@ -405,7 +405,7 @@ public class crazy : MonoBehaviour
 	
 	public IEnumerator OnTriggerEnter(Collider objetInfo)
 	{
-		var fn = (fade3) GetComponent("fade3");
+		var fade = (fade3) GetComponent("fade3");
 		var scoreText = (GUIText) rep.guiText.GetComponent(typeof(GUIText));
 		if (objetInfo.gameObject.tag == "mort4")
 			StartCoroutine(HitDamage());
@@ -563,15 +563,15 @@ public class crazy : MonoBehaviour
 			position = hero.transform.position;
 			position.z = 1.7f;
 			hero.transform.position = position;
-			fn.enabled = true;
-			fn.ff = 2;
+			fade.enabled = true;
+			fade.ff = 2;
 			// The fall penalty is 4 points, applied directly rather than through HitDamage.
 			toad -= 4;
 			scoreText.text = toad + " % ";
 			// The trigger handler is a coroutine, so this wait delays only the fade shutdown and
 			// not the rest of the game.
 			yield return new WaitForSeconds(3);
-			fn.enabled = false;
+			fade.enabled = false;
 		}
 		if (objetInfo.gameObject.tag == "mort3")
 		{
@@ -584,11 +584,11 @@ public class crazy : MonoBehaviour
 			position = hero.transform.position;
 			position.z = 79.2f;
 			hero.transform.position = position;
-			fn.enabled = true;
-			fn.ff = 2;
+			fade.enabled = true;
+			fade.ff = 2;
 			StartCoroutine(HitDamage());
 			yield return new WaitForSeconds(3);
-			fn.enabled = false;
+			fade.enabled = false;
 		}
 		if (objetInfo.gameObject.tag == "etoile")
 		{

@@ -268,7 +268,7 @@ public class crazy_blue : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter(Collider objetInfo)
 	{
-		var fn = this.GetComponent("fade3");
+		var fade = this.GetComponent("fade3");
 		var tt = (GUIText) this.ReplyText.guiText.GetComponent(typeof(GUIText));
 		if (objetInfo.gameObject.tag == "mort4")
 		{
@@ -432,11 +432,11 @@ public class crazy_blue : MonoBehaviour
 			this.hero.transform.position = position;
 			// The fade is enabled with ff 2, then turned off after three seconds. Touching this
 			// trigger again within that window starts a second, overlapping wait.
-			RuntimeServices.SetProperty(fn, "enabled", true);
-			RuntimeServices.SetProperty(fn, "ff", 2);
+			RuntimeServices.SetProperty(fade, "enabled", true);
+			RuntimeServices.SetProperty(fade, "ff", 2);
 			this.StartCoroutine(PlayHurt());
 			yield return new WaitForSeconds(3);
-			RuntimeServices.SetProperty(fn, "enabled", false);
+			RuntimeServices.SetProperty(fade, "enabled", false);
 		}
 		if (objetInfo.gameObject.tag == "mort3")
 		{
@@ -450,11 +450,11 @@ public class crazy_blue : MonoBehaviour
 			position = this.hero.transform.position;
 			position.z = 79.2f;
 			this.hero.transform.position = position;
-			RuntimeServices.SetProperty(fn, "enabled", true);
-			RuntimeServices.SetProperty(fn, "ff", 2);
+			RuntimeServices.SetProperty(fade, "enabled", true);
+			RuntimeServices.SetProperty(fade, "ff", 2);
 			this.StartCoroutine(PlayHurt());
 			yield return new WaitForSeconds(3);
-			RuntimeServices.SetProperty(fn, "enabled", false);
+			RuntimeServices.SetProperty(fade, "enabled", false);
 		}
 	}
 	
