@@ -85,7 +85,7 @@ public class crazy_blue : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator PlayHurt()
 	{
-		var tt = (GUIText) ReplyText.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) ReplyText.guiText.GetComponent(typeof(GUIText));
 		((crazy)hero2.GetComponent(typeof(crazy))).PendingAction = 3;
 		this.audio.PlayOneShot(this.douleur);
 		((sprite_crazy)PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 2;
@@ -101,7 +101,7 @@ public class crazy_blue : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator goodpoint3()
 	{
-		var tt = (GUIText) ReplyText.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) ReplyText.guiText.GetComponent(typeof(GUIText));
 		((crazy)hero2.GetComponent(typeof(crazy))).PendingAction = 2;
 		this.audio.PlayOneShot(this.content);
 		((sprite_crazy)PlayerObject.GetComponent(typeof(sprite_crazy))).Mode = 3;
@@ -246,7 +246,7 @@ public class crazy_blue : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		var a = (GUIText) this.ReplyText.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) this.ReplyText.guiText.GetComponent(typeof(GUIText));
 		// The space press only releases the stuck state entered through collerr or collerr2.
 		if (Input.GetKeyDown("space") && this.colley == 2)
 		{
@@ -269,7 +269,7 @@ public class crazy_blue : MonoBehaviour
 	public virtual IEnumerator OnTriggerEnter(Collider objetInfo)
 	{
 		var fade = this.GetComponent("fade3");
-		var tt = (GUIText) this.ReplyText.guiText.GetComponent(typeof(GUIText));
+		var scoreText = (GUIText) this.ReplyText.guiText.GetComponent(typeof(GUIText));
 		if (objetInfo.gameObject.tag == "mort4")
 		{
 			this.StartCoroutine(PlayHurt());
